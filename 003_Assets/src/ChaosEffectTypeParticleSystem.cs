@@ -1,0 +1,9 @@
+/// <summary>
+/// Particle layout modes for chaos effects.
+/// </summary>
+public enum ChaosEffectTypeParticleSystem
+{
+    Curves,
+    CurvesId,
+    Circle
+}

@@ -1,0 +1,8 @@
+/// <summary>
+/// Chaos particle quality tiers.
+/// </summary>
+public enum ChaosParticleSystemType
+{
+    None,
+    High
+}

@@ -1,0 +1,20 @@
+using Irrelevant.Assets.Scripts.HitUtils;
+using UnityEngine;
+
+namespace Irrelevant.Assets.Scripts.Utils.HitUtils
+{
+    public class BuildingHit : HitBase
+    {
+        public override string ColiderName
+        {
+            get { return "buildings"; }
+        }
+
+        public override void OnHit(RaycastHit raycastHit, ProjectileBase projectile)
+        {
+            // Rockets get ROCKET_ON_BUILDING and every other projectile gets the bullet sound,
+            // played at the impact point.
+            AudioManager.Play(projectile.IsRocket ? AudioEvent.ROCKET_ON_BUILDING : AudioEvent.BULLET_ON_BUILDING, raycastHit.point);
+        }
+    }
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// Empty internal class with no members.
+/// </summary>
+internal class cs
+{
+}

@@ -1,0 +1,7 @@
+namespace fastJSON
+{
+    /// <summary>
+    /// Serialize an object
+    /// </summary>
+    public delegate string Serialize(object data);
+}
