@@ -5,6 +5,7 @@ using UnityUtils.Secure;
 
 using Assets.Scripts.Localization;
 using Assets.Scripts.Utils.Price;
+using Assets.Scripts.World.Players.PilotData.VipStatus;
 
 /// <summary>
 /// Base for armory items. Text is localized on each read, and price, pack size and modifiers are
@@ -59,6 +60,17 @@ public abstract class ArmoryItemBase
             // so 50000 gives 5 and 15000 gives 1.
             var result = PriceManager.GetPrice(this.Product).ValueInSilver;
             return new SecureInt32(this.IsGold ? result / 10000 : result);
+        }
+    }
+
+    /// <summary>
+    /// The price of one pack less the pilot's VIP armory discount, in the item's own currency.
+    /// </summary>
+    public int PriceWithDiscount
+    {
+        get
+        {
+            return PriceManager.GetPriceWithDiscount(this.Price.Value, VipStatusHelper.ArmoryDiscountInPercentages);
         }
     }
 

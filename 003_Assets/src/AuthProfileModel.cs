@@ -1,3 +1,5 @@
+using UnityUtils;
+
 /// <summary>
 /// Login data that cannot change after construction. GetSerializedModel passes the whole instance,
 /// with Password and AccessToken, to JsonUtils.

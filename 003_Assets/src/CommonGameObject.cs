@@ -9,7 +9,6 @@ using Assets.Scripts.Utils;
 using Irrelevant.Assets.Scripts.GuiMenu;
 using Irrelevant.Assets.Scripts.GuiMenu.Menu3;
 using Irrelevant.Assets.Scripts.Utils;
-using ObjectModel;
 using Scripts.Utils;
 using ServerClientCommon;
 using UnityEngine;
@@ -181,7 +180,7 @@ public class CommonGameObject : UnityBehaviour
 	{
 		// Only a fresh profile with no pilots and no chosen language gets the system default, so a
 		// language the player picked is never overwritten.
-		if (Profile.NoPilots && Profile.ProfileData.Language == LanguageCodes.Unknown)
+		if (Profile.NoPilots && Profile.ProfileData.Language == Language.Unknown)
 		{
 			LanguageHelper.SetDefaultLanguage();
 		}
@@ -394,6 +393,7 @@ public class CommonGameObject : UnityBehaviour
 		}
 		FortumoManager.PollBroadcastMessages();
 		Profile.Update();
+		global::Plugins.LorroBexCenter.Web.WebRequestManager.Update();
 		AudioManager.Update();
 	}
 

@@ -1,4 +1,5 @@
 using UnityEngine;
+using UnityUtils;
 
 /// <summary>
 /// Multipliers to apply when designing player interfaces to handle different resolutions.

@@ -6,7 +6,7 @@ using Assets.Scripts.Localization;
 using Irrelevant.Assets.Scripts.GuiMenu;
 using UnityEngine;
 using Assets.Scripts.Utils;
-using Irrelevant.Assets.Scripts.GuiMenu.GuiMenuCommon;
+using static Irrelevant.Assets.Scripts.GuiMenu.GuiMenuCommon;
 using Irrelevant.Assets.Scripts.Menu;
 
 public static partial class GuiMenuChooseMission

@@ -2,7 +2,7 @@ using Assets.Scripts.Localization;
 using Assets.Scripts.World.Players.PilotData.FreeBonus;
 using Assets.Scripts.World.Players.PilotData.UpgradeBonus;
 using Irrelevant.Assets.Scripts.GuiMenu;
-using Irrelevant.Assets.Scripts.GuiMenu.GuiMenuCommon;
+using static Irrelevant.Assets.Scripts.GuiMenu.GuiMenuCommon;
 
 /// <summary>
 /// Static screen whose scroll, snap and pulse state carries across frames. Cards are laid out in

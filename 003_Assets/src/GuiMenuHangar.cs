@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Assets.Plugins.Analytics;
-using Assets.Plugins.InAppPurchasing;
+// using Assets.Plugins.InAppPurchasing; (that plug-in is not in this build; nothing here uses it)
 using Assets.Resources.Objects.Helicopters.Scripts;
 using Assets.Resources.Objects.Helicopters.Scripts.Behaviours;
 using Assets.Resources.Objects.Helicopters.Scripts.Info;

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using Assets.Scripts.Localization;
 using Assets.Scripts.Utils;
 using Irrelevant.Assets.Scripts.GUI;
-using Irrelevant.Assets.Scripts.GuiMenu.GuiMenuCommon;
+using static Irrelevant.Assets.Scripts.GuiMenu.GuiMenuCommon;
 using UnityEngine;
 using Consts = Irrelevant.Assets.Scripts.GuiMenu.Consts;
 

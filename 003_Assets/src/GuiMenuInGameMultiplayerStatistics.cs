@@ -5,7 +5,7 @@ using Assets.Scripts.World.Controllers.DeviceConnection;
 using Assets.Scripts.World.Managers.Render.Depictions.Parts;
 using Assets.Scripts.World.Players;
 using Irrelevant.Assets.Scripts.GuiMenu;
-using Irrelevant.Assets.Scripts.GuiMenu.GuiMenuCommon;
+using static Irrelevant.Assets.Scripts.GuiMenu.GuiMenuCommon;
 using Irrelevant.Assets.Scripts.World.Players;
 using TournamentUtils.Models;
 using UnityEngine;

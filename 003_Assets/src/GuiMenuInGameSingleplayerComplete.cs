@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using Irrelevant.Assets.Scripts.GuiMenu.GuiMenuCommon;
+using static Irrelevant.Assets.Scripts.GuiMenu.GuiMenuCommon;
 using Irrelevant.Assets.Scripts.Menu;
 using Assets.Scripts.Localization;
 using Assets.Scripts.World.Players.Rewards;

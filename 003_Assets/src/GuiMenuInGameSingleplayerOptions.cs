@@ -1,4 +1,4 @@
-using Irrelevant.Assets.Scripts.GuiMenu.GuiMenuCommon;
+using static Irrelevant.Assets.Scripts.GuiMenu.GuiMenuCommon;
 using Assets.Scripts.Localization;
 using UnityEngine;
 

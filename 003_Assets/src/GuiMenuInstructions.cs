@@ -1,7 +1,7 @@
 using System;
 using Assets.Scripts.Localization;
 using Irrelevant.Assets.Scripts.GuiMenu;
-using Irrelevant.Assets.Scripts.GuiMenu.GuiMenuCommon;
+using static Irrelevant.Assets.Scripts.GuiMenu.GuiMenuCommon;
 using UnityEngine;
 
 /// <summary>

@@ -1,6 +1,6 @@
 using System;
 using Assets.Plugins;
-using Assets.Plugins.AmazonPlugin;
+// using Assets.Plugins.AmazonPlugin; (that plug-in is not in this build; nothing here uses it)
 using Assets.Scripts.GuiMenu;
 using Assets.Scripts.Localization;
 using UnityEngine;

@@ -615,19 +615,19 @@ public static class GuiMenuPromotion
             {
                 texture = GuiMenuManager.Instance.MainMenuTextures["GUI/Textures/Menu3/MenuPromoSpeed"];
             }
-            if ((int) HelicopterUpgradeType.ShieldStrength == upgradeType)
+            if ((int) HelicopterUpgradeType.Strength == upgradeType)
             {
                 texture = GuiMenuManager.Instance.MainMenuTextures["GUI/Textures/Menu3/MenuPromoShield"];
             }
-            if ((int) HelicopterUpgradeType.BulletDamage == upgradeType)
+            if ((int) HelicopterUpgradeType.Bullet == upgradeType)
             {
                 texture = GuiMenuManager.Instance.MainMenuTextures["GUI/Textures/Menu3/MenuPromoGun"];
             }
-            if ((int) HelicopterUpgradeType.MachineGunBullets == upgradeType)
+            if ((int) HelicopterUpgradeType.Rocket == upgradeType)
             {
                 texture = GuiMenuManager.Instance.MainMenuTextures["GUI/Textures/Menu3/MenuPromoRockets"];
             }
-            if ((int) HelicopterUpgradeType.AutomaticMachineGunReloading == upgradeType)
+            if ((int) HelicopterUpgradeType.AutoAimingRocket == upgradeType)
             {
                 texture = GuiMenuManager.Instance.MainMenuTextures["GUI/Textures/Menu3/MenuPromoAutoRockets"];
             }

@@ -1,5 +1,5 @@
 using Assets.Scripts.Localization;
-using Assets.Scripts.Menu;
+using Irrelevant.Assets.Scripts.Menu;
 using Assets.Resources.Objects.Missions.Scripts.MissionDescriptions;
 using Assets.Scripts.MManager;
 

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Assets.Scripts.Localization;
-using Assets.Scripts.Menu;
+using Irrelevant.Assets.Scripts.Menu;
 using Assets.Resources.Objects.Missions.Scripts.MissionDescriptions;
 
 /// <summary>

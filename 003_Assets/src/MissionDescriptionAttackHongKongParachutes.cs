@@ -1,6 +1,6 @@
 using System;
 using Assets.Scripts.Localization;
-using Assets.Scripts.Menu;
+using Irrelevant.Assets.Scripts.Menu;
 using UnityEngine;
 using Assets.Resources.Objects.Missions.Scripts.MissionDescriptions;
 using Assets.Scripts.MManager;

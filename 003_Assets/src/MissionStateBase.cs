@@ -215,4 +215,20 @@ public class MissionStateBase
 		this.MissionManager.AddMissionObject(pvo.UserId, pvo);
 		return pvo;
 	}
+
+	// The engine's object helpers, which the states call as a MonoBehaviour would.
+	protected static UnityEngine.Object Instantiate(UnityEngine.Object original, Vector3 position, Quaternion rotation)
+	{
+		return UnityEngine.Object.Instantiate(original, position, rotation);
+	}
+
+	protected static GameObject InstantiateObject(string prefabName, Vector3 position, Quaternion rotation)
+	{
+		return UnityBehaviour.InstantiateObject(prefabName, position, rotation);
+	}
+
+	protected static void Destroy(UnityEngine.Object obj)
+	{
+		UnityEngine.Object.Destroy(obj);
+	}
 }

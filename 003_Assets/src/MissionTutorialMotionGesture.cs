@@ -1,6 +1,6 @@
 using System;
 using System.Linq;
-using Assets.Scripts.GUI.Elements;
+using Irrelevant.Assets.Scripts.GUI.Elements;
 using Assets.Scripts.Localization;
 using Irrelevant.Assets.Scripts.GUI.Elements;
 using UnityEngine;

@@ -2,7 +2,7 @@ using Assets.Scripts.Device;
 using Assets.Scripts.GuiMenu;
 using Assets.Scripts.Localization;
 using Irrelevant.Assets.Scripts.GuiMenu;
-using Irrelevant.Assets.Scripts.GuiMenu.GuiMenuCommon;
+using static Irrelevant.Assets.Scripts.GuiMenu.GuiMenuCommon;
 using UnityEngine;
 
 /// <summary>

@@ -59,6 +59,7 @@ public enum AnimationType
 /// </summary>
 public enum ArmoryItem
 {
+    None = -1,
     GunDefault,
     GunTracer,
     GunPiercing,

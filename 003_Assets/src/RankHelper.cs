@@ -1,5 +1,6 @@
 using System.Linq;
 using Assets.Resources.Objects.Helicopters.Scripts;
+using Assets.Scripts.Localization;
 using UnityEngine;
 
 public static class RankHelper

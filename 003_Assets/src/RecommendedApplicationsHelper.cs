@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Assets.Scripts.Device;
+using UnityUtils;
 using Plugins.LorroBexCenter.Web;
 using Plugins.GameCenter.Web;
 using Debug = UnityEngine.Debug;

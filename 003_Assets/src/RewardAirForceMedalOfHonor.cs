@@ -1,3 +1,4 @@
+using Assets.Scripts.World.Players.Rewards;
 using UnityEngine;
 
 /// <summary>

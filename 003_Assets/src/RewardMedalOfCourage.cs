@@ -1,3 +1,4 @@
+using Assets.Scripts.World.Players.Rewards;
 /// <summary>
 /// Pairs Reward.MedalOfCourage with its menu icon and English and Russian text.
 /// </summary>

@@ -1,3 +1,4 @@
+using Assets.Scripts.World.Players.Rewards;
 /// <summary>
 /// Pairs Reward.OrderForSpecialServices with its icon and bilingual text.
 /// </summary>

@@ -1,3 +1,4 @@
+using Assets.Scripts.World.Players.Rewards;
 public abstract class RewardRoundBase: RewardBase
 {
     protected RewardRoundBase(){}

@@ -3,7 +3,6 @@ using Assets.Plugins.Analytics;
 using Assets.Resources.Objects.Helicopters.Scripts;
 using Assets.Resources.Objects.Helicopters.Scripts.Info;
 using Assets.Scripts.Localization;
-using Assets.Scripts.UI.NGUI;
 using Assets.Scripts.World.Players.PilotData;
 using UnityEngine;
 
@@ -58,7 +57,7 @@ public static class UpgradeHelper
                                                             Profile.Pilot.Helicopter.HelicopterModelType);
                 // The amount is logged as negative because it is a deduction. The gold flag tells
                 // which balance it came from.
-                NetworkManager.LogMoney(Assets.Scripts.Data.Enums.MoneyHistoryType.Buy,
+                NetworkManager.LogMoney(Enums.MoneyHistoryType.Buy,
                                         moneyHistoryDescription,
                                         -upgradeCost,
                                         isGoldUpgrade,
@@ -84,7 +83,7 @@ public static class UpgradeHelper
     /// </summary>
     /// <returns>The name.</returns>
     /// <param name="helicopterUpgradeType">Helicopter upgrade type.</param>
-    public static string GetNameForUpgradeType(HelicopterUpgradeType helicopterUpgradeType)
+    public static string GetNameForUpgradeType(this HelicopterUpgradeType helicopterUpgradeType)
     {
         // Any type without a case throws ArgumentException. A new HelicopterUpgradeType needs a
         // case in every switch of this class.
@@ -128,7 +127,7 @@ public static class UpgradeHelper
     /// </summary>
     /// <returns>The name for upgrade type parameter.</returns>
     /// <param name="helicopterUpgradeType">Helicopter upgrade type.</param>
-    public static string GetNameForUpgradeTypeParameter(HelicopterUpgradeType helicopterUpgradeType)
+    public static string GetNameForUpgradeTypeParameter(this HelicopterUpgradeType helicopterUpgradeType)
     {
         // Speed and Strength share labels with GetNameForUpgradeType. The weapon types use damage
         // labels here instead.
@@ -209,7 +208,7 @@ public static class UpgradeHelper
     /// </summary>
     /// <returns>The number of stars for upgrade level.</returns>
     /// <param name="helicopterUpgradeLevel">Helicopter upgrade level.</param>
-    public static int GetNumberOfStarsForUpgradeLevel(HelicopterUpgradeLevel helicopterUpgradeLevel)
+    public static int GetNumberOfStarsForUpgradeLevel(this HelicopterUpgradeLevel helicopterUpgradeLevel)
     {
         // The star count equals the level's position in the sequence, from 0 to 3.
         switch (helicopterUpgradeLevel)
@@ -472,7 +471,7 @@ public static class UpgradeHelper
     /// </summary>
     /// <returns>The upgrade level.</returns>
     /// <param name="helicopterUpgradeType">Helicopter upgrade type.</param>
-    public static HelicopterUpgradeLevel GetUpgradeLevel(HelicopterUpgradeType helicopterUpgradeType)
+    public static HelicopterUpgradeLevel GetUpgradeLevel(this HelicopterUpgradeType helicopterUpgradeType)
     {
         // This stays WithoutUpgrade when no record for the type exists, including when the list is
         // empty.

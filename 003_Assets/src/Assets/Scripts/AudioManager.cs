@@ -9,7 +9,7 @@ namespace Assets.Scripts
 	/// <summary>
 	///  Manager to work with audio objects in game. No sound controlls in menu!
 	/// </summary>
-	public static class AudioManager
+	public static partial class AudioManager
 	{
 
 		/// <summary>

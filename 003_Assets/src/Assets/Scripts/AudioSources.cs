@@ -1,4 +1,5 @@
 using UnityEngine;
+using static Assets.Scripts.AudioManager;
 
 namespace Assets.Scripts
 {

@@ -1,12 +1,14 @@
 using UnityEngine;
 
-namespace Assets.Scripts.AudioManager
+namespace Assets.Scripts
 {
+    public static partial class AudioManager
+    {
     /// <summary>
     /// Catalog of sound asset paths. The fields are static but not readonly, so any code may
     /// reassign a path and later lookups get the new value.
     /// </summary>
-    class AudioSrc
+    internal class AudioSrc
     {
         public static string AimIsBeenTargeting = "AudioSources/MissileTargetLock";
         /// <summary>
@@ -84,4 +86,5 @@ namespace Assets.Scripts.AudioManager
 
         public static string NucleareMissile = "AudioSources/Nucleare";
     }
+}
 }

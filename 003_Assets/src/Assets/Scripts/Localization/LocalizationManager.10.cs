@@ -5,14 +5,6 @@ namespace Assets.Scripts.Localization
     public static partial class LocalizationManager
     {
         /// <summary>
-        /// Keyed store for every translated text in this class. The field is readonly, so the
-        /// reference stays fixed, but the loaders below fill the same instance in place. Inside
-        /// this class the bare name Dictionary binds to this field rather than to the generic type,
-        /// which is why Dictionary.Add is an instance call.
-        /// </summary>
-        private static readonly Dictionary<LocalizationKey, LocalizedString> Dictionary;
-
-        /// <summary>
         /// Adds the shop and promotion labels, then runs the mission and tip loaders. Every entry
         /// goes through Dictionary.Add, which throws ArgumentException when the key is already
         /// present. So this method can run only once against a given table, and each key may be

@@ -6,12 +6,6 @@ namespace Assets.Scripts.Localization
 {
 public static partial class LocalizationManager
 {
-/// <summary>
-/// Shared lookup table for every batch. Each key can hold only one entry, so a key added here must
-/// not also be added by another batch.
-/// </summary>
-private static readonly Dictionary<LocalizationKey, LocalizedString> Dictionary;
-
     //Missions June 2013
     #region
 

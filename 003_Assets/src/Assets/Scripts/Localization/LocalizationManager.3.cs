@@ -5,8 +5,6 @@ namespace Assets.Scripts.Localization
 {
   public static partial class LocalizationManager
   {
-    private static readonly Dictionary<LocalizationKey, LocalizedString> Dictionary = new Dictionary<LocalizationKey, LocalizedString>();
-
     #region Boosts
 
     private static void InitializeBoosts()

@@ -5,8 +5,6 @@ namespace Assets.Scripts.Localization
 	/// </summary>
 	public static partial class LocalizationManager
 	{
-		private static readonly System.Collections.Generic.Dictionary<LocalizationKey, LocalizedString> Dictionary = new System.Collections.Generic.Dictionary<LocalizationKey, LocalizedString>();
-
 		/// <summary>
 		/// Награды
 		/// </summary>

@@ -6,14 +6,6 @@ namespace Assets.Scripts.Localization
     public static partial class LocalizationManager
     {
         /// <summary>
-        /// One table is shared by every partial part of LocalizationManager. Keys are unique across
-        /// all of them, so a key added here cannot also be added by another initializer;
-        /// Dictionary.Add would throw ArgumentException on the duplicate.
-        /// </summary>
-        private static readonly Dictionary<LocalizationKey, LocalizedString> Dictionary =
-            new Dictionary<LocalizationKey, LocalizedString>();
-
-        /// <summary>
         /// Fills the table with the texts for profile transfer, payment confirmation, registration,
         /// e-mail and Facebook sign-in, sign-out and their errors. Every entry uses Add rather than
         /// the indexer, so running this a second time on the same table throws on the first key

@@ -3,15 +3,6 @@ namespace Assets.Scripts.Localization
     public static partial class LocalizationManager
     {
         /// <summary>
-        /// Shared store for every localized entry. Each Initialize method below adds to it with
-        /// Dictionary.Add, which throws ArgumentException on a key that is already present. Each
-        /// key may appear only once across all these methods, and each method may run only once.
-        /// The field must hold an instance before any of them runs, or Add throws
-        /// NullReferenceException.
-        /// </summary>
-        private static readonly System.Collections.Generic.Dictionary<LocalizationKey, LocalizedString> Dictionary;
-
-        /// <summary>
         /// Adds the entries for the offer that unlocks all content. In every LocalizedString here,
         /// the nine arguments follow the same language order: English, Korean, Russian, French,
         /// German, Spanish, Chinese, Japanese and Turkish. The last slot may hold English text

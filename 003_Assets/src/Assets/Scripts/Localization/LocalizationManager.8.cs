@@ -6,8 +6,6 @@ namespace Assets.Scripts.Localization
 {
     public static partial class LocalizationManager
     {
-        private static readonly Dictionary<LocalizationKey, LocalizedString> Dictionary;
-
         /// <summary>
         /// Each Add throws if its key is already present, so this must run only once per load of
         /// the dictionary, and each key may appear only once here.

@@ -16,17 +16,17 @@ namespace Assets.Scripts.Localization
         /// Argument order differs from the field order, English then Korean then Russian; callers
         /// must pass values in this order.
         /// </summary>
-        public LocalizedString(string enValue, string krValue, string ruValue, string frValue, string deValue, string spValue, string chValue, string jpnValue, string turValue)
+        public LocalizedString(string en, string gb, string ru, string fr, string de, string es, string zh, string jp, string tr)
         {
-            EnValue = enValue;
-            RuValue = ruValue;
-            FrValue = frValue;
-            DeValue = deValue;
-            SpValue = spValue;
-            ChValue = chValue;
-            KrValue = krValue;
-            JpnValue = jpnValue;
-            TurValue = turValue;
+            EnValue = en;
+            RuValue = ru;
+            FrValue = fr;
+            DeValue = de;
+            SpValue = es;
+            ChValue = zh;
+            KrValue = gb;
+            JpnValue = jp;
+            TurValue = tr;
         }
 
         public string Value

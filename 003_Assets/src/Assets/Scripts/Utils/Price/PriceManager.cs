@@ -4,8 +4,8 @@ using System.Text;
 using System;
 using UnityEngine;
 using System.Collections.Generic;
-using Plugins.GameCenter.Web;
-using Plugins.LorroBexCenter.Web;
+using global::Plugins.GameCenter.Web;
+using global::Plugins.LorroBexCenter.Web;
 using System.Globalization;
 #region
 

@@ -1,3 +1,4 @@
+using Assets.Scripts.Localization;
 using UnityEngine;
 
 namespace Irrelevant.Assets.Scripts.GUI

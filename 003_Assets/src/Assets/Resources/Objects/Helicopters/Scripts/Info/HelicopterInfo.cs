@@ -238,7 +238,7 @@ namespace Assets.Resources.Objects.Helicopters.Scripts.Info
                 if (bullets.Value != value)
                 {
                     // The cap is the model maximum for Gun0, otherwise the armory gun count.
-                    value = Mathf.Clamp(value, 0, ArmoryManager.SelectedGun == ArmoryItem.Gun0 ? MaxBulletsCount.Value : ArmoryManager.CountGun);
+                    value = Mathf.Clamp(value, 0, ArmoryManager.SelectedGun == ArmoryItem.GunDefault ? MaxBulletsCount.Value : ArmoryManager.CountGun);
 
                     if (helicopter.IsMine)
                     {
@@ -605,7 +605,7 @@ namespace Assets.Resources.Objects.Helicopters.Scripts.Info
             HitPoints                                   = MaxHitPoints.Value;
             ShieldHitPoints                             = 0;
 
-            Bullets                                     = ArmoryManager.SelectedGun == ArmoryItem.Gun0 ? MaxBulletsCount.Value : ArmoryManager.CountGun;
+            Bullets                                     = ArmoryManager.SelectedGun == ArmoryItem.GunDefault ? MaxBulletsCount.Value : ArmoryManager.CountGun;
             Rockets                                     = ArmoryManager.SelectedRocket == ArmoryItem.RocketDefault ? MaxRocketsCount.Value : ArmoryManager.CountRocket;
             Actives                                     = ArmoryManager.SelectedActive == ArmoryItem.ActiveNone ? 0 : ArmoryManager.CountActive;
             Energy                                      = MaxEnergy;

@@ -1,4 +1,3 @@
-using Assets.Scripts.Models;
 
 using UnityEngine;
 
@@ -177,6 +176,26 @@ namespace Assets.Resources.Objects.Helicopters.Scripts.Info
         public static HelicopterModelType GetHelicopterModelForBot(int difficultnessInPercentage)
         {
             return GetHelicopterModelForBot(difficultnessInPercentage, true);
+        }
+
+        /// <summary>
+        /// The menu picture of the model. The pictures are named after the models, except W3a, and
+        /// the Shambi variant shows the Rah66 picture; Undefined has none and gives null.
+        /// </summary>
+        public static Texture GetTextureForHelicopter(HelicopterModelType helicopterModelType)
+        {
+            string name = helicopterModelType.ToString();
+            switch (helicopterModelType)
+            {
+                case HelicopterModelType.W3A:
+                    name = "W3a";
+                    break;
+                case HelicopterModelType.Rah66Shambi:
+                    name = HelicopterModelType.Rah66.ToString();
+                    break;
+            }
+
+            return CommonGameObject.Instance.MenuAndGameTextures["GUI/Textures/Menu3/MenuHelicopter" + name];
         }
 
         /// <summary>

@@ -1,5 +1,6 @@
 using UnityEngine;
 
+using Assets.Scripts.Localization;
 using Assets.Scripts.Utils.Price;
 
 using UnityUtils.Secure;

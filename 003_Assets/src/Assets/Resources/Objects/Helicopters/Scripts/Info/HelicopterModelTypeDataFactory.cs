@@ -1,4 +1,5 @@
 using Assets.Resources.Objects.Helicopters.Scripts.Info.Data;
+using Assets.Scripts.Utils.Price;
 using UnityEngine;
 
 namespace Assets.Resources.Objects.Helicopters.Scripts.Info
@@ -119,6 +120,18 @@ namespace Assets.Resources.Objects.Helicopters.Scripts.Info
                     break;
             }
             return ret;
+        }
+
+        /// <summary>
+        /// The store product of the model; Undefined has none.
+        /// </summary>
+        public static Product? GetProductByHelicopterModelType(HelicopterModelType helicopterModelType)
+        {
+            if (helicopterModelType == HelicopterModelType.Undefined)
+            {
+                return null;
+            }
+            return GetHelicopterModelTypeData(helicopterModelType).Product;
         }
 
         /// <summary>

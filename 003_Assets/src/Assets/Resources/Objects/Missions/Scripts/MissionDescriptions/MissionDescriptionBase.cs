@@ -1,6 +1,6 @@
 namespace Assets.Resources.Objects.Missions.Scripts.MissionDescriptions
 {
-	using Assets.Scripts.Menu;
+	using Irrelevant.Assets.Scripts.Menu;
 	using System;
 	using UnityEngine;
 

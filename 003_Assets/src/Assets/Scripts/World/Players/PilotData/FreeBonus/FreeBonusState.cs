@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Assets.Resources.Objects.Helicopters.Scripts;
 using Assets.Scripts.World.Players.PilotData.UpgradeBonus;
 using UnityUtils.Secure;
@@ -67,6 +68,18 @@ namespace Assets.Scripts.World.Players.PilotData.FreeBonus
 		public Dictionary<UpgradeBonus.UpgradeBonus, int> UpgradeBonusDictionary { get; set; }
 		public Dictionary<ArmoryItem, int> ArmoryItemDictionary { get; set; }
 		public List<HelicopterModelType> HelicopterModelTypes { get; set; }
+
+		/// <summary>
+		/// A state that gives boosts shows its boost on the button; any other shows its money.
+		/// </summary>
+		public FreeBonusStatePrizeType PrizeType
+		{ get { return IsGivenUpgradeBonuses ? FreeBonusStatePrizeType.UpgradeBonus : FreeBonusStatePrizeType.Money; } }
+
+		/// <summary>
+		/// The first boost the state gives, the one pictured on the button; Xp when it gives none.
+		/// </summary>
+		public UpgradeBonus.UpgradeBonus UpgradeBonus
+		{ get { return IsGivenUpgradeBonuses ? UpgradeBonusDictionary.Keys.First() : default(UpgradeBonus.UpgradeBonus); } }
 
 		public int ActionsCountToDo { get; set; }
 		public String Description { get; set; }

@@ -131,7 +131,7 @@ namespace Assets.Scripts.World.Players.PilotData.Skins
 		/// Only checks affordability here; the purchase itself is handed to the helicopter. A skin
 		/// that prices to 0 always passes the check.
 		/// </summary>
-		public static void BuySkin(Skin skinToBuy)
+		public static void BuySkin(this Skin skinToBuy)
 		{
 			var price = GetPriceForSkin(skinToBuy);
 			// Equal gold is enough. With a price of 500, a balance of exactly 500 buys the skin.
@@ -151,7 +151,7 @@ namespace Assets.Scripts.World.Players.PilotData.Skins
 		/// Every SkinType has an icon. A value outside these cases throws instead of returning
 		/// null, so a new type needs an entry here.
 		/// </summary>
-		public static Texture GetIconForSkinType(SkinType skinType)
+		public static Texture GetIconForSkinType(this SkinType skinType)
 		{
 			switch (skinType)
 			{
@@ -183,7 +183,7 @@ namespace Assets.Scripts.World.Players.PilotData.Skins
 		/// that need a stable order should use this, because GetPossibleSkinList does not add types
 		/// in a consistent order per model.
 		/// </summary>
-		public static int GetIndexForSkinType(SkinType skinType)
+		public static int GetIndexForSkinType(this SkinType skinType)
 		{
 			switch (skinType)
 			{
@@ -210,7 +210,7 @@ namespace Assets.Scripts.World.Players.PilotData.Skins
 		/// Display names shown as they stand. Any other value throws like the icon and index
 		/// lookups.
 		/// </summary>
-		public static string GetNameForSkinType(SkinType skinType)
+		public static string GetNameForSkinType(this SkinType skinType)
 		{
 			switch (skinType)
 			{
@@ -475,11 +475,21 @@ namespace Assets.Scripts.World.Players.PilotData.Skins
 		}
 
 		/// <summary>
+		/// The model a skin is painted for, from the same table as the prices; the stock skins belong
+		/// to every model and give Undefined.
+		/// </summary>
+		public static HelicopterModelType GetHelicopterModelTypeBySkin(this Skin skin)
+		{
+			HelicopterModelTypeDataBase skinInfo;
+			return HelicopterSkins.TryGetValue(skin, out skinInfo) ? skinInfo.HelicopterModelType : HelicopterModelType.Undefined;
+		}
+
+		/// <summary>
 		/// Price is the model's CostInGold scaled by skin type with integer division. For a base of
 		/// 1000: Camouflage 250, Individuality 500, Chaos 1000, Ghost 500. For a base of 1002,
 		/// Camouflage truncates to 250.
 		/// </summary>
-		public static int GetPriceForSkin(Skin skin)
+		public static int GetPriceForSkin(this Skin skin)
 		{
 			HelicopterModelTypeDataBase skinInfo;
 			// Stays 0 for skins not in the table, so a missing entry makes a skin free rather than
@@ -730,7 +740,7 @@ namespace Assets.Scripts.World.Players.PilotData.Skins
 		/// Every skin in HelicopterSkins must appear here. GetPriceForSkin calls this for each
 		/// table hit, and a missing case throws.
 		/// </summary>
-		public static SkinType GetSkinType(Skin skin)
+		public static SkinType GetSkinType(this Skin skin)
 		{
 			switch (skin)
 			{
@@ -841,7 +851,7 @@ namespace Assets.Scripts.World.Players.PilotData.Skins
 		/// <summary>
 		/// The two stock skins count as owned without being stored in the pilot's skin list.
 		/// </summary>
-		public static bool HasPilotSkin(Skin skin)
+		public static bool HasPilotSkin(this Skin skin)
 		{
 			return skin == Skin.Default || skin == Skin.DefaultStore || Profile.Pilot.Helicopter.Skins.Contains(skin);
 		}

@@ -2,12 +2,10 @@ using System;
 using System.Linq;
 using Assets.Plugins.Analytics;
 using Assets.Scripts.Localization;
-using Assets.Scripts.Managers;
 using Assets.Scripts.Utils;
 using Assets.Scripts.Utils.Price;
 using Assets.Scripts.World.Players.PilotData.VipStatus;
 using GuiMenuCommon = Irrelevant.Assets.Scripts.GuiMenu.GuiMenuCommon;
-using Enums = Assets.Scripts.Managers.Enums;
 
 namespace Assets.Scripts.World.Players.PilotData.UpgradeBonus
 {
@@ -172,7 +170,7 @@ namespace Assets.Scripts.World.Players.PilotData.UpgradeBonus
             return UpgradeBonusBase.GetInstance(upgradeBonus).Description;
         }
 
-        public static UnityEngine.Texture GetIconForUpgradeBonus(UpgradeBonus upgradeBonus)
+        public static UnityEngine.Texture GetIconForUpgradeBonus(this UpgradeBonus upgradeBonus)
         {
             return UpgradeBonusBase.GetInstance(upgradeBonus).Texture;
         }
@@ -180,6 +178,102 @@ namespace Assets.Scripts.World.Players.PilotData.UpgradeBonus
         public static string GetNameForUpgradeBonus(UpgradeBonus upgradeBonus)
         {
             return UpgradeBonusBase.GetInstance(upgradeBonus).Name;
+        }
+
+        /// <summary>
+        /// The boosts as the shop lists them: every boost three times in declaration order, so
+        /// entry i is offered for the duration GetKindOfTime(i) names.
+        /// </summary>
+        public static UpgradeBonus[] GetUpgradeBonusListForDraw()
+        {
+            var upgradeBonuses = (UpgradeBonus[])Enum.GetValues(typeof(UpgradeBonus));
+            var result = new UpgradeBonus[upgradeBonuses.Length * 3];
+            for (int i = 0; i < result.Length; i++)
+            {
+                result[i] = upgradeBonuses[i / 3];
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// "day", "week" or "month" for an entry of GetUpgradeBonusListForDraw.
+        /// </summary>
+        public static string GetKindOfTime(int absoluteIndex)
+        {
+            switch (absoluteIndex % 3)
+            {
+                case 1:
+                    return "week";
+                case 2:
+                    return "month";
+                default:
+                    return "day";
+            }
+        }
+
+        /// <summary>
+        /// Anything other than "day" or "week" counts as a month.
+        /// </summary>
+        public static Duration GetDurationValue(string kindOfTime)
+        {
+            switch (kindOfTime)
+            {
+                case "day":
+                    return Duration.Day;
+                case "week":
+                    return Duration.Week;
+                default:
+                    return Duration.Month;
+            }
+        }
+
+        /// <summary>
+        /// "1 day", "7 days" or "30 days", localized.
+        /// </summary>
+        public static string GetDurationText(string kindOfTime)
+        {
+            switch (GetDurationValue(kindOfTime))
+            {
+                case Duration.Day:
+                    return "1 " + LocalizationManager.ToLocalizedString(LocalizationKey.Day);
+                case Duration.Week:
+                    return "7 " + LocalizationManager.ToLocalizedString(LocalizationKey.DaysLong);
+                default:
+                    return "30 " + LocalizationManager.ToLocalizedString(LocalizationKey.DaysLong);
+            }
+        }
+
+        /// <summary>
+        /// The store product of a boost for a duration. The products run day, week, month per boost,
+        /// in their own boost order.
+        /// </summary>
+        public static Product? GetProductIdByUpgradeBonus(UpgradeBonus upgradeBonus, Duration duration)
+        {
+            Product productForOneDay;
+            switch (upgradeBonus)
+            {
+                case UpgradeBonus.Xp:
+                    productForOneDay = Product.BootsXpDay;
+                    break;
+                case UpgradeBonus.Repair:
+                    productForOneDay = Product.BootsRepairDay;
+                    break;
+                case UpgradeBonus.Shield:
+                    productForOneDay = Product.BootsShieldDay;
+                    break;
+                case UpgradeBonus.Gesture:
+                    productForOneDay = Product.BootsGestureDay;
+                    break;
+                case UpgradeBonus.Silver:
+                    productForOneDay = Product.BootsSilverDay;
+                    break;
+                case UpgradeBonus.Radar:
+                    productForOneDay = Product.BootsRadarDay;
+                    break;
+                default:
+                    return null;
+            }
+            return (Product)((int)productForOneDay + (int)duration);
         }
 
         /// <summary>
@@ -257,7 +351,7 @@ namespace Assets.Scripts.World.Players.PilotData.UpgradeBonus
             return false;
         }
 
-        public static bool IsUpgradeBonusInstalled(UpgradeBonus upgradeBonus)
+        public static bool IsUpgradeBonusInstalled(this UpgradeBonus upgradeBonus)
         {
             UpgradeBonusBase upgradeBonusBase = GetInstalledUpgradeBonus(upgradeBonus);
 

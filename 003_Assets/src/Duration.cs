@@ -1,0 +1,6 @@
+public enum Duration
+{
+    Day,
+    Week,
+    Month
+}

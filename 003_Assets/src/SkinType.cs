@@ -1,0 +1,9 @@
+public enum SkinType
+{
+    Stock,
+    Camouflage,
+    Individuality,
+    Chaos,
+    Special,
+    Ghost
+}

@@ -1,0 +1,85 @@
+// Part of the engine stand-in: UnityEngine.Internal.Engine, the API through which the player program and tests run frames and scenes.
+using System;
+using System.Collections.Generic;
+
+namespace UnityEngine.Internal
+{
+    public static class Engine
+    {
+        public static float FrameStep { get; set; } = 1f / 30f;
+        public static string LastOpenedUrl { get; set; }
+        public static bool IsQuitRequested { get; private set; }
+
+        public static event Action QuitRequested;
+        public static event Action<string> SceneLoaded;
+        // Every Debug line (condition, stack trace, type), whatever log callback the game has registered.
+        public static event Action<string, string, LogType> LogMessage;
+
+        public static IEnumerable<GameObject> SceneObjects { get { return SceneGraph.LiveObjects; } }
+
+        public static void RegisterScene(string name, Action build) { SceneGraph.RegisterScene(name, build); }
+        public static void LoadScene(string name) { SceneGraph.LoadLevel(name); }
+        public static void RegisterPrefab(string path, Func<GameObject> build) { AssetStore.Register(path, build); }
+
+        public static void Frame()
+        {
+            if (SceneGraph.InFrame) throw new InvalidOperationException("Engine.Frame called from inside a frame");
+            SceneGraph.InFrame = true;
+            try
+            {
+                PlayerInput.BeginFrame();
+                Time.Advance(FrameStep);
+                SceneGraph.StartPass();
+                SceneGraph.Pass("FixedUpdate");
+                SceneGraph.Pass("Update");
+                Invoker.Tick();
+                CoroutineRunner.Tick();
+                SceneGraph.Pass("LateUpdate");
+                foreach (Event e in GuiFrame.BeginFrame())
+                {
+                    GuiFrame.BeginPass(e);
+                    SceneGraph.Pass("OnGUI");
+                }
+                GuiFrame.EndFrame();
+                PlayerInput.EndFrame();
+                SceneGraph.FlushDestroyQueue();
+                PlayerPrefsStore.FlushIfDirty();
+            }
+            finally { SceneGraph.InFrame = false; }
+            var level = SceneGraph.PendingLevel;
+            if (level != null) SceneGraph.LoadLevel(level);
+        }
+
+        // For the end of a run: OnApplicationQuit to every running script, then every object destroyed and the prefs saved.
+        public static void Shutdown()
+        {
+            SceneGraph.Pass("OnApplicationQuit");
+            foreach (var go in new List<GameObject>(SceneGraph.LiveObjects)) if (go.transform.parent == null) SceneGraph.DestroyNow(go);
+            PlayerPrefsStore.FlushIfDirty();
+        }
+
+        public static void Reset()
+        {
+            SceneGraph.Clear();
+            AssetStore.Clear();
+            CoroutineRunner.Clear();
+            Invoker.Clear();
+            FrameStep = 1f / 30f;
+            Time.Reset(FrameStep);
+            Application.loadedLevelName = "";
+            Application.loadedLevel = 0;
+            Application.logCallback = null;
+            LastOpenedUrl = null;
+            IsQuitRequested = false;
+        }
+
+        internal static void RaiseQuit()
+        {
+            IsQuitRequested = true;
+            QuitRequested?.Invoke();
+        }
+
+        internal static void RaiseSceneLoaded(string name) { SceneLoaded?.Invoke(name); }
+        internal static void RaiseLog(string condition, string stackTrace, LogType type) { LogMessage?.Invoke(condition, stackTrace, type); }
+    }
+}

@@ -1,0 +1,14 @@
+// Part of the engine stand-in (UnityEngine): RaycastHit, what a physics query reports about the collider it met.
+namespace UnityEngine
+{
+    public struct RaycastHit
+    {
+        public Vector3 point { get; set; }
+        public Vector3 normal { get; set; }
+        public float distance { get; set; }
+        public Collider collider { get; set; }
+
+        public Transform transform => collider != null ? collider.transform : null;
+        public Rigidbody rigidbody => collider != null ? collider.GetComponent<Rigidbody>() : null;
+    }
+}

@@ -1,0 +1,22 @@
+using System.IO;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Game.Tests
+{
+    public class PlayerStartTests
+    {
+        [Fact]
+        public void TheStartLoadsTheMenuSceneAndAnswersCommands()
+        {
+            using (var game = new GameRun())
+            {
+                Assert.Contains("scene: Menu", game.Output);
+                game.Run("frames 3");
+                game.Run("bogus");
+                Assert.Contains("unknown command: bogus", game.Output);
+            }
+        }
+    }
+}
