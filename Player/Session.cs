@@ -20,6 +20,11 @@ namespace Player
         {
             this.output = output;
             Engine.SceneLoaded += name => output.WriteLine("scene: " + name);
+            Engine.QuitRequested += () =>
+            {
+                output.WriteLine("the game quits");
+                Quit = true;
+            };
         }
 
         public void Start()

@@ -6,7 +6,7 @@ using UnityUtils;
 /// </summary>
 public class AuthProfileModel
 {
-    public AuthProfileModel(string deviceId, string email, string password, string faceBookId, string accessToken)
+    public AuthProfileModel(string deviceId, string email, string password, string faceBookId = null, string accessToken = null)
     {
         this.DeviceId = deviceId;
         this.Email = email;

@@ -1,4 +1,5 @@
 using System;
+using Irrelevant.Assets.Scripts.Menu;
 using System.Collections.Generic;
 using Assets.Scripts.Localization;
 using Assets.Scripts.Utils.Network;

@@ -314,7 +314,7 @@ public class CommonGameObject : UnityBehaviour
 		}
 		// A level load in progress is abandoned and the player is sent to the menu, unless the
 		// load was already heading to the main menu.
-		if (GuiMenuLoadingLevel.IsShowing && GuiMenuLoadingLevel.LevelToLoad != GameDialog.MainMenu)
+		if (GuiMenuLoadingLevel.IsShowing && GuiMenuLoadingLevel.LevelToLoad != Level.Unknown)
 		{
 			PlayerFactory.GoToMenu();
 		}

@@ -272,6 +272,35 @@ public class GameContent : UnityBehaviour
         {
             PlayersRating.Tick(Time.deltaTime);
         }
+
+        UpdateHud();
+    }
+
+    /// <summary>
+    /// Feeds the HUD the other helicopters: all of them to the radar, the opponents to the enemy
+    /// indicators; in a scripted mission its actors too, in a round the table.
+    /// </summary>
+    private void UpdateHud()
+    {
+        GuiManager gui = GuiManager.Instance;
+        if (gui == null || IsPaused)
+        {
+            return;
+        }
+
+        gui.UpdateRadar(PlayerFactory.GetHelicoptersList(PlayerFactory.GetMineHelicopter(), true));
+        gui.UpdateEnemyIndicators(PlayerFactory.GetOpponentHelicopters());
+        var actors = Options.GameType == GameType.Mission ? MissionManagerMain.GetActors() : null;
+        if (actors != null)
+        {
+            gui.UpdateActorsRadar(actors);
+        }
+
+        if (PlayersRating != null)
+        {
+            Team leadingTeam;
+            gui.UpdateRatingTable(PlayersRating.GetRatingTable(out leadingTeam));
+        }
     }
 
     private static GameObject LoadEffect(GameObject current, string name)

@@ -1,4 +1,5 @@
 using System;
+using Irrelevant.Assets.Scripts.Menu;
 using System.Collections.Generic;
 using System.Globalization;
 using Assets.Resources.Objects.Helicopters.Scripts.Info;

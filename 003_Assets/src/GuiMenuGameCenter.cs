@@ -1,3 +1,4 @@
+using Irrelevant.Assets.Scripts.Menu;
 public static class GuiMenuGameCenter
 	{
 		#region Private constants

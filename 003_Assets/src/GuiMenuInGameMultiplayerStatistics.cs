@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using GameEngine.Data;
 using Assets.Scripts.GuiMenu;
 using Assets.Scripts.Localization;
 using Assets.Scripts.World.Controllers.DeviceConnection;

@@ -1,4 +1,5 @@
 using System;
+using Irrelevant.Assets.Scripts.Menu;
 using Assets.Plugins.Analytics;
 using Assets.Scripts.Localization;
 using Assets.Scripts.World.Players.PilotData.UpgradeBonus;

@@ -1,4 +1,6 @@
 using Irrelevant.Assets.Scripts.GUI;
+using Irrelevant.Assets.Scripts.Menu;
+using GameEngine.Data;
 using Irrelevant.Assets.Scripts.GUI.Elements;
 using UnityEngine;
 using System.Collections.Generic;

@@ -1,4 +1,5 @@
 using UnityEngine;
+using GameEngine.Data;
 using Assets.Scripts.MManager;
 using Assets.Scripts.MActions;
 

@@ -1,4 +1,5 @@
 using System;
+using GameEngine.Data;
 using UnityEngine;
 
 /// <summary>

@@ -1,4 +1,5 @@
 using System;
+using GameEngine.Data;
 using System.Collections.Generic;
 using Assets.EditorMission.World.Scripts;
 using Assets.Resources.Objects.Helicopters.Scripts;

@@ -1,4 +1,5 @@
 using System;
+using GameEngine.Data;
 using Assets.Resources.Objects.Helicopters.Scripts;
 using Irrelevant.Assets.Scripts.Menu;
 using UnityEngine;

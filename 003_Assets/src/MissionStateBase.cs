@@ -1,7 +1,6 @@
 using System;
 using UnityEngine;
 using Assets.Resources.Objects.Helicopters.Scripts;
-using GameEngine.MonoBehaviours;
 
 /// <summary>
 /// Base for one mission. A mission ends once, with either MissionStateEnded or MissionStateFailed,

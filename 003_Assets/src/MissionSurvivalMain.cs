@@ -1,8 +1,6 @@
 using System;
 using UnityEngine;
 using Assets.Resources.Objects.Helicopters.Scripts;
-using GameEngine.MonoBehaviours;
-using GameEngine.Utils;
 using Irrelevant.Assets.Scripts.Menu;
 
 using GameEngine.Data;

@@ -1,7 +1,6 @@
 using UnityEngine;
 using Assets.Scripts.Helicopter.Control;
 using GameEngine.Data;
-using GameEngine.Utils;
 using Assets.Scripts.Network.EventArgsTypes;
 using Irrelevant.Assets.Scripts.Menu;
 

@@ -1,4 +1,5 @@
 using EasyTouchBundle;
+using GameEngine.Data;
 using UnityEngine;
 using System;
 using Irrelevant.Assets.Scripts.Menu;

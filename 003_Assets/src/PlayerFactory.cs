@@ -140,14 +140,15 @@ public static class PlayerFactory
     }
 
     /// <summary>
-    /// The helicopters other than the excepted one; with onlyActive, only those in play.
+    /// The helicopters other than the excepted one; with onlyActive, only those whose object is
+    /// active.
     /// </summary>
     public static List<Helicopter> GetHelicoptersList(Helicopter except, bool onlyActive)
     {
         var result = new List<Helicopter>();
         foreach (Helicopter helicopter in GetHelicoptersDictionary().Values)
         {
-            if (helicopter != except && (!onlyActive || helicopter.IsActive))
+            if (helicopter != except && (!onlyActive || helicopter.gameObject.activeInHierarchy))
             {
                 result.Add(helicopter);
             }

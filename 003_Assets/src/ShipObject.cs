@@ -1,4 +1,5 @@
 using UnityEngine;
+using GameEngine.Data;
 using Irrelevant.Assets.Scripts.Network;
 using Irrelevant.Assets.Scripts.Mission;
 using Irrelevant;

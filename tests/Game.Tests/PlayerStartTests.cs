@@ -1,4 +1,3 @@
-using System.IO;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -14,8 +13,7 @@ namespace Game.Tests
             {
                 Assert.Contains("scene: Menu", game.Output);
                 game.Run("frames 3");
-                game.Run("bogus");
-                Assert.Contains("unknown command: bogus", game.Output);
+                Assert.Contains("unknown command: bogus", game.Run("bogus"));
             }
         }
     }

@@ -1,4 +1,5 @@
 using UnityEngine;
+using GameEngine.Data;
 
 namespace Irrelevant.Assets.Scripts.GUI
 {

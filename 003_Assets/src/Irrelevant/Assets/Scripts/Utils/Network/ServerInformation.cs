@@ -2,6 +2,7 @@ namespace Irrelevant.Assets.Scripts.Utils.Network {
 	using System;
 
 	using global::Assets.Scripts.Utils.Network;
+	using global::Irrelevant.Assets.Scripts.Menu;
 
 	using UnityUtils.Secure;
 
@@ -52,7 +53,7 @@ namespace Irrelevant.Assets.Scripts.Utils.Network {
 			// may join a rank 3 owner but not a rank 4 owner.
 			return playerRank + 1 >= masterRank
 				&& this.Map != Level.NotImplemented
-				&& this.GameType != global::GameType.NotImplemented;
+				&& this.GameType != GameType.NotImplemented;
 		}
 	}
 }

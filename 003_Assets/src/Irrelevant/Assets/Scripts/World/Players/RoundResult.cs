@@ -1,4 +1,5 @@
 using Assets.Resources.Objects.Helicopters.Scripts;
+using GameEngine.Data;
 using UnityEngine;
 
 namespace Irrelevant.Assets.Scripts.World.Players
