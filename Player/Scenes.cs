@@ -1,4 +1,5 @@
 using System;
+using System.Reflection;
 using UnityEngine;
 using UnityEngine.Internal;
 
@@ -12,14 +13,49 @@ namespace Player
 
         public static void Register()
         {
-            Engine.RegisterScene(Menu, () =>
+            Engine.RegisterScene(Menu, BuildMenu);
+            Prefabs.Register();
+            var level = GameType("Level");
+            if (level != null)
             {
-                Add(new GameObject("CommonGameObject"), "CommonGameObject", "CommonGuiObject");
-                var camera = new GameObject("Main Camera");
-                camera.tag = "MainCamera";
-                camera.AddComponent<Camera>();
-                Add(new GameObject("GuiMenuManager"), "GuiMenuManager");
-            });
+                foreach (var name in Enum.GetNames(level))
+                {
+                    string sceneName = name;
+                    Engine.RegisterScene(sceneName, () => BuildLevel(sceneName));
+                }
+            }
+        }
+
+        // The object kept across scenes, the camera on its pivot, the menu router, the store's receiver.
+        private static void BuildMenu()
+        {
+            var common = Add(new GameObject("CommonGameObject"), "CommonGameObject", "CommonGuiObject", "Assets.Scripts.AudioSources");
+            Set(common, "CommonGameObject", "Skin", ScriptableObject.CreateInstance<GUISkin>());
+            var pivot = new GameObject("CameraPivot");
+            var camera = new GameObject("Main Camera");
+            camera.tag = "MainCamera";
+            camera.AddComponent<Camera>();
+            camera.transform.parent = pivot.transform;
+            var menu = Add(new GameObject("GuiMenuManager"), "GuiMenuManager");
+            Set(menu, "GuiMenuManager", "CameraObject", pivot);
+            Add(new GameObject("SamsungIAP"), "SamsungIAP");
+        }
+
+        // A map: its camera, the level's singletons and the HUD.
+        private static void BuildLevel(string name)
+        {
+            var camera = new GameObject("Main Camera");
+            camera.tag = "MainCamera";
+            camera.AddComponent<Camera>();
+            var content = Add(new GameObject("GameContent"), "GameContent", "MissionManager", "ProjectileFactory");
+            var respawn = Add(new GameObject("RespawnManager"), "RespawnManager");
+            new GameObject("Team1").transform.parent = respawn.transform;
+            var team2 = new GameObject("Team2");
+            team2.transform.parent = respawn.transform;
+            team2.transform.position = new Vector3(200f, 100f, 200f);
+            Add(new GameObject("GuiManager"), "GuiManager", "GuiMenuInGameManager");
+            var tutorialGui = Add(new GameObject("TutorialGui"), "MissionTutorialGui");
+            Set(content, "GameContent", "TutorialGuiObject", tutorialGui);
         }
 
         public static GameObject Add(GameObject gameObject, params string[] components)
@@ -37,6 +73,18 @@ namespace Player
                 }
             }
             return gameObject;
+        }
+
+        // Sets a field of a component, as the scene's inspector would.
+        public static void Set(GameObject gameObject, string component, string field, object value)
+        {
+            var type = GameType(component);
+            var target = type == null ? null : gameObject.GetComponent(type);
+            var member = type?.GetField(field, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance);
+            if (target != null && member != null)
+            {
+                member.SetValue(target, value);
+            }
         }
 
         public static Type GameType(string name)

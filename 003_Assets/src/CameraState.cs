@@ -1,6 +1,6 @@
 using UnityEngine;
 
-using Tournament;
+// using Tournament;
 
 /// <summary>
 /// Available camera viewpoints.

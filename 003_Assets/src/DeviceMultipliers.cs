@@ -120,4 +120,12 @@ public static class DeviceMultipliers
             return verticalMultiplier;
         }
     }
+
+    /// <summary>
+    /// A length of the 960-wide layout in pixels of this screen's width.
+    /// </summary>
+    public static int ConvertToHorizontalMultiplier(int value)
+    {
+        return (int)(value * HorizontalMultiplier);
+    }
 }

@@ -218,7 +218,7 @@ public static class GuiMenuGameCenter
 		/// Sorts the manager's own Frends list in place, so every other reader of that list sees
 		/// this order too. The sort key depends on the current tab.
 		/// </summary>
-		private static System.Collections.Generic.List<GameCenterUtils.Models.User> FriendsListSortedToDraw
+		public static System.Collections.Generic.List<GameCenterUtils.Models.User> FriendsListSortedToDraw
 		{
 			get
 			{

@@ -7,8 +7,10 @@ using Assets.Scripts.GuiMenu;
 using Assets.Scripts.Localization;
 using Assets.Scripts.Utils;
 using Assets.Scripts.Utils.StoreKit;
+using Assets.Scripts.Utils.Price;
 using GameCenterUtils.Models;
 using Irrelevant.Assets.Scripts.GuiMenu;
+using Irrelevant.Assets.Scripts.Utils;
 using Plugins.GameCenter;
 using Plugins.GameCenter.Web;
 using UnityEngine;
@@ -734,7 +736,7 @@ public static class GuiMenuGiftsShop
                 }
             }
         }
-        SliderWithPaging.EndSlider(563);
+        SliderWithPaging.EndSlider();
     }
 
     private static void DrawSendGiftDoubleButton(

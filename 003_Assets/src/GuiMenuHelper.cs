@@ -45,6 +45,14 @@ public static class GuiMenuHelper
 		                     string.Empty);
 	}
 
+	/// <summary>
+	/// The index in the whole list of the item at a row of a page: pages hold itemsPerPage rows.
+	/// </summary>
+	public static int GetAbsoluteIndex(int horizontalIndex, int verticalIndex, int itemsPerPage)
+	{
+		return horizontalIndex * itemsPerPage + verticalIndex;
+	}
+
 	#endregion
 
 	#region Private Static Methods

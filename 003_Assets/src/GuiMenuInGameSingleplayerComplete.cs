@@ -1,10 +1,12 @@
 using System;
 using System.Collections.Generic;
 using static Irrelevant.Assets.Scripts.GuiMenu.GuiMenuCommon;
+using Irrelevant.Assets.Scripts.GuiMenu;
 using Irrelevant.Assets.Scripts.Menu;
 using Assets.Scripts.Localization;
 using Assets.Scripts.World.Players.Rewards;
 using UnityEngine;
+using Assets.Scripts;
 
 /// <summary>
 /// Static screen state is shared by every showing; Initialize must run before OnGui or Update so

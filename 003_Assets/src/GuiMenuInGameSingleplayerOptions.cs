@@ -1,4 +1,5 @@
 using static Irrelevant.Assets.Scripts.GuiMenu.GuiMenuCommon;
+using Irrelevant.Assets.Scripts.GuiMenu;
 using Assets.Scripts.Localization;
 using UnityEngine;
 

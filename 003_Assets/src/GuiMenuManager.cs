@@ -1,6 +1,5 @@
 using System;
 using Assets.Plugins;
-// using Assets.Plugins.AmazonPlugin; (that plug-in is not in this build; nothing here uses it)
 using Assets.Scripts.GuiMenu;
 using Assets.Scripts.Localization;
 using UnityEngine;
@@ -9,11 +8,8 @@ using Assets.Plugins.GameCenter;
 using Plugins.GameCenter;
 using MenuCommon = Irrelevant.Assets.Scripts.GuiMenu.GuiMenuCommon;
 using Assets.Scripts.World.Players.PilotData;
-using Assets.Scripts.World.Players.PilotData.Fortune;
-using Assets.Scripts.World.Players.PilotData.Vip;
 using Assets.Scripts.World.Players.PilotData.VipStatus;
 using Assets.Scripts.World.Players.PilotData.UpgradeBonus;
-using Assets.Scripts.World.Players.PilotData.Ammo;
 using Irrelevant.Assets.Scripts.Utils;
 
 /// <summary>
@@ -811,7 +807,7 @@ public class GuiMenuManager : UnityBehaviour, IGui
 
                 PlayerProfileHelper.AutoStoreProfile();
 
-                LorroBexCenterManager.UpdateMineUserInfo(false);
+                LorroBexCenterManager.UpdateMineUserInfo(Profile.UserId, false);
 
                 UpgradeBonusHelper.CheckAllBoostsForExpire();
                 VipStatusHelper.CheckVipStatusForExpire();

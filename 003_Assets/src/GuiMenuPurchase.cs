@@ -748,7 +748,7 @@ public static class GuiMenuPurchase
             if ((double) Profile.Pilot.Gold >= (double) forOneDay)
             {
                 GuiMenuPurchase.isConfirmToBuyShowed = !GuiMenuPurchase.isConfirmToBuyShowed;
-                UpgradeBonusHelper.ShowBuyUpgradeBonusMessage((UpgradeBonus) objects[0], forOneDay, new Delegates.DelegateWithManyParameters(GuiMenuPurchase.OnBuyDayClick), objects, new Delegates.DelegateWithManyParameters(GuiMenuPurchase.OnBuyRefuse), (Delegates.DelegateWithManyParameters) null, string.Empty);
+                UpgradeBonusHelper.ShowBuyUpgradeBonusMessage((UpgradeBonus) objects[0], forOneDay, new Delegates.DelegateWithManyParameters(GuiMenuPurchase.OnBuyDayClick), objects, new Delegates.DelegateWithManyParameters(GuiMenuPurchase.OnBuyRefuse), (object[]) null, string.Empty);
             }
             else
             {
@@ -773,7 +773,7 @@ public static class GuiMenuPurchase
             if ((double) Profile.Pilot.Gold >= (double) forOneMonth)
             {
                 GuiMenuPurchase.isConfirmToBuyShowed = !GuiMenuPurchase.isConfirmToBuyShowed;
-                UpgradeBonusHelper.ShowBuyUpgradeBonusMessage((UpgradeBonus) objects[0], forOneMonth, new Delegates.DelegateWithManyParameters(GuiMenuPurchase.OnBuyMonthClick), objects, new Delegates.DelegateWithManyParameters(GuiMenuPurchase.OnBuyRefuse), (Delegates.DelegateWithManyParameters) null, string.Empty);
+                UpgradeBonusHelper.ShowBuyUpgradeBonusMessage((UpgradeBonus) objects[0], forOneMonth, new Delegates.DelegateWithManyParameters(GuiMenuPurchase.OnBuyMonthClick), objects, new Delegates.DelegateWithManyParameters(GuiMenuPurchase.OnBuyRefuse), (object[]) null, string.Empty);
             }
             else
             {
@@ -807,7 +807,7 @@ public static class GuiMenuPurchase
             if ((double) Profile.Pilot.Gold >= (double) forOneWeek)
             {
                 GuiMenuPurchase.isConfirmToBuyShowed = !GuiMenuPurchase.isConfirmToBuyShowed;
-                UpgradeBonusHelper.ShowBuyUpgradeBonusMessage((UpgradeBonus) objects[0], forOneWeek, new Delegates.DelegateWithManyParameters(GuiMenuPurchase.OnBuyWeekClick), objects, new Delegates.DelegateWithManyParameters(GuiMenuPurchase.OnBuyRefuse), (Delegates.DelegateWithManyParameters) null, string.Empty);
+                UpgradeBonusHelper.ShowBuyUpgradeBonusMessage((UpgradeBonus) objects[0], forOneWeek, new Delegates.DelegateWithManyParameters(GuiMenuPurchase.OnBuyWeekClick), objects, new Delegates.DelegateWithManyParameters(GuiMenuPurchase.OnBuyRefuse), (object[]) null, string.Empty);
             }
             else
             {

@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using Assets.Resources.Objects.Helicopters.Scripts;
 using Assets.Resources.Objects.Helicopters.Scripts.Info;
@@ -22,6 +23,11 @@ public static class GuiMenuShop
     private static int selectedIndex;
 
     /// <summary>
+    /// The pilot the shop was last woken for.
+    /// </summary>
+    private static Pilot awakenPilot;
+
+    /// <summary>
     /// A model whose purchase waits for money from the bank or for the store.
     /// </summary>
     private static HelicopterModelType waitingHelicopter = HelicopterModelType.Undefined;
@@ -42,6 +48,7 @@ public static class GuiMenuShop
 
     public static void Awake()
     {
+        awakenPilot = Profile.Pilot;
         IsShowingAdditionalInfo = false;
         ProfileHelicopterHelper.GetHelicoptersAvailableForSale();
         // The count of pre-orders shown for a pre-purchase model is asked anew.
@@ -82,6 +89,13 @@ public static class GuiMenuShop
 
     public static void OnGui()
     {
+        // The manager forces the shop on a pilot without helicopters, a new pilot among them,
+        // without waking it.
+        if (Profile.Pilot != awakenPilot)
+        {
+            Awake();
+        }
+
         DrawDialogName();
 
         HelicopterModelType helicopterModelType = SelectedHelicopter;
@@ -148,11 +162,25 @@ public static class GuiMenuShop
     }
 
     /// <summary>
-    /// Money products finish a purchase that waited for money by asking again; the store product
-    /// of a pre-purchase model adds the model.
+    /// The store product of a pre-purchase model adds the model, wherever its purchase began;
+    /// money products finish a purchase of this shop that waited for money by asking again.
     /// </summary>
     public static void PurchaseSuccessful(string productIdentifier, string receipt, int quantity)
     {
+        foreach (HelicopterModelType helicopterModelType in Enum.GetValues(typeof(HelicopterModelType)))
+        {
+            if (helicopterModelType != HelicopterModelType.Undefined
+                && HelicopterModelTypeDataFactory.GetHelicopterModelTypeData(helicopterModelType).IsPrePurchase)
+            {
+                StoreKitProduct product = GetStoreProduct(helicopterModelType);
+                if (product != null && product.ProductIdentifier == productIdentifier)
+                {
+                    // A model already owned is not added again.
+                    ProfileHelicopterHelper.BuyHelicopter(helicopterModelType, false, false);
+                }
+            }
+        }
+
         waitingHelicopter = CompleteWaitingPurchase(waitingHelicopter, productIdentifier);
     }
 
@@ -378,7 +406,7 @@ public static class GuiMenuShop
         {
             // The store has not listed the product yet: its prices are asked again.
             PriceManager.QueuePricesReloading();
-            AlertHelper.AddNotification(LocalizationManager.ToLocalizedString(LocalizationKey.InvalidPurchase));
+            AlertHelper.AddNotification(LocalizationManager.ToLocalizedString(LocalizationKey.YouNeedToBeConnectedToInternet));
             return;
         }
         product.Purchase();

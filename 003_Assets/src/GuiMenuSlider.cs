@@ -180,7 +180,7 @@ public class GuiMenuSlider
 
     public void BeginSlider(int left, int top, int visibleWidth, int visibleHeight, int visibleLeftFromNotScaleX, int visibleTopFromNotScaleY,
                             int leftOffset, int topOffset, int width, int height,
-                            GuiMenuSliderType type, ScaleType scaleTypeOfVisibleRect, ScaleType scaleTypeOfContentRect)
+                            GuiMenuSliderType type = GuiMenuSliderType.Vertical, ScaleType scaleTypeOfVisibleRect = ScaleType.ScalePosition, ScaleType scaleTypeOfContentRect = ScaleType.ScalePosition)
     {
         sliderType = type;
         this.scaleTypeOfVisibleRect = scaleTypeOfVisibleRect;

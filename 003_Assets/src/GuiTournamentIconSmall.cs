@@ -1,10 +1,10 @@
-using Assets.Scripts.Lib;
-using Assets.Scripts.Lib.Mono;
+// using Assets.Scripts.Lib;
+// using Assets.Scripts.Lib.Mono;
 using UnityEngine;
 using TournamentUtils;
-using TournamentUtils.Delegates;
+// using TournamentUtils.Delegates;
 using TournamentUtils.Models;
-using Code.TournamentUtils.Utility;
+// using Code.TournamentUtils.Utility;
 using System;
 
 

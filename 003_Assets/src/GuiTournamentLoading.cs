@@ -1,4 +1,4 @@
-using Assets.Scripts.Lib.Mono;
+// using Assets.Scripts.Lib.Mono;
 using UnityEngine;
 using Assets.Scripts.Localization;
 /// <summary>

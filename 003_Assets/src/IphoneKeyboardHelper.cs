@@ -23,7 +23,7 @@ public static class IphoneKeyboardHelper
 	/// Polled each GUI frame; returns true only on the frame typing is done, then idles until
 	/// ShowKeyboard.
 	/// </summary>
-	public static bool DrawIphoneKeyboard(ref string text, string hint, int maxTextLength, bool numericOnlyKeyboard, string fName = null)
+	public static bool DrawIphoneKeyboard(ref string text, string hint, int maxTextLength, bool numericOnlyKeyboard = false, string fName = null)
 	{
 		bool result = false;
 		TouchScreenKeyboardType type = (!numericOnlyKeyboard) ? TouchScreenKeyboardType.Default : TouchScreenKeyboardType.NumberPad;

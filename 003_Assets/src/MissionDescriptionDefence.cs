@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using Assets.Scripts.Localization;
 using Assets.Resources.Objects.Missions.Scripts.MissionDescriptions;
-using Assets.Resources.Objects.Missions.Scripts.MissionDescriptions.MissionManagers;
 using UnityEngine;
 
 /// <summary>

@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Assets.Resources.Objects.Missions.Scripts.MissionDescriptions;
-using Assets.Resources.Objects.Missions.Scripts.MissionDescriptions.MissionManagers;
 using Assets.Scripts.Localization;
-using Assets.Scripts.UI.Battle;
 using UnityEngine;
 
 /// <summary>

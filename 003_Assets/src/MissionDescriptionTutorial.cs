@@ -8,7 +8,7 @@ using Irrelevant.Assets.Scripts.GUI.Elements;
 /// them, and draws the instructor face and the mobile quit and next buttons. Styles, textures and
 /// the next-button rect are static and shared with the steps through the static helpers.
 /// </summary>
-public class MissionDescriptionTutorial : Assets.Resources.Objects.Missions.Scripts.MissionDescriptions.MissionDescriptionBase
+public partial class MissionDescriptionTutorial : Assets.Resources.Objects.Missions.Scripts.MissionDescriptions.MissionDescriptionBase
 {
     /// <summary>
     /// These layout values are computed once, when the class is first used, from Screen.width and

@@ -11,7 +11,7 @@ using System;
 /// Mission that replays a recorded match instead of a flyable one. GetMissionStates prepares
 /// playback, and OnUpdate then fetches and applies one frame at a time.
 /// </summary>
-public class MissionDescriptionVideo : MissionDescriptionBase
+public partial class MissionDescriptionVideo : MissionDescriptionBase
 {
     private MissionVideo mainState;
     public bool IsPlay;

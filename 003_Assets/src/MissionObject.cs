@@ -1,5 +1,6 @@
 using System;
 using GameEngine.Data;
+using Assets.Scripts;
 using UnityEngine;
 
 /// <summary>

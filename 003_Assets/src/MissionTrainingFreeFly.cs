@@ -1,7 +1,5 @@
 using UnityEngine;
-using Assets.Scripts.Helicopter.Control;
 using GameEngine.Data;
-using Assets.Scripts.Network.EventArgsTypes;
 using Irrelevant.Assets.Scripts.Menu;
 
 public class MissionTrainingFreeFly : MissionStateBase

@@ -1,4 +1,3 @@
-using EasyTouchBundle;
 using GameEngine.Data;
 using UnityEngine;
 using System;

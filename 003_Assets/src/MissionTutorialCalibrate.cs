@@ -1,8 +1,6 @@
 using UnityEngine;
 using System;
-using Bars;
 using Assets.Scripts;
-using Assets.Scripts.PlayerPrefs;
 using Irrelevant.Assets.Resources.Objects.Helicopters.Scripts;
 using Assets.Scripts.Localization;
 using Irrelevant.Assets.Scripts.GUI.Elements;

@@ -1,4 +1,3 @@
-using Assets.OldMovementController.ShipControl;
 using UnityEngine;
 
 /// <summary>

@@ -308,13 +308,4 @@ public static partial class Profile
     }
 
     #endregion
-
-    /// <summary>
-    /// The editions under the name the texts use, Profile.VersionType.Lite.
-    /// </summary>
-    public static class VersionType
-    {
-        public const Assets.Scripts.Device.VersionType Lite = Assets.Scripts.Device.VersionType.Lite;
-        public const Assets.Scripts.Device.VersionType Hd = Assets.Scripts.Device.VersionType.Hd;
-    }
 }

@@ -1,3 +1,4 @@
+using Assets.Scripts;
 using Irrelevant.Assets.Scripts.World.Projectile;
 using UnityEngine;
 

@@ -1,7 +1,6 @@
 using UnityEngine;
 using GameEngine.Data;
-using Irrelevant.Assets.Scripts.Network;
-using Irrelevant.Assets.Scripts.Mission;
+using Assets.Scripts;
 using Irrelevant;
 using Irrelevant.Assets.Scripts;
 

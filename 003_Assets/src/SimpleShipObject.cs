@@ -1,6 +1,5 @@
 using UnityEngine;
 using GameEngine.Data;
-using Assets.Resources.Objects.Missions.Scripts.MissionObjects;
 using Assets.Scripts;
 using Assets.Scripts.MManager;
 using Assets.Scripts.Utils;

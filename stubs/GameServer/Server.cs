@@ -27,10 +27,11 @@ namespace GameServer
             RecommendedApplications = new RecommendationArea();
             Orders = new OrderArea();
             TopScores = new TopScoreArea(Accounts);
-            foreach (var area in new IArea[] { Accounts, Promotions, RecommendedApplications, Orders, TopScores })
+            foreach (var area in new IArea[] { Accounts, Promotions, RecommendedApplications, Orders, TopScores, new TournamentArea() })
             {
                 area.Map(router);
             }
+            new UserServiceArea().Map(router);
 
             loop = Task.Run(Listen);
         }

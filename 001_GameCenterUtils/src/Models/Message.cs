@@ -19,6 +19,8 @@ namespace GameCenterUtils.Models
         ///     The message is a command
         /// </summary>
         Command = 1,
+        Request = Command,
+        Message = Text,
 
         /// <summary>
         ///     The message is a text message

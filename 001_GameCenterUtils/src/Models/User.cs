@@ -19,6 +19,7 @@ namespace GameCenterUtils.Models
         /// The request has been sent
         /// </summary>
         Sent = 1,
+        Waiting = Sent,
         /// <summary>
         /// The request has been rejected by destionation player
         /// </summary>
@@ -27,6 +28,7 @@ namespace GameCenterUtils.Models
         /// The request has been accepted by destionation player
         /// </summary>
         Accepted = 3,
+        Approved = Accepted,
         /// <summary>
         /// The request has been delivered
         /// </summary>

@@ -20,6 +20,8 @@ namespace UnityEngine.Internal
         public static void RegisterScene(string name, Action build) { SceneGraph.RegisterScene(name, build); }
         public static void LoadScene(string name) { SceneGraph.LoadLevel(name); }
         public static void RegisterPrefab(string path, Func<GameObject> build) { AssetStore.Register(path, build); }
+        // A builder for every path that the resolver answers (it answers null for paths it does not build).
+        public static void RegisterPrefabs(Func<string, Func<GameObject>> resolver) { AssetStore.Register(resolver); }
 
         public static void Frame()
         {

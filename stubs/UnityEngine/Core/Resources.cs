@@ -1,6 +1,7 @@
 // Part of the engine stand-in: Resources.Load, which gives the player's registered prefabs or a blank placeholder asset.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using UnityEngine.Internal;
 
 namespace UnityEngine
@@ -23,6 +24,7 @@ namespace UnityEngine.Internal
         private static readonly Dictionary<(string, Type), Object> Placeholders = new Dictionary<(string, Type), Object>();
         private static readonly HashSet<Object> All = new HashSet<Object>(ReferenceEqualityComparer.Instance);
         private static readonly HashSet<string> Building = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+        private static readonly List<Func<string, Func<GameObject>>> Resolvers = new List<Func<string, Func<GameObject>>>();
 
         private static string Key(string path) { return path.Replace('\\', '/').Trim(); }
 
@@ -32,6 +34,8 @@ namespace UnityEngine.Internal
             Builders[key] = build;
             if (Prefabs.TryGetValue(key, out var old)) { Prefabs.Remove(key); SceneGraph.DestroyNow(old, true); }
         }
+
+        public static void Register(Func<string, Func<GameObject>> resolver) { Resolvers.Add(resolver); }
 
         public static bool IsAsset(Object o) { return All.Contains(o); }
         public static IEnumerable<Object> Loaded() { return new List<Object>(All); }
@@ -60,7 +64,8 @@ namespace UnityEngine.Internal
         private static GameObject Prefab(string key)
         {
             if (Prefabs.TryGetValue(key, out var go) && Object.Alive(go)) return go;
-            if (!Builders.TryGetValue(key, out var build)) return null;
+            if (!Builders.TryGetValue(key, out var build)) build = Resolvers.Select(r => r(key)).FirstOrDefault(b => b != null);
+            if (build == null) return null;
             if (!Building.Add(key)) { Debug.LogError("Prefab " + key + " loads itself while it is being built"); return null; }
             SceneGraph.BeginAssets();
             try { go = build(); }
@@ -108,6 +113,7 @@ namespace UnityEngine.Internal
             Prefabs.Clear();
             Placeholders.Clear();
             Building.Clear();
+            Resolvers.Clear();
         }
     }
 }

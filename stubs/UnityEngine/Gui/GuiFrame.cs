@@ -65,5 +65,12 @@ namespace UnityEngine.Internal
         }
 
         internal static void Record(RecordedControl control) => recording.Add(control);
+
+        // For controls that a plug-in draws itself (NGUI widgets): recorded when called during this frame's OnGUI passes.
+        public static void Record(string kind, Rect rect, string text, string texture) =>
+            recording.Add(new RecordedControl { Kind = kind, Rect = rect, Text = text, Texture = texture });
+
+        // Whether this frame's click fell inside rect (screen coordinates, origin top left).
+        public static bool ClickedIn(Rect rect) => PlayerInput.Down.Contains(KeyCode.Mouse0) && rect.Contains(PlayerInput.MousePoint);
     }
 }

@@ -202,6 +202,7 @@ namespace Plugins.GameCenter
         public static void Initialize(int userId, string description, string deviceName, string pushToken, int languageId, string applicationName)
         {
             Logger.lol(string.Format("Initializing game center for user: '{0}'", userId));
+            isGameCenterWasInitialized = true;
             GameCenterRequests.InitializeUser(userId, description, OnUserLoaded, deviceName, pushToken, languageId, applicationName);
         }
 
@@ -403,6 +404,9 @@ namespace Plugins.GameCenter
 
         public static void UpdateMineUserInfo(int userId, bool updateFrends = true)
         {
+            // The menu start calls this: with no user loaded yet, the game center is initialized first.
+            if (MineUser == null && !isGameCenterWasInitialized && userId > 0)
+                Initialize(userId, string.Empty, SystemInfo.deviceName, CommonGameObject.PushToken, 0, string.Empty);
             if (MineUser != null)
             {
                 // With updateFrends true the profile is always reloaded. Otherwise it is reloaded

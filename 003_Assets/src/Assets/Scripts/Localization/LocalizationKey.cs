@@ -1125,6 +1125,12 @@ namespace Assets.Scripts.Localization
 
 		Connect2Google,
 		MessagePrePurchaseZ10,
-		ButtonPrePurchase
+		ButtonPrePurchase,
+
+		Sticker,
+		GiftFor,
+		ToGift,
+		YouSendGiftFor,
+		PurchaseInProcess
 	}
 }

@@ -91,6 +91,7 @@ namespace Assets.Scripts.MManager {
 		public enum MoveType {
 			BASIC,
 			LOOP,
+			None,
 		}
 
 		public enum ROUTE_EDITOR_DIFFICULTY {

@@ -2,6 +2,7 @@ namespace Irrelevant.Assets.Scripts.GuiMenu
 {
     using global::Assets.Resources.Objects.Helicopters.Scripts;
     using global::Assets.Resources.Objects.Helicopters.Scripts.Info;
+    using global::Assets.Scripts;
     using global::Assets.Scripts.World.Players.PilotData;
     using global::Assets.Scripts.World.Players.PilotData.Skins;
 

@@ -8,6 +8,7 @@ using PilotData = Assets.Scripts.World.Players.PilotData;
 
 namespace Irrelevant.Assets.Scripts.GuiMenu
 {
+    using GUI = UnityEngine.GUI;
     /// <summary>
     /// The class with common utils for the gui menu
     /// </summary>
@@ -161,7 +162,7 @@ namespace Irrelevant.Assets.Scripts.GuiMenu
                 {
                     var helicopterType = helicopterTypesForNewRank[i];
                     var data = HelicopterModelTypeDataFactory.GetHelicopterModelTypeData(helicopterType);
-                    Texture helicopterTexture = Hangar.GetTextureForHelicopter(helicopterType);
+                    Texture helicopterTexture = HelicopterInfoHelper.GetTextureForHelicopter(helicopterType);
                     bool isGold = data.IsGold;
 
                     style.alignment = TextAnchor.UpperCenter;
@@ -251,7 +252,7 @@ namespace Irrelevant.Assets.Scripts.GuiMenu
                     var helicopterType = goldHelicopterIfExistsEvenNotNew[0];
                     var data = HelicopterModelTypeDataFactory.GetHelicopterModelTypeData(helicopterType);
 
-                    Texture helicopterTexture = Hangar.GetTextureForHelicopter(helicopterType);
+                    Texture helicopterTexture = HelicopterInfoHelper.GetTextureForHelicopter(helicopterType);
                     rect = RectHelper.CreateScaledRect(
                         ScaleType.ScalePosition,
                         620 + 20,
@@ -684,7 +685,7 @@ namespace Irrelevant.Assets.Scripts.GuiMenu
                 bool isEnabled = true,
                 bool createButtonAnyway = false,
                 bool invertEnabledColor = false,
-                bool isMarked = false)
+                bool isMarked = false, bool attachAudioToClickEvent = true)
             {
                 DrawRightButtonsOnAnyWindow(
                     onClick,
@@ -703,7 +704,7 @@ namespace Irrelevant.Assets.Scripts.GuiMenu
                     isEnabled: isEnabled,
                     createButtonAnyway: createButtonAnyway,
                     isMarked: isMarked,
-                    invertEnabledColor: invertEnabledColor);
+                    invertEnabledColor: invertEnabledColor, attachAudioToClickEvent: attachAudioToClickEvent);
             }
 
             public static void DrawRightButtonOnMainWindow(
@@ -781,7 +782,7 @@ namespace Irrelevant.Assets.Scripts.GuiMenu
                 bool isMarked = false,
                 bool invertEnabledColor = false,
                 bool backSlash = false,
-                bool drawNewIcon = false)
+                bool drawNewIcon = false, bool attachAudioToClickEvent = true)
             {
                 FontHelper.SetFontSize(FontSize.Pt30);
                 Texture buttonTexture = null;
@@ -834,7 +835,7 @@ namespace Irrelevant.Assets.Scripts.GuiMenu
                     // The pushed texture is shown only for unmarked buttons; a marked button keeps
                     // its marked look while pressed. The orange-label texture has no pushed
                     // variant.
-                    if (ButtonHelper.Button(buttonRect, onClick, parameters, createButtonAnyway: createButtonAnyway) && !isMarked)
+                    if (ButtonHelper.Button(buttonRect, onClick, parameters, attachAudioToClickEvent: attachAudioToClickEvent, createButtonAnyway: createButtonAnyway) && !isMarked)
                     {
                         buttonTexture = isRight
                                             ? CommonGameObject.Instance.MenuAndGameTextures["GUI/Textures/Menu3/MenuRightButtonPushed"]

@@ -1,12 +1,8 @@
 using Assets.Scripts;
 using Assets.Scripts.Localization;
-using Assets.Scripts.Resources;
-using Assets.Scripts.Save;
 using Assets.Scripts.Utils;
 using Assets.Scripts.Utils.Network;
-using Irrelevant.Assets.Scripts.Helpers;
 using UnityEngine;
-using Zalvazo.Helpers;
 using Irrelevant.Assets.Scripts.Utils.Network;
 using Plugins.GameCenter;
 using UnityUtils.Secure;
@@ -15,6 +11,7 @@ using Irrelevant.Assets.Scripts.Utils.Sliders;
 
 namespace Irrelevant.Assets.Scripts.GuiMenu
 {
+	using GUI = UnityEngine.GUI;
 	public static partial class GuiMenuCommon
 	{
 		public static void CreateNewServer()
@@ -74,7 +71,7 @@ namespace Irrelevant.Assets.Scripts.GuiMenu
 
 		#region Click 
 
-		public static class Click
+		public static partial class Click
 		{
 			public static bool IsDialogLoading;
 
@@ -178,7 +175,7 @@ namespace Irrelevant.Assets.Scripts.GuiMenu
 				// delay, so the screen changes partway through or after the turn.
 				GuiMenuCameraHelper.AnimateCameraRotationTo(DialogsHelper.PreviousDialog, 0.3f, 0);
 
-				DelayHelper.Add(delay, GoBackDelayed);
+				DelayHelper.Add(delay, GoBackDelayed, null);
 			}
 			public static void OnNextDialogClick(GameDialog gameDialog, float delay)
 			{
@@ -227,7 +224,7 @@ namespace Irrelevant.Assets.Scripts.GuiMenu
 					}
 					else
 					{
-						LorroBexCenterManager.AddToFrends(userId);
+						LorroBexCenterManager.AddToFrends(userId, string.Empty);
 					}
 				}
 			}

@@ -1,5 +1,6 @@
 using Irrelevant.Assets.Scripts.World.Projectile;
 using UnityEngine;
+using Assets.Scripts;
 
 namespace Irrelevant.Assets.Scripts.HitUtils
 {

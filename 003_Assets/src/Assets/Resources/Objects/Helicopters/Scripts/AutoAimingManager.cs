@@ -1,4 +1,5 @@
 namespace Assets.Resources.Objects.Helicopters.Scripts {
+    using Assets.Scripts;
     using UnityEngine;
 
     /// <summary>

@@ -1,6 +1,5 @@
 using System;
 using GameEngine.Data;
-using Assets.Scripts.Common.Scripts;
 
 namespace Assets.Resources.Objects.Helicopters.Scripts
 {

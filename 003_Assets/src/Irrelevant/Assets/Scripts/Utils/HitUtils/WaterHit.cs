@@ -1,5 +1,6 @@
 using Irrelevant.Assets.Scripts.HitUtils;
 using UnityEngine;
+using Assets.Scripts;
 
 namespace Irrelevant.Assets.Scripts.Utils.HitUtils
 {

@@ -5,6 +5,7 @@ using UnityEngine;
 using UnityUtils.Secure;
 
 using TournamentUtils.Models;
+using Assets.Scripts;
 
 
 namespace Assets.Resources.Objects.Helicopters.Scripts.Info

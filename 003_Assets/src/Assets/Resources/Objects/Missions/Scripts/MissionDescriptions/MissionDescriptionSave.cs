@@ -1,10 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Assets.Scripts.Localization;
-using Assets.Scripts.UI;
-using Assets.Scripts.UI.Battle;
 using UnityEngine;
-using Assets.Resources.Objects.Missions.Scripts.MissionDescriptions.MissionManagers;
 
 namespace Assets.Resources.Objects.Missions.Scripts.MissionDescriptions
 {

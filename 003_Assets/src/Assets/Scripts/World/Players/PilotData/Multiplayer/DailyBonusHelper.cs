@@ -39,6 +39,15 @@ namespace Assets.Scripts.World.Players.PilotData.Multiplayer
         }
 
         /// <summary>
+        /// True while the window is up over the main menu: today's bonus waits and nothing else
+        /// asks for the player.
+        /// </summary>
+        public static bool IsWindowShown
+        {
+            get { return CanTakeBonus && !AlertHelper.IsActive && !GuiTournamentMain.Visible && !GuiMenuCommon.Click.IsDialogLoading; }
+        }
+
+        /// <summary>
         /// The ladder day of the bonus that waits today, or of the one taken today.
         /// </summary>
         public static int CurrentDayIndex
@@ -104,12 +113,11 @@ namespace Assets.Scripts.World.Players.PilotData.Multiplayer
         }
 
         /// <summary>
-        /// The window over the main menu, drawn while today's bonus waits and nothing else asks
-        /// for the player.
+        /// The window over the main menu.
         /// </summary>
         public static void OnGui()
         {
-            if (!CanTakeBonus || AlertHelper.IsActive || GuiTournamentMain.Visible || GuiMenuCommon.Click.IsDialogLoading)
+            if (!IsWindowShown)
             {
                 return;
             }
@@ -118,7 +126,7 @@ namespace Assets.Scripts.World.Players.PilotData.Multiplayer
             int left = WindowLeftNotScaleFrom - background.width / 2;
             int top = WindowTopNotScaleFrom - background.height / 2;
 
-            GuiMenuCommon.Draw.DrawLoadingScreen(0.5f, 0f, null);
+            GuiMenuCommon.Draw.DrawLoadingScreen(0.5f, 0f);
 
             Rect rect = RectHelper.CreateScaledRect(ScaleType.ScalePosition, left, top, background.width, background.height, WindowLeftNotScaleFrom, WindowTopNotScaleFrom);
             GUI.DrawTexture(rect, background);

@@ -6,13 +6,13 @@ using Object = UnityEngine.Object;
 /// Opening state that places the ring pickup and the player helicopter. It also forwards the
 /// player's death to the main mission.
 /// </summary>
-public class MissionManagerStart : MissionStateBase
+public class MissionTrainingRingsStart : MissionStateBase
 {
     //===================================================================
-    private readonly MissionManagerMain mainMission;
+    private readonly MissionTrainingRings mainMission;
 
     //===================================================================
-    public MissionManagerStart( MissionManagerMain mainMission )
+    public MissionTrainingRingsStart( MissionTrainingRings mainMission )
     {
         this.mainMission = mainMission;
     }
