@@ -34,15 +34,11 @@ namespace Player
             root.SetActive(false);
             var t = root.transform;
             root.AddComponent<UIPanel>();
-            var main = Add(root, "GuiTournamentMain");
-            Add(root, "GuiTournamentUpdater");
-            var localizer = Add(root, "GuiTournamentLocalizer");
-
             Child(t, "Camera", 0, 0).AddComponent<Camera>().enabled = false;
             var fonts = Child(t, "Fonts", 0, 0).transform;
-            Set(localizer, "DefaultFont", Child(fonts, "Font Default", 0, 0).AddComponent<UIFont>());
-            Set(localizer, "ArialUnicode", Child(fonts, "Font Arial Unicode", 0, 0).AddComponent<UIFont>());
-            Set(localizer, "SmallFont", Child(fonts, "Font Small", 0, 0).AddComponent<UIFont>());
+            var defaultFont = Child(fonts, "Font Default", 0, 0).AddComponent<UIFont>();
+            var unicodeFont = Child(fonts, "Font Arial Unicode", 0, 0).AddComponent<UIFont>();
+            var smallFont = Child(fonts, "Font Small", 0, 0).AddComponent<UIFont>();
 
             var header = Child(t, "Panel Header", 0, 0);
             var headerPanel = header.AddComponent<UIPanel>();
@@ -77,7 +73,6 @@ namespace Player
             Child(viewAnchor.transform, "View", 0, 0);
             Child(view.transform, "Anchor Popup", 0, 0);
             var tournamentView = Add(view, "GuiTournamentView");
-            Set(tournamentView, "TournamentMain", main);
 
             var lobby = Child(t, "Panel Lobby", 0, 0, 50);
             var lobbyPanel = lobby.AddComponent<UIPanel>();
@@ -103,6 +98,16 @@ namespace Player
             Blocker(block.transform, 0, 0, 960, 640, "Tournament Block");
             Add(block, "GuiTournamentBlock");
 
+            // The root's scripts come last, so that the others start first (scripts start in the order they
+            // were added): GuiTournamentMain.Start disables the view, which then would not start before its
+            // first use.
+            var main = Add(root, "GuiTournamentMain");
+            Add(root, "GuiTournamentUpdater");
+            var localizer = Add(root, "GuiTournamentLocalizer");
+            Set(localizer, "DefaultFont", defaultFont);
+            Set(localizer, "ArialUnicode", unicodeFont);
+            Set(localizer, "SmallFont", smallFont);
+            Set(tournamentView, "TournamentMain", main);
             Set(main, "AnchorTournaments", anchorTournaments);
             Set(main, "ButtonHistory", buttonHistory.GetComponent<UIButton>());
             Set(main, "ButtonHome", buttonHome.GetComponent<UIButton>());
@@ -128,7 +133,12 @@ namespace Player
             Engine.RegisterPrefab("GUI/Prefabs/Tournament Game Icon Final", GameIcon);
             Engine.RegisterPrefab("GUI/Prefabs/Tournament Players", TournamentPlayers);
             Engine.RegisterPrefab("GUI/Prefabs/Tournament Players Backround", () =>
-                Sprite(null, "Tournament Players Backround", 0, 0, 520, 290, "Tournament Players Background", Dark).gameObject);
+            {
+                // Its user sets its scale to one: the sprite is a child.
+                var background = new GameObject("Tournament Players Backround");
+                Sprite(background.transform, "Background", 0, 0, 520, 290, "Tournament Players Background", Dark);
+                return background;
+            });
             Engine.RegisterPrefab("GUI/Prefabs/Tournament Player Item", PlayerItem);
             Engine.RegisterPrefab("GUI/Prefabs/Tournament Game Results", GameResults);
             Engine.RegisterPrefab("GUI/Prefabs/Tournament Game Result Item", GameResultItem);

@@ -130,7 +130,7 @@ public partial class BonusObjectManager : UnityBehaviour
     protected override void Awake()
     {
         Instance = this;
-        ReinitGUIMessage(ref labeTextRect, ref animateLabelSlide, ref forceAnimateHeight);
+        MissionDescriptionTutorial.ReinitGUIMessage(ref labeTextRect, ref animateLabelSlide, ref forceAnimateHeight);
 
         if (textAreaBg == null)
         {

@@ -2,15 +2,12 @@ using System;
 using Assets.Plugins.Analytics;
 using Assets.Scripts;
 using Assets.Scripts.GuiMenu;
-using Assets.Scripts.GuiMenu.Menu2.Element;
 using Assets.Scripts.Localization;
-using Assets.Scripts.Network;
 using Assets.Scripts.Utils;
 using Irrelevant.Assets.Scripts.GuiMenu;
 using Irrelevant.Assets.Scripts.GuiMenu.Menu3;
 using Irrelevant.Assets.Scripts.Utils;
 using Scripts.Utils;
-using ServerClientCommon;
 using UnityEngine;
 using Assets.Plugins.PushPlugin;
 

@@ -247,6 +247,11 @@ public class GameContent : UnityBehaviour
                                    : RespawnManager.Instance.GetRespawnPoint((int)team);
             PlayerFactory.CreateMineHelicopter(position, Quaternion.identity);
         }
+        else if (PlayerFactory.IsConnected && PlayerFactory.GetMineHelicopter() == null)
+        {
+            PlayerFactory.CreateMineHelicopter(RespawnManager.Instance.GetRespawnPoint((int)PlayerFactory.UserStartDetails.Team), Quaternion.identity);
+            StartRound();
+        }
     }
 
     protected override void Update()

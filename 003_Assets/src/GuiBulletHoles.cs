@@ -102,7 +102,7 @@ public class GuiBulletHoles
         
         timers[index] = time;
 
-        if (projectileType == Irrelevant.Assets.Scripts.World.Projectile.ProjectileType.Bullets)
+        if (projectileType == Irrelevant.Assets.Scripts.World.Projectile.ProjectileType.Bullet)
         {
             // The int overload of Random.Range excludes the maximum, so rnd is 1 to 4.
             int rnd = UnityEngine.Random.Range(1, 5);

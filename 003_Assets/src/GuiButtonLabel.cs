@@ -1,6 +1,7 @@
 using Irrelevant.Assets.Scripts.GUI;
 using Irrelevant.Assets.Scripts.GUI.Elements;
 using UnityEngine;
+using Font = UnityEngine.Font;
 
 public class GuiButtonLabel : GuiButton
 {

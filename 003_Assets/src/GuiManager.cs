@@ -11,7 +11,6 @@ using Irrelevant.Assets.Scripts.World.Players;
 using Irrelevant.Assets.Scripts.World.Projectile;
 using UnityEngine;
 using Font = Irrelevant.Assets.Scripts.GUI.Font;
-using GuiSlider = Assets.Scripts.GUI.GuiSlider;
 using Random = UnityEngine.Random;
 
 /// <summary>

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Assets.Resources.Objects.Missions.Scripts.MissionDescriptions;
-using Assets.Scripts.GuiMenu.Utils;
 using Assets.Scripts.Localization;
 using Irrelevant.Assets.Scripts.GuiMenu;
 using UnityEngine;

@@ -83,7 +83,7 @@ public static class GuiMenuEarnGold
 	{
 		UpdateSlider();
 		// Both a paging click and a running paging snap make this frame skip drag handling.
-		if(GuiMenuHelper.IsPagingClicked(GetPagesCount(), LeftNotScaleFrom, TopNotScaleFrom) || !isUpdate)
+		if(Assets.Scripts.GuiMenu.GuiMenuSliderWithPaging.IsPagingClicked(GetPagesCount(), LeftNotScaleFrom, TopNotScaleFrom) || !isUpdate)
 		{
 			return;
 		}
@@ -495,7 +495,7 @@ public static class GuiMenuEarnGold
 	
 	private static void DrawPaging(int index)
 	{		
-		GuiMenuHelper.DrawPagingItem(ChangePageTo, index, GetPagesCount(), GetCurrentPageIndex(), LeftNotScaleFrom, TopNotScaleFrom);
+		Assets.Scripts.GuiMenu.GuiMenuSliderWithPaging.DrawPagingItem(ChangePageTo, index, GetPagesCount(), GetCurrentPageIndex(), LeftNotScaleFrom, TopNotScaleFrom);
 	}
 	
 	private static void ChangePageTo(object[] objects)

@@ -6,6 +6,7 @@ using Irrelevant.Assets.Scripts.GUI;
 using static Irrelevant.Assets.Scripts.GuiMenu.GuiMenuCommon;
 using UnityEngine;
 using Consts = Irrelevant.Assets.Scripts.GuiMenu.Consts;
+using Texture = UnityEngine.Texture;
 
 public static class GuiMenuInGameMultiplayerChat
 {

@@ -1,4 +1,3 @@
-using Irrelevant.Assets.Scripts.Events;
 using System;
 using UnityEngine;
 

@@ -1,8 +1,8 @@
 using UnityEngine;
 using GameEngine.Data;
+using Assets.Scripts;
 using Assets.Scripts.MManager;
 using Assets.Scripts.MActions;
-using Assets.Scripts;
 
 /// <summary>
 /// Creates mission actors, triggers and cinematic cameras in the scene and wires them to the

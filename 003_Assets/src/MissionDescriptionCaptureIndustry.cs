@@ -1,9 +1,7 @@
 using System;
 using UnityEngine;
-using Assets.Resources.Objects.Missions.Scripts.MissionManagers;
 using Assets.Scripts.Localization;
 using Assets.Resources.Objects.Missions.Scripts.MissionDescriptions;
-using Assets.Resources.Objects.Missions.Scripts.MissionDescriptions.MissionManagers;
 
 /// <summary>
 /// Capture mission on the GreatIndustry map. Its whole outcome comes from one MissionManagerMain

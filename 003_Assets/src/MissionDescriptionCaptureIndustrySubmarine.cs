@@ -2,7 +2,6 @@ using System;
 using Assets.Scripts.Localization;
 using UnityEngine;
 using Assets.Resources.Objects.Missions.Scripts.MissionDescriptions;
-using Assets.Resources.Objects.Missions.Scripts.MissionDescriptions.MissionManagers;
 
 /// <summary>
 /// Submarine variant of the capture mission. It shares the map, texts and pictures with the surface

@@ -1,8 +1,6 @@
 using System;
 using UnityEngine;
-using Assets.Resources.Objects.Missions.Scripts.MissionManagers;
 using Assets.Resources.Objects.Missions.Scripts.MissionDescriptions;
-using Assets.Resources.Objects.Missions.Scripts.MissionDescriptions.MissionManagers;
 using Assets.Scripts.Localization;
 
 /// <summary>

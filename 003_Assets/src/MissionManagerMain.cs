@@ -1,7 +1,6 @@
 using System;
 using GameEngine.Data;
 using System.Collections.Generic;
-using Assets.EditorMission.World.Scripts;
 using Assets.Resources.Objects.Helicopters.Scripts;
 
 using UnityEngine;
@@ -15,7 +14,6 @@ using System.Xml.Serialization;
 using Assets.Scripts.MManager;
 
 using Irrelevant.Assets.Scripts.Menu;
-using HUD;
 
 	public class MissionManagerMain : MissionStateBase
 	{

@@ -88,6 +88,29 @@ public static class PlayerFactory
         LoadScene(missionDescription.Level, missionDescription.Description, missionDescription.Level.ToString());
     }
 
+    /// <summary>
+    /// Enters the match of the room just joined, on its map: in the team game the players who
+    /// join take the two teams in turn.
+    /// </summary>
+    public static void LoadMultiplayerGame(Level level)
+    {
+        MissionDescription = null;
+        IsTrainingLoaded = false;
+        IsConnected = true;
+        UserId = PhotonNetwork.player.ID;
+        Team team = Team.Undefined;
+        if (Options.GameType == GameType.DeathMatch)
+        {
+            team = PhotonNetwork.playerList.Length % 2 == 1 ? Team.Team1 : Team.Team2;
+        }
+        UserStartDetails = new UserStartDetails { Team = team };
+
+        GuiMenuLoadingLevel.IsOnline = true;
+        GuiMenuLoadingLevel.ClickEnabled = false;
+        CommonGameObject.Instance.IsCalibrated = false;
+        LoadScene(level, null, level.ToString());
+    }
+
     public static void GoToMenu()
     {
         GoToMenu(GameDialog.MainMenu);

@@ -11,6 +11,17 @@ public class UITexture : UIWidget
         get { return mainTexture != null ? mainTexture.name : null; }
     }
 
+    /// <summary>
+    /// Without a texture nothing is drawn.
+    /// </summary>
+    protected override void OnGUI()
+    {
+        if (mainTexture != null)
+        {
+            base.OnGUI();
+        }
+    }
+
     public override void MakePixelPerfect()
     {
         if (mainTexture != null)

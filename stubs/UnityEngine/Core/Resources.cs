@@ -45,6 +45,7 @@ namespace UnityEngine.Internal
             if (path == null) return null;
             var key = Key(path);
             if (type == typeof(Object)) type = null;
+            if (type == typeof(TextAsset)) return TextAssets.Load(key);
             var prefab = Prefab(key);
             if (prefab != null)
             {

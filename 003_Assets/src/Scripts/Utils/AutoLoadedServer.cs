@@ -7,13 +7,11 @@ namespace Scripts.Utils
     using global::Irrelevant.Assets.Scripts.Menu;
     using global::Irrelevant.Assets.Scripts.Utils.Network;
 
-    using UnityEngine;
-
     /// <summary>
     /// A game started by the tournament service to host one tournament game, whose id it is given
-    /// on the command line ("-tournamentGameId 12"). Such a game shows no menu of its own: it keeps
-    /// its connection to the game server and opens the game's room, named after the id, which the
-    /// players of the game join by name.
+    /// on the command line ("-tournamentGameId 12"). Such a game shows no tournaments of its own:
+    /// it keeps its connection to the game server and opens the game's room, on a map drawn as the
+    /// maps of other servers are and named after the id, which the game's players join by name.
     /// </summary>
     public static class AutoLoadedServer
     {
@@ -67,12 +65,12 @@ namespace Scripts.Utils
                 var serverInformation = new ServerInformation
                 {
                     Name = RoomName,
-                    Map = Options.SelectedLevel,
+                    Map = LevelHelper.GetNewMap(),
                     GameType = GameType.DeathMatch,
                     GameTime = Options.GameTime,
                     MaxConnections = Options.MaxPlayersWithoutServer
                 };
-                isRoomAskedFor = NetworkManager.CreateServer(ServerType.Tournament, serverInformation);
+                isRoomAskedFor = PhotonNetworkManager.CreateServer(ServerType.Tournament, serverInformation, RoomName);
             }
         }
     }

@@ -4,7 +4,6 @@ using System.Linq;
 using UnityEngine;
 
 using Irrelevant.Assets.Scripts.GuiMenu;
-using Irrelevant.Assets.Scripts.Utility;
 
 namespace Assets.Scripts.GuiMenu
 {
@@ -338,7 +337,7 @@ namespace Assets.Scripts.GuiMenu
             timeAfterSliderMagnetingStarted = 0f;
         }
 
-        private static bool IsPagingClicked(int pages, int leftNotScaleFrom, int topNotScaleFrom)
+        public static bool IsPagingClicked(int pages, int leftNotScaleFrom, int topNotScaleFrom)
         {
             if (!Version.IsStandalone)
                 return false;

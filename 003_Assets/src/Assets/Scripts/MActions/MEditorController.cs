@@ -217,10 +217,10 @@ namespace Assets.Scripts.MActions
             var _parent = CreateCameraObject(name);
             // Both curves come from the same prefab in Resources and start at the origin; the
             // position curve and the focus curve differ only in name.
-            _camera_position = Instantiate(Resources.Load("MExtension/BezierCurve"), Vector3.zero, Quaternion.identity) as GameObject;
+            _camera_position = Instantiate(UnityEngine.Resources.Load("MExtension/BezierCurve"), Vector3.zero, Quaternion.identity) as GameObject;
             _camera_position.name = "CAMERA_POSITION";
             _camera_position.transform.parent = _parent;
-            _camera_focus = Instantiate(Resources.Load("MExtension/BezierCurve"), Vector3.zero, Quaternion.identity) as GameObject;
+            _camera_focus = Instantiate(UnityEngine.Resources.Load("MExtension/BezierCurve"), Vector3.zero, Quaternion.identity) as GameObject;
             _camera_focus.name = "CAMERA_FOCUS";
             _camera_focus.transform.parent = _parent;
         }

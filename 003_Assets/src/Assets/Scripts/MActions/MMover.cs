@@ -4,9 +4,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using Assets.Scripts.MManager;
 
-using Assets.Scripts.MObjects;
-using Assets.Scripts.MGUI;
-using Assets.Scripts.MCommon;
 
 
 namespace Assets.Scripts.MActions

@@ -6,6 +6,7 @@ namespace Assets.Scripts.Utils.Network
 
     using global::Assets.Scripts.Localization;
     using global::Assets.Scripts.Utils.Price;
+    using global::Irrelevant.Assets.Scripts.Menu;
     using global::Irrelevant.Assets.Scripts.Utils.Network;
 
     using UnityEngine;
@@ -47,23 +48,7 @@ namespace Assets.Scripts.Utils.Network
         /// </summary>
         public static PhotonView View
         {
-            get { return Instance.GetComponent<PhotonView>(); }
-        }
-
-        private static PhotonNetworkManager Instance
-        {
-            get
-            {
-                if (instance == null)
-                {
-                    var managerObject = new GameObject("PhotonNetworkManager");
-                    DontDestroyOnLoad(managerObject);
-                    managerObject.AddComponent<PhotonView>();
-                    instance = managerObject.AddComponent<PhotonNetworkManager>();
-                }
-
-                return instance;
-            }
+            get { return GetInstance().GetComponent<PhotonView>(); }
         }
 
         /// <summary>
@@ -71,7 +56,9 @@ namespace Assets.Scripts.Utils.Network
         /// </summary>
         public static void Connect()
         {
-            if (Instance != null && !PhotonNetwork.connected && !PhotonNetwork.connecting)
+            // The manager's object takes the answer.
+            GetInstance();
+            if (!PhotonNetwork.connected && !PhotonNetwork.connecting)
             {
                 PhotonNetwork.ConnectToMaster(GetServerAddress(PingCloudRegions.closestRegion), ServerPort, ApplicationName, Options.Version);
             }
@@ -96,9 +83,10 @@ namespace Assets.Scripts.Utils.Network
 
         /// <summary>
         /// Asks for a room with the server's settings and a slot for each connection and its
-        /// owner. Rooms of friends' games and tournaments are not listed: they are joined by name.
+        /// owner. Rooms of friends' games and tournaments are not listed: they are joined by name. A
+        /// room without a name gets a new one.
         /// </summary>
-        public static bool CreateServer(ServerType serverType, ServerInformation serverInformation)
+        public static bool CreateServer(ServerType serverType, ServerInformation serverInformation, string roomName = null)
         {
             var properties = new Hashtable();
             properties[RoomHelper.ServerTypeAttribute] = (int)serverType;
@@ -112,7 +100,7 @@ namespace Assets.Scripts.Utils.Network
 
             bool isListed = serverType == ServerType.General || serverType == ServerType.Personal;
             SetPlayerName();
-            return PhotonNetwork.CreateRoom(null, isListed, true, serverInformation.MaxConnections + 1, properties, ListedAttributes);
+            return PhotonNetwork.CreateRoom(roomName, isListed, true, serverInformation.MaxConnections + 1, properties, ListedAttributes);
         }
 
         /// <summary>
@@ -149,12 +137,20 @@ namespace Assets.Scripts.Utils.Network
         }
 
         /// <summary>
-        /// The match takes its settings from the room, and its map loads.
+        /// The match takes its settings from the room, and its map loads. A room whose map or game
+        /// type this version does not know is left at once.
         /// </summary>
         protected void OnJoinedRoom()
         {
             Room room = PhotonNetwork.room;
             var server = new ServerInformation(room);
+            if (server.Map == Level.Unknown || server.Map == Level.NotImplemented || server.GameType == GameType.NotImplemented)
+            {
+                PhotonNetwork.LeaveRoom();
+                AlertHelper.AddNotification(LocalizationManager.ToLocalizedString(LocalizationKey.UpdateToEnterMultiplayer));
+                return;
+            }
+
             ConnectedToServerType = (ServerType)room.GetAttribute<int>(RoomHelper.ServerTypeAttribute);
             Options.GameType = server.GameType;
             Options.GameTime = server.GameTime;
@@ -220,6 +216,19 @@ namespace Assets.Scripts.Utils.Network
             {
                 PhotonNetwork.LeaveRoom();
             }
+        }
+
+        private static PhotonNetworkManager GetInstance()
+        {
+            if (instance == null)
+            {
+                var managerObject = new GameObject("PhotonNetworkManager");
+                DontDestroyOnLoad(managerObject);
+                managerObject.AddComponent<PhotonView>();
+                instance = managerObject.AddComponent<PhotonNetworkManager>();
+            }
+
+            return instance;
         }
 
         private static void SetPlayerName()

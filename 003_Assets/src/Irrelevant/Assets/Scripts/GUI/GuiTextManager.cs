@@ -23,7 +23,7 @@ namespace Irrelevant.Assets.Scripts.GUI
             return CreateText(text, position, TextAlignment.Center, TextAnchor.MiddleCenter, lifeTime, isShadowed);
         }
 
-        public static GuiText CreateText(string text, Vector2 position, Font font, float lifeTime, bool isShadowed = false)
+        public static GuiText CreateText(string text, Vector2 position, UnityEngine.Font font, float lifeTime, bool isShadowed = false)
         {
             return CreateText(text, position, DefaultColor, font, lifeTime, isShadowed);
         }
@@ -38,7 +38,7 @@ namespace Irrelevant.Assets.Scripts.GUI
         /// Passes font before lifeTime, so the overload that takes font and lifetime together is
         /// picked.
         /// </summary>
-        public static GuiText CreateText(string text, Vector2 position, Color color, Font font, float lifeTime = 0, bool isShadowed=false)
+        public static GuiText CreateText(string text, Vector2 position, Color color, UnityEngine.Font font, float lifeTime = 0, bool isShadowed=false)
         {
             return CreateText(text, position, color, TextAlignment.Center, TextAnchor.MiddleCenter, font, lifeTime, isShadowed);
         }
@@ -56,7 +56,7 @@ namespace Irrelevant.Assets.Scripts.GUI
         }
 
         public static GuiText CreateText(string text, Vector2 position, Color color, TextAlignment aligment,
-                                         TextAnchor anchor, Font font, float lifetime = 0, bool isShadowed = false)
+                                         TextAnchor anchor, UnityEngine.Font font, float lifetime = 0, bool isShadowed = false)
         {
             // Reloads all four assets if any one is missing, so a single unloaded asset makes
             // every call retry the full load.
@@ -90,8 +90,8 @@ namespace Irrelevant.Assets.Scripts.GUI
         /// </summary>
         static void InitTextPrefab()
         {
-            shadowedTextPrefab = (GameObject) Resources.Load("GUI/Prefabs/GuiTextWithShadow");
-            simpleTextPrefab = (GameObject)Resources.Load("GUI/Prefabs/GuiText");
+            shadowedTextPrefab = (GameObject) UnityEngine.Resources.Load("GUI/Prefabs/GuiTextWithShadow");
+            simpleTextPrefab = (GameObject)UnityEngine.Resources.Load("GUI/Prefabs/GuiText");
             ShadowedText = Shader.Find("GuiShaders/GuiShadowedTextRendererShader");
             SimpleColoredText = Shader.Find("GuiShaders/GuiSimpleColorTextRendererShader");
         }

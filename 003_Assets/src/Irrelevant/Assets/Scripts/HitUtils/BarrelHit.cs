@@ -18,7 +18,7 @@ namespace Irrelevant.Assets.Scripts.HitUtils
             barrel.Hit(projectile.PlayerId, projectile.Damage);
 
             // Barrel impacts reuse the building sound events, chosen by rocket or not.
-            AudioManager.Play(projectile.IsRocket ? AudioEvent.BUILDING_MISSILE : AudioEvent.BUILDING_GUN, raycastHit.point);
+            AudioManager.Play(projectile.IsRocket ? AudioEvent.HitObjectWithRocket : AudioEvent.HitObjectWithBullet, raycastHit.point);
         }
     }
 }

@@ -22,7 +22,7 @@ namespace Irrelevant.Assets.Scripts.HitUtils
             // next line throws.
             var ircm = raycastHit.collider.GetComponent<IRCM>();
             ircm.Hit();
-            AudioManager.Play(projectile.IsRocket ? AudioEvent.RocketHitVehicle : AudioEvent.BulletHitVehicle, raycastHit.point);
+            AudioManager.Play(projectile.IsRocket ? AudioEvent.HitVehicleWithRocket : AudioEvent.HitVehicleWithBullet, raycastHit.point);
         }
     }
 }

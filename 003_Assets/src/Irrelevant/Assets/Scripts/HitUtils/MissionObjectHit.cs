@@ -46,7 +46,7 @@ namespace Irrelevant.Assets.Scripts.HitUtils
                         break;
                 }
             }
-            AudioManager.Play(projectile.IsRocket ? AudioEvent.RocketHitWater : AudioEvent.BulletHitWater, raycastHit.point);
+            AudioManager.Play(projectile.IsRocket ? AudioEvent.HitWaterWithRocket : AudioEvent.HitWaterWithBullet, raycastHit.point);
         }
     }
 }

@@ -18,7 +18,7 @@ namespace Irrelevant.Assets.Scripts.HitUtils
         {
             var vehicle = raycastHit.collider.GetComponent<Vehicle>();
             vehicle.Hit(projectile.Damage);
-            AudioManager.Play(projectile.IsRocket ? AudioEvent.RocketHitVehicle : AudioEvent.BulletHitVehicle, raycastHit.point);
+            AudioManager.Play(projectile.IsRocket ? AudioEvent.HitVehicleWithRocket : AudioEvent.HitVehicleWithBullet, raycastHit.point);
         }
     }
 }

@@ -52,7 +52,7 @@ namespace Irrelevant.Assets.Scripts.Utils
         {
             lock (loadSynkObject)
             {
-                value = Resources.Load(path) as T;
+                value = UnityEngine.Resources.Load(path) as T;
                 isLoaded = true;
             }
         }

@@ -15,7 +15,7 @@ namespace Irrelevant.Assets.Scripts.Utils.HitUtils
         {
             // Rockets get ROCKET_ON_BUILDING and every other projectile gets the bullet sound,
             // played at the impact point.
-            AudioManager.Play(projectile.IsRocket ? AudioEvent.ROCKET_ON_BUILDING : AudioEvent.BULLET_ON_BUILDING, raycastHit.point);
+            AudioManager.Play(projectile.IsRocket ? AudioEvent.HitObjectWithRocket : AudioEvent.HitObjectWithBullet, raycastHit.point);
         }
     }
 }

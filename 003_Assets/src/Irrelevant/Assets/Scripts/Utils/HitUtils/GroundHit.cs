@@ -17,7 +17,7 @@ namespace Irrelevant.Assets.Scripts.Utils.HitUtils
 
         public override void OnHit(RaycastHit raycastHit, ProjectileBase projectile)
         {
-            AudioManager.Play(projectile.IsRocket ? AudioEvent.RocketHitTerrain : AudioEvent.BulletHitTerrain, raycastHit.point);
+            AudioManager.Play(projectile.IsRocket ? AudioEvent.HitObjectWithRocket : AudioEvent.HitObjectWithBullet, raycastHit.point);
         }
     }
 }

@@ -16,7 +16,7 @@ namespace Irrelevant.Assets.Scripts.Utils.HitUtils
 
         public override void OnHit(RaycastHit raycastHit, ProjectileBase projectile)
         {
-            AudioManager.Play(projectile.IsRocket ? AudioEvent.RocketHitWater : AudioEvent.BulletHitWater, raycastHit.point);
+            AudioManager.Play(projectile.IsRocket ? AudioEvent.HitWaterWithRocket : AudioEvent.HitWaterWithBullet, raycastHit.point);
         }
     }
 }

@@ -1,4 +1,3 @@
-using Irrelevant.Scripts.Controllers;
 using System;
 
 namespace Irrelevant.Assets.Scripts.World.Players
