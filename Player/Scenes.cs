@@ -39,6 +39,7 @@ namespace Player
             var menu = Add(new GameObject("GuiMenuManager"), "GuiMenuManager");
             Set(menu, "GuiMenuManager", "CameraObject", pivot);
             Add(new GameObject("SamsungIAP"), "SamsungIAP");
+            TournamentRoot.BuildTournamentRoot();
         }
 
         // A map: its camera, the level's singletons and the HUD.

@@ -1,6 +1,5 @@
 using UnityEngine;
 
-// using Tournament;
 
 /// <summary>
 /// Available camera viewpoints.

@@ -2,8 +2,6 @@ using System.Collections.Generic;
 using GameEngine.Data;
 using Assets.Scripts.GuiMenu;
 using Assets.Scripts.Localization;
-// using Assets.Scripts.World.Controllers.DeviceConnection; (that namespace is not in this build; nothing here uses it)
-// using Assets.Scripts.World.Managers.Render.Depictions.Parts; (that namespace is not in this build; nothing here uses it)
 using Assets.Scripts.World.Players;
 using Irrelevant.Assets.Scripts.GuiMenu;
 using static Irrelevant.Assets.Scripts.GuiMenu.GuiMenuCommon;

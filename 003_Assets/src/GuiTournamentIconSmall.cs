@@ -1,10 +1,6 @@
-// using Assets.Scripts.Lib;
-// using Assets.Scripts.Lib.Mono;
 using UnityEngine;
 using TournamentUtils;
-// using TournamentUtils.Delegates;
 using TournamentUtils.Models;
-// using Code.TournamentUtils.Utility;
 using System;
 
 

@@ -1,4 +1,3 @@
-// using Assets.Scripts.Lib.Mono;
 using UnityEngine;
 using Assets.Scripts.Localization;
 /// <summary>
