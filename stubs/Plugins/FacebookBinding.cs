@@ -1,7 +1,7 @@
 // Stands in for FacebookBinding, the Facebook plug-in (session, login, friends, app requests,
-// posting). There is no Facebook here: the player is never signed in, a login ends cancelled without
-// calling back (the callbacks continue a signed-in session), there are no friends and nothing is
-// posted.
+// posting). There is no Facebook here: the player is never signed in, a login ends cancelled and
+// calls back with no session (the game's callbacks check UserId and say the log-in failed), there are
+// no friends and nothing is posted.
 using System;
 using UnityEngine;
 
@@ -48,11 +48,19 @@ public static class FacebookBinding
     public static void Login(Action onLoggedIn)
     {
         LoginCancelled();
+        if (onLoggedIn != null)
+        {
+            onLoggedIn();
+        }
     }
 
     public static void Login(Delegates.DelegateWithoutParameters onLoggedIn, string permissions)
     {
         LoginCancelled();
+        if (onLoggedIn != null)
+        {
+            onLoggedIn();
+        }
     }
 
     public static void Logout()

@@ -29,6 +29,7 @@ namespace UnityEngine.Internal
             SceneGraph.InFrame = true;
             try
             {
+                WWW.WaitForAnswers(FrameStep);
                 PlayerInput.BeginFrame();
                 Time.Advance(FrameStep);
                 SceneGraph.StartPass();

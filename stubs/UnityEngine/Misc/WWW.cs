@@ -11,6 +11,8 @@ namespace UnityEngine
     public class WWW : IDisposable
     {
         private static readonly HttpClient Client = new HttpClient();
+        private static readonly object InFlightGate = new object();
+        private static int inFlight;
         private readonly CancellationTokenSource cancel = new CancellationTokenSource();
         private volatile bool done;
         private byte[] body = new byte[0];
@@ -38,7 +40,25 @@ namespace UnityEngine
                         request.Content.Headers.Remove(h.Key);
                         request.Content.Headers.TryAddWithoutValidation(h.Key, h.Value);
                     }
+            lock (InFlightGate) inFlight++;
             Task.Run(() => Send(request));
+        }
+
+        // A frame lasts FrameStep of real time on a device, during which answers arrive: the engine
+        // waits that long at most for the requests in flight, so an answer is read a frame or so after
+        // the request however fast the frames run.
+        internal static void WaitForAnswers(float seconds)
+        {
+            var deadline = DateTime.UtcNow.AddSeconds(seconds);
+            lock (InFlightGate)
+            {
+                while (inFlight > 0)
+                {
+                    var left = deadline - DateTime.UtcNow;
+                    if (left <= TimeSpan.Zero) break;
+                    Monitor.Wait(InFlightGate, left);
+                }
+            }
         }
 
         private async Task Send(HttpRequestMessage request)
@@ -60,6 +80,11 @@ namespace UnityEngine
             {
                 request.Dispose();
                 done = true;
+                lock (InFlightGate)
+                {
+                    inFlight--;
+                    Monitor.PulseAll(InFlightGate);
+                }
             }
         }
 
