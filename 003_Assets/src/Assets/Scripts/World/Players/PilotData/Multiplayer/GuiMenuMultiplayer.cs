@@ -238,14 +238,14 @@ namespace Assets.Scripts.World.Players.PilotData.Multiplayer
 
             if (server.HasMaxConnections)
             {
-                AlertHelper.AddNotification(LocalizationManager.ToLocalizedString(LocalizationKey.AchievedMaxNumberOfPlayers));
+                AlertHelper.AddNotification(string.Format(LocalizationManager.ToLocalizedString(LocalizationKey.AchievedMaxNumberOfPlayers), server.MaxConnections + 1));
                 return;
             }
 
             if (!server.IsGameAvailableForPlayer(Profile.Pilot.Experience))
             {
-                AlertHelper.AddNotification(LocalizationManager.ToLocalizedString(LocalizationKey.RequiredRank) + ": " +
-                                            RankHelper.GetRankString(RankHelper.GetRankByExperience(server.OwnerExperience) - 1));
+                AlertHelper.AddNotification(string.Format(LocalizationManager.ToLocalizedString(LocalizationKey.RequiredRank),
+                                            RankHelper.GetRankString(RankHelper.GetRankByExperience(server.OwnerExperience) - 1)));
                 return;
             }
 
@@ -259,8 +259,8 @@ namespace Assets.Scripts.World.Players.PilotData.Multiplayer
         {
             if (Profile.Pilot.Rank < RankHelper.MinRankForCreatingPersonalServers)
             {
-                AlertHelper.AddNotification(LocalizationManager.ToLocalizedString(LocalizationKey.RequiredRank) + ": " +
-                                            RankHelper.GetRankString(RankHelper.MinRankForCreatingPersonalServers));
+                AlertHelper.AddNotification(string.Format(LocalizationManager.ToLocalizedString(LocalizationKey.RequiredRank),
+                                            RankHelper.GetRankString(RankHelper.MinRankForCreatingPersonalServers)));
                 return;
             }
 
