@@ -67,7 +67,7 @@ namespace Assets.Scripts.World.Players.PilotData
                 }
                 sb.Append(Profile.UserId);
                 Logger.lol(sb.ToString());
-                global::Plugins.LorroBexCenter.Web.WebRequestManager.AddWebRequest(string.Format("http://topscores.example/GetTopScores.ashx?ids={0}&order={1}", sb, 14), 60, OnLoadedHandler);
+                global::Plugins.LorroBexCenter.Web.WebRequestManager.AddWebRequest(string.Format("http://topscores.example/GetTopScores.ashx?ids={0}&order={1}", sb, (int)OrderBy), 60, OnLoadedHandler);
             }
         }
 
