@@ -2364,6 +2364,7 @@ public static class GuiMenuGameCenter
 					ToUserId = userIdToSendMessageTo,
 					Title = string.Empty,
 					Text = text,
+					MessageType = GameCenterUtils.Models.MessageType.Message,
 					SentUserId = Plugins.GameCenter.LorroBexCenterManager.MineUser.Id
 				};
 

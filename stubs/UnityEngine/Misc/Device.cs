@@ -12,7 +12,8 @@ namespace UnityEngine
     {
         private static string id;
 
-        // Stable per machine and user: a hash of both names, unless DEVICE_UNIQUE_ID names one.
+        // Stable per machine, user and PlayerPrefs file (a Player with its own file is another device):
+        // a hash of the three, unless DEVICE_UNIQUE_ID names one.
         public static string deviceUniqueIdentifier
         {
             get
@@ -20,7 +21,7 @@ namespace UnityEngine
                 if (id != null) return id;
                 var given = Environment.GetEnvironmentVariable("DEVICE_UNIQUE_ID");
                 if (!string.IsNullOrEmpty(given)) return id = given;
-                var hash = SHA1.HashData(Encoding.UTF8.GetBytes(Environment.MachineName + "/" + Environment.UserName));
+                var hash = SHA1.HashData(Encoding.UTF8.GetBytes(Environment.MachineName + "/" + Environment.UserName + "/" + Internal.PlayerPrefsStore.Path));
                 return id = Convert.ToHexString(hash).ToLowerInvariant();
             }
         }
