@@ -50,6 +50,8 @@ public static class Options
         Version = DefaultVersion;
         GameVersionTypeByBundle = VersionType.Lite;
         GameTime = 300;
+        // The first map of a server's form, the game center's too, until another is chosen.
+        SelectedLevel = Level.GreatIndustry;
         RoundStake = 10000;
         MinMemoryToLoadLevel = 15;
         MaxPlayersWithoutServerCurrent = MaxPlayersWithoutServer;

@@ -87,9 +87,10 @@ namespace Game.Tests
                 using (var alpha = new GameRun(prefs.Alpha, server.Url))
                 {
                     OpenGameCenter(alpha, "Chat");
-                    // The Games tab, the friend's row, a map, Start server.
-                    alpha.Run("click Games", "click 117 125", "click 313 190");
-                    Assert.Contains("Invite to a game (1)", alpha.Run("screen"));
+                    // The Games tab, the friend's row (a map is chosen already), Start server.
+                    var screen = alpha.Run("click Games", "click 117 125", "screen");
+                    Assert.Contains("Invite to a game (1)", screen);
+                    Assert.Contains("\"Great Industry\"", screen);
                     Assert.Contains("scene: GreatIndustry", alpha.Run("click Start server", "frames 5"));
                 }
                 using (var bravo = new GameRun(prefs.Bravo, server.Url))
