@@ -40,6 +40,11 @@ namespace Game.Tests
             using (var server = GameServer.Server.Start())
             {
                 var prefs = MakeFriends(server);
+                using (var bravo = new GameRun(prefs.Bravo, server.Url))
+                {
+                    Assert.Contains("\"Ace\"", OpenGameCenter(bravo, "Chat"));
+                    Assert.Equal(1, bravo.Get(Manager, "Frends.Count"));
+                }
                 using (var alpha = new GameRun(prefs.Alpha, server.Url))
                 {
                     var screen = OpenGameCenter(alpha, "Chat");
