@@ -8,15 +8,18 @@ using UnityUtils.Secure;
 
 /// <summary>
 /// The armory: every item with its stock, the item selected in each of the five slots, and the
-/// pack size and modifiers of each item. Stock and slots are kept in PlayerPrefs and written on
+/// pack size and modifiers of each item. Stock and slots belong to the current pilot, who pays for
+/// them and is given them as prizes; they are kept with the pilot in the profile and written on
 /// every change.
 /// </summary>
 public static class ArmoryManager
 {
-    private const string KeyCounts = "armory_counts";
-    private const string KeySelected = "armory_selected";
-
     private static ArmoryData data;
+
+    /// <summary>
+    /// The pilot whose stock data holds; another current pilot has the data read again.
+    /// </summary>
+    private static Pilot dataPilot;
 
     /// <summary>
     /// Pack size, value modifier and time modifier (seconds) per item. The values fill the
@@ -94,13 +97,14 @@ public static class ArmoryManager
     }
 
     /// <summary>
-    /// Built on first use, so the menus may read the armory before Init runs.
+    /// Built on first use, so the menus may read the armory before Init runs, and again for
+    /// another current pilot.
     /// </summary>
     private static ArmoryData Data
     {
         get
         {
-            if (data == null)
+            if (data == null || dataPilot != Profile.Pilot)
             {
                 Init();
             }
@@ -109,10 +113,12 @@ public static class ArmoryManager
     }
 
     /// <summary>
-    /// Builds the item list and loads stock and slots from PlayerPrefs.
+    /// Builds the item list and loads stock and slots of the current pilot; without a pilot the
+    /// armory is empty.
     /// </summary>
     public static void Init()
     {
+        dataPilot = Profile.Pilot;
         data = new ArmoryData();
         // ArmoryData makes an item for every enum value and a GunDefault stand-in for None, so
         // each value is kept once.
@@ -126,7 +132,7 @@ public static class ArmoryManager
         }
         data.Items = items;
 
-        foreach (var pair in PlayerPrefs.GetString(KeyCounts, string.Empty).Split(';'))
+        foreach (var pair in (dataPilot != null ? dataPilot.ArmoryCounts : string.Empty).Split(';'))
         {
             var parts = pair.Split(':');
             int item;
@@ -141,7 +147,7 @@ public static class ArmoryManager
             }
         }
 
-        var selected = PlayerPrefs.GetString(KeySelected, string.Empty).Split(';');
+        var selected = (dataPilot != null ? dataPilot.ArmorySelected : string.Empty).Split(';');
         if (selected.Length == 5)
         {
             data.SelectedGun = ParseSelected(selected[0], ArmoryItemType.Gun);
@@ -447,8 +453,9 @@ public static class ArmoryManager
     }
 
     /// <summary>
-    /// Counts are written as "item:count;" and the slots as "gun;rocket;missile;active;passive",
-    /// each item by its integer value.
+    /// Counts are written to the pilot as "item:count;" and the slots as
+    /// "gun;rocket;missile;active;passive", each item by its integer value. Without a pilot nothing
+    /// is kept.
     /// </summary>
     private static void Save()
     {
@@ -457,7 +464,12 @@ public static class ArmoryManager
         {
             counts.AppendFormat("{0}:{1};", (int)item.ArmoryItem, item.CountPurchased);
         }
-        PlayerPrefs.SetString(KeyCounts, counts.ToString());
-        PlayerPrefs.SetString(KeySelected, string.Format("{0};{1};{2};{3};{4}", (int)Data.SelectedGun, (int)Data.SelectedRocket, (int)Data.SelectedMissile, (int)Data.SelectedActive, (int)Data.SelectedPassive));
+        if (dataPilot == null)
+        {
+            return;
+        }
+        dataPilot.ArmoryCounts = counts.ToString();
+        dataPilot.ArmorySelected = string.Format("{0};{1};{2};{3};{4}", (int)Data.SelectedGun, (int)Data.SelectedRocket, (int)Data.SelectedMissile, (int)Data.SelectedActive, (int)Data.SelectedPassive);
+        Profile.SynchronizeWithPlayerPrefs();
     }
 }

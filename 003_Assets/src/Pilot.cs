@@ -11,8 +11,8 @@ using Assets.Scripts.World.Players.PilotData.VipStatus;
 using UnityUtils.Secure;
 
 /// <summary>
-/// One pilot of the profile: money, experience, helicopters, boosts, VIP, missions, medals and
-/// statistics. Kept in the profile XML as one "pilot" element; the mission, medal, boost and
+/// One pilot of the profile: money, experience, helicopters, armory, boosts, VIP, missions, medals
+/// and statistics. Kept in the profile XML as one "pilot" element; the mission, medal, boost and
 /// upgrade records use their own XML forms inside it.
 /// </summary>
 public class Pilot
@@ -27,6 +27,8 @@ public class Pilot
     private const string AttributeSelected = "sel";
     private const string AttributeSelectedHelicopter = "h";
     private const string AttributeFreeBonusesState = "fbs";
+    private const string AttributeArmoryCounts = "ac";
+    private const string AttributeArmorySelected = "as";
     private const string AttributeVipStatus = "s";
     private const string AttributeVipLeftTime = "lt";
     private const string AttributeVipLastSetLeftTime = "c";
@@ -50,6 +52,8 @@ public class Pilot
     private PilotHelicopter helicopter;
     private List<FreeBonusBase> freeBonuses;
     private string freeBonusesState = string.Empty;
+    private string armoryCounts = string.Empty;
+    private string armorySelected = string.Empty;
 
     #endregion
 
@@ -90,10 +94,22 @@ public class Pilot
         set { money.Value = value; }
     }
 
+    /// <summary>
+    /// Reaching a higher rank pays the gold reward of each rank reached, as the new-rank screen
+    /// announces it. A saved pilot is read back without paying again.
+    /// </summary>
     public int Experience
     {
         get { return experience.Value; }
-        set { experience.Value = value; }
+        set
+        {
+            var oldRank = Rank;
+            experience.Value = value;
+            for (var rank = oldRank + 1; rank <= Rank; rank++)
+            {
+                Gold += RankHelper.GetGoldRewardForRank(rank);
+            }
+        }
     }
 
     public Rank Rank
@@ -202,6 +218,24 @@ public class Pilot
         }
     }
 
+    /// <summary>
+    /// The armory stock as ArmoryManager keeps it, "item:count;" for each item.
+    /// </summary>
+    public string ArmoryCounts
+    {
+        get { return armoryCounts; }
+        set { armoryCounts = value ?? string.Empty; }
+    }
+
+    /// <summary>
+    /// The armory item in each slot as ArmoryManager keeps it, "gun;rocket;missile;active;passive".
+    /// </summary>
+    public string ArmorySelected
+    {
+        get { return armorySelected; }
+        set { armorySelected = value ?? string.Empty; }
+    }
+
     public int FlightSeconds { get; set; }
 
     public int Frags
@@ -270,6 +304,8 @@ public class Pilot
 
         pilot.SetCounters(values);
         pilot.FreeBonusesState = pilotElement.GetAttribute(AttributeFreeBonusesState);
+        pilot.ArmoryCounts = pilotElement.GetAttribute(AttributeArmoryCounts);
+        pilot.ArmorySelected = pilotElement.GetAttribute(AttributeArmorySelected);
 
         var helicopterElements = pilotElement.SelectNodes(string.Format("{0}/{1}", TagHelicopters, TagHelicopter));
         if (helicopterElements != null)
@@ -321,6 +357,8 @@ public class Pilot
         }
 
         pilotElement.SetAttribute(AttributeFreeBonusesState, FreeBonusesState);
+        pilotElement.SetAttribute(AttributeArmoryCounts, ArmoryCounts);
+        pilotElement.SetAttribute(AttributeArmorySelected, ArmorySelected);
         pilotElement.SetAttribute(AttributeSelectedHelicopter, Helicopters.IndexOf(Helicopter).ToString(CultureInfo.InvariantCulture));
 
         var helicopters = document.CreateElement(TagHelicopters);
@@ -369,7 +407,7 @@ public class Pilot
         var i = 0;
         Gold = values[i++];
         Money = values[i++];
-        Experience = values[i++];
+        experience.Value = values[i++];
         CanChangeName = values[i++] == 1;
         AllContentUnlocked = values[i++] == 1;
         FuelLevelInService = values[i++];

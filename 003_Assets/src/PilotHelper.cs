@@ -14,7 +14,8 @@ public static class PilotHelper
     private const string ForbiddenCharacters = ",;|";
 
     /// <summary>
-    /// Enough silver for the first helicopter.
+    /// Enough silver for the first helicopter: a new pilot stays in the shop until it owns one,
+    /// and the two a Recruit may fly, the MD500 and the UH-1, cost 45,000 and 49,000.
     /// </summary>
     private const int StartMoney = 50000;
 
