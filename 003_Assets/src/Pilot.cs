@@ -79,24 +79,29 @@ public class Pilot
     /// </summary>
     public bool IsSelected { get; set; }
 
+    /// <summary>
+    /// A change is queued for writing to the profile, as the purchases, exchanges and rewards that
+    /// move gold or silver leave the saving to it.
+    /// </summary>
     public int Gold
     {
         get { return gold.Value; }
-        set { gold.Value = value; }
+        set { SetQueued(gold, value); }
     }
 
     /// <summary>
-    /// Silver.
+    /// Silver; a change is queued for writing like one of Gold.
     /// </summary>
     public int Money
     {
         get { return money.Value; }
-        set { money.Value = value; }
+        set { SetQueued(money, value); }
     }
 
     /// <summary>
     /// Reaching a higher rank pays the gold reward of each rank reached, as the new-rank screen
-    /// announces it. A saved pilot is read back without paying again.
+    /// announces it. A saved pilot is read back without paying again. A change is queued for
+    /// writing like one of Gold.
     /// </summary>
     public int Experience
     {
@@ -104,7 +109,7 @@ public class Pilot
         set
         {
             var oldRank = Rank;
-            experience.Value = value;
+            SetQueued(experience, value);
             for (var rank = oldRank + 1; rank <= Rank; rank++)
             {
                 Gold += RankHelper.GetGoldRewardForRank(rank);
@@ -402,11 +407,20 @@ public class Pilot
             };
     }
 
+    private static void SetQueued(SecureInt32 counter, int value)
+    {
+        if (counter.Value != value)
+        {
+            counter.Value = value;
+            Profile.SynchronizeWithPlayerPrefs();
+        }
+    }
+
     private void SetCounters(int[] values)
     {
         var i = 0;
-        Gold = values[i++];
-        Money = values[i++];
+        gold.Value = values[i++];
+        money.Value = values[i++];
         experience.Value = values[i++];
         CanChangeName = values[i++] == 1;
         AllContentUnlocked = values[i++] == 1;

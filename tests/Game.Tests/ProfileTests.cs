@@ -296,7 +296,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void TheStoredProfileIsObfuscatedXmlAndReadsBackWhole()
+        public void WhatThePilotBuysIsStoredAsObfuscatedXmlAndReadBackWhole()
         {
             string prefsFile;
             using (var game = NewPilotWithHelicopter())
@@ -313,7 +313,7 @@ namespace Game.Tests
                 game.Call("ArmoryManager", "PurchaseItem", Enum(game, "ArmoryItem", "MissileFast"), 1, 0);
                 game.Call("ArmoryManager", "SelectMissile", Enum(game, "ArmoryItem", "MissileFast"));
                 SetLanguage(game, "German");
-                game.Call("Profile", "SynchronizeWithPlayerPrefsImmediately");
+                game.Run("frames 1");
             }
 
             Assert.DoesNotContain("<pilot", System.IO.File.ReadAllText(prefsFile));
@@ -335,6 +335,27 @@ namespace Game.Tests
                 Assert.Equal(5, Armory(game, "MissileFast"));
                 Assert.Equal("MissileFast", game.Get("ArmoryManager", "SelectedMissile").ToString());
                 Assert.Equal("German", game.Get("Profile+ProfileData", "Language").ToString());
+            }
+        }
+
+        [Fact]
+        public void GoldSpentOnABoostIsStoredWithoutAnyOtherChange()
+        {
+            string prefsFile;
+            using (var game = NewPilotWithHelicopter())
+            {
+                prefsFile = game.PrefsFile;
+                SetPilot(game, "Gold", 100);
+                game.Run("frames 1");
+                game.Call(BoostHelper, "BuyUpgradeBonusForOneDay", Enum(game, Boost, "Xp"), false);
+                game.Run("frames 1");
+            }
+
+            using (var game = new GameRun(prefsFile, server.Url))
+            {
+                game.Run("frames 2");
+                Assert.Equal(90, game.Get("Profile", "Pilot.Gold"));
+                Assert.InRange(SecondsLeft(game, "Xp"), Day - 60, Day);
             }
         }
 
