@@ -19,6 +19,7 @@ namespace Game.Tests
         private const string Rewards = "Assets.Scripts.World.Players.Rewards.RewardHelper";
         private const string RoundRewards = "Assets.Resources.Objects.Helicopters.Scripts.Info.RoundRewards";
         private const string Localization = "Assets.Scripts.Localization";
+        private const string Degree = "Irrelevant.Assets.Scripts.Menu.ComplexityDegree";
         private const string Vip3DaysProduct = "com.example.chaos.vip3days";
         private const int Day = 86400;
 
@@ -296,6 +297,27 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void AnAutoRenewedBoostIsBoughtAgainWhileTheGoldLasts()
+        {
+            using (var game = NewPilotWithHelicopter())
+            {
+                SetPilot(game, "Gold", 150);
+                game.Call(BoostHelper, "BuyUpgradeBonusForOneWeek", Enum(game, Boost, "Xp"), true);
+                Assert.Equal(90, game.Get("Profile", "Pilot.Gold"));
+
+                // An hour past its end the next week is bought, counted from the end.
+                PassTime(game, TimeSpan.FromDays(7).Add(TimeSpan.FromHours(1)));
+                Assert.InRange(SecondsLeft(game, "Xp"), 7 * Day - 3600 - 5, 7 * Day - 3600);
+                Assert.Equal(30, game.Get("Profile", "Pilot.Gold"));
+
+                // The week after, 30 gold does not pay for it.
+                PassTime(game, TimeSpan.FromDays(7));
+                Assert.Equal(0d, SecondsLeft(game, "Xp"));
+                Assert.Equal(30, game.Get("Profile", "Pilot.Gold"));
+            }
+        }
+
+        [Fact]
         public void WhatThePilotBuysIsStoredAsObfuscatedXmlAndReadBackWhole()
         {
             string prefsFile;
@@ -312,6 +334,8 @@ namespace Game.Tests
                 game.Call(Rewards, "PresentReward", Enum(game, "Reward", "AirMedal"));
                 game.Call("ArmoryManager", "PurchaseItem", Enum(game, "ArmoryItem", "MissileFast"), 1, 0);
                 game.Call("ArmoryManager", "SelectMissile", Enum(game, "ArmoryItem", "MissileFast"));
+                game.Call("MissionHelper", "SetMissionCompleted", "Tutorial", Enum(game, Degree, "Normal"));
+                SetPilot(game, "FragsOnBots", 7);
                 SetLanguage(game, "German");
                 game.Run("frames 1");
             }
@@ -334,6 +358,9 @@ namespace Game.Tests
                 Assert.NotNull(game.Call(Rewards, "GetCurrentPlayerReward", Enum(game, "Reward", "AirMedal")));
                 Assert.Equal(5, Armory(game, "MissileFast"));
                 Assert.Equal("MissileFast", game.Get("ArmoryManager", "SelectedMissile").ToString());
+                Assert.True((bool)game.Call("MissionHelper", "IsMissionCompleted", "Tutorial", Enum(game, Degree, "Normal")));
+                Assert.False((bool)game.Call("MissionHelper", "IsMissionCompleted", "Tutorial", Enum(game, Degree, "Hard")));
+                Assert.Equal(7, game.Get("Profile", "Pilot.FragsOnBots"));
                 Assert.Equal("German", game.Get("Profile+ProfileData", "Language").ToString());
             }
         }
@@ -379,6 +406,19 @@ namespace Game.Tests
                 Assert.Equal(0, Armory(game, "GunTracer"));
                 game.Call("Profile", "set_Pilot", ((IList)game.Get("Profile", "Pilots"))[0]);
                 Assert.Equal(100, Armory(game, "GunTracer"));
+            }
+        }
+
+        [Fact]
+        public void HeldMedalsTellTheirCurrency()
+        {
+            using (var game = NewPilotWithHelicopter())
+            {
+                game.Call(Rewards, "PresentReward", Enum(game, "Reward", "AirMedal"));
+                game.Call(Rewards, "PresentReward", Enum(game, "Reward", "RewardImmortalGold"));
+                var held = ((IEnumerable)game.Get(Rewards, "AllGottenRewardsForCurrentPilot")).Cast<object>()
+                    .Select(r => r.GetType().Name + ":" + r.GetType().GetProperty("IsGold").GetValue(r));
+                Assert.Equal(new[] { "RewardAirMedal:False", "RewardImmortalGold:True" }, held);
             }
         }
 

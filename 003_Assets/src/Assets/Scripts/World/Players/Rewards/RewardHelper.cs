@@ -13,6 +13,11 @@ namespace Assets.Scripts.World.Players.Rewards
     /// </summary>
     public static class RewardHelper
     {
+        /// <summary>
+        /// Outside every range of Product, so it has no price entry.
+        /// </summary>
+        private const Product NoProduct = (Product)(-1);
+
         private static readonly List<RewardBase> rewardsToShow = new List<RewardBase>();
 
         public static List<RewardBase> RewardsToShow
@@ -64,12 +69,14 @@ namespace Assets.Scripts.World.Players.Rewards
         }
 
         /// <summary>
-        /// Medals whose bonus is priced carry a Product of the same name; the others have none and
-        /// throw.
+        /// Medals whose bonus is priced carry a Product of the same name. The others, the medals of
+        /// the first versions, have none and get NoProduct, which PriceManager prices at its
+        /// default: no bonus to speak of, not gold.
         /// </summary>
         public static Product GetRewardProduct(Reward reward)
         {
-            return (Product)Enum.Parse(typeof(Product), reward.ToString());
+            string name = reward.ToString();
+            return Enum.IsDefined(typeof(Product), name) ? (Product)Enum.Parse(typeof(Product), name) : NoProduct;
         }
 
         /// <summary>
