@@ -70,8 +70,8 @@ namespace Assets.Scripts.World.Players.Rewards
 
         /// <summary>
         /// Medals whose bonus is priced carry a Product of the same name. The others, the medals of
-        /// the first versions, have none and get NoProduct, which PriceManager prices at its
-        /// default: no bonus to speak of, not gold.
+        /// the first versions, have none and get NoProduct, which PriceManager gives its default
+        /// price: not gold.
         /// </summary>
         public static Product GetRewardProduct(Reward reward)
         {
