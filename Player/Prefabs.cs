@@ -11,6 +11,7 @@ namespace Player
         public static void Register()
         {
             Engine.RegisterPrefabs(HelicopterModel);
+            Hud.Register();
             Engine.RegisterPrefab("Prefabs/eff bullet", () => Scenes.Add(new GameObject("eff bullet"), "Bullet"));
             Engine.RegisterPrefab("Prefabs/eff rocket", () => WithChildren(Scenes.Add(new GameObject("eff rocket"), "Rocket"), "body", "tail"));
             Engine.RegisterPrefab("Prefabs/eff rocket autoaiming", () => WithChildren(Scenes.Add(new GameObject("eff rocket autoaiming"), "RocketWithAutoAiming"), "body", "tail"));

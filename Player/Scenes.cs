@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Reflection;
 using UnityEngine;
 using UnityEngine.Internal;
@@ -26,11 +27,21 @@ namespace Player
             }
         }
 
-        // The object kept across scenes, the camera on its pivot, the menu router, the store's receiver.
+        // The object kept across scenes (with the sounds' listener), the camera on its pivot, the menu router, the store's receiver.
+        // The kept object is made at the first load only: back from a level the menu finds it, with what the level
+        // left there (the dialog to open), as it would be had it come from a start scene of its own.
         private static void BuildMenu()
         {
-            var common = Add(new GameObject("CommonGameObject"), "CommonGameObject", "CommonGuiObject", "Assets.Scripts.AudioSources");
-            Set(common, "CommonGameObject", "Skin", ScriptableObject.CreateInstance<GUISkin>());
+            if (!Engine.SceneObjects.Any(o => o.name == "CommonGameObject" && o.transform.parent == null))
+            {
+                var common = Add(new GameObject("CommonGameObject"), "CommonGameObject", "CommonGuiObject", "Assets.Scripts.AudioSources");
+                Set(common, "CommonGameObject", "Skin", ScriptableObject.CreateInstance<GUISkin>());
+                // The ear of the game's sounds (AudioManager adds its sources there); kept with CommonGameObject in the levels.
+                var listener = new GameObject("AudioListenerObject");
+                listener.AddComponent<AudioListener>();
+                listener.transform.parent = common.transform;
+                Set(common, "CommonGameObject", "AudioListenerObject", listener);
+            }
             var pivot = new GameObject("CameraPivot");
             var camera = new GameObject("Main Camera");
             camera.tag = "MainCamera";
@@ -48,13 +59,14 @@ namespace Player
             var camera = new GameObject("Main Camera");
             camera.tag = "MainCamera";
             camera.AddComponent<Camera>();
+            // The HUD first: its Start makes the labels that the player's helicopter, made in GameContent.Start, fills.
+            Add(new GameObject("GuiManager"), "GuiManager", "GuiMenuInGameManager");
             var content = Add(new GameObject("GameContent"), "GameContent", "MissionManager", "ProjectileFactory");
             var respawn = Add(new GameObject("RespawnManager"), "RespawnManager");
             new GameObject("Team1").transform.parent = respawn.transform;
             var team2 = new GameObject("Team2");
             team2.transform.parent = respawn.transform;
             team2.transform.position = new Vector3(200f, 100f, 200f);
-            Add(new GameObject("GuiManager"), "GuiManager", "GuiMenuInGameManager");
             var tutorialGui = Add(new GameObject("TutorialGui"), "MissionTutorialGui");
             Set(content, "GameContent", "TutorialGuiObject", tutorialGui);
         }

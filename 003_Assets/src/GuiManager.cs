@@ -877,7 +877,9 @@ public class GuiManager : UnityBehaviour
         }
         else
         {
-            buttonPausePosition = 64;
+            // Without the camera and calibrate buttons the menu button takes their corner, as in
+            // video mode (x -64); a positive offset from the right edge would put it off screen.
+            buttonPausePosition = -64;
         }
 
         InitButtonFireBackgroundComponent();

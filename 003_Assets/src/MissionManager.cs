@@ -133,14 +133,12 @@ public class MissionManager : UnityBehaviour
         MissionDescription = PlayerFactory.IsTrainingLoaded ? PlayerFactory.MissionDescription : null;
     }
 
+    /// <summary>
+    /// The description keeps its listeners: removing the last one would leave its event null,
+    /// which its add accessor does not expect; the next run's manager replaces them.
+    /// </summary>
     protected void OnDestroy()
     {
-        if (MissionDescription != null)
-        {
-            MissionDescription.MissionWin -= OnMissionWin;
-            MissionDescription.MissionLose -= OnMissionLose;
-        }
-
         if (Instance == this)
         {
             Instance = null;

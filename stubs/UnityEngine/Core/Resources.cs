@@ -54,7 +54,8 @@ namespace UnityEngine.Internal
             }
             if (type == null)
             {
-                if (key.Contains("Font")) type = typeof(Font);
+                if (key.StartsWith("AudioSources/", StringComparison.OrdinalIgnoreCase)) type = typeof(AudioClip);
+                else if (key.Contains("Font")) type = typeof(Font);
                 else if (key.Contains("Material")) type = typeof(Material);
                 else if (key.Contains("Prefab")) type = typeof(GameObject);
                 else type = typeof(Texture2D);
