@@ -118,7 +118,8 @@ public class GameContent : UnityBehaviour
     }
 
     /// <summary>
-    /// Drawn by GuiMenuInGameManager: while paused, the pause menu or the result screen.
+    /// Drawn by GuiMenuInGameManager: while paused, the pause menu or the result screen, with the
+    /// alerts over it (the chat's ban and complaints, a lost connection).
     /// </summary>
     public void DoGui()
     {
@@ -130,6 +131,7 @@ public class GameContent : UnityBehaviour
         if (IsPaused)
         {
             GuiMenuInGamePause.OnGui();
+            AlertHelper.OnGui();
         }
     }
 

@@ -59,6 +59,8 @@ public static class GuiMenuInGameMultiplayerChat
 
 	public static void Update()
 	{
+		// The send cooldown runs while the chat is open; opening it again clears it anyway.
+		UpdateChatSendMessageTimer();
 		Draw.UpdateDescriptionSlider();
 	}
 

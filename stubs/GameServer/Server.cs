@@ -27,7 +27,8 @@ namespace GameServer
             RecommendedApplications = new RecommendationArea();
             Orders = new OrderArea();
             TopScores = new TopScoreArea(Accounts);
-            foreach (var area in new IArea[] { Accounts, Promotions, RecommendedApplications, Orders, TopScores, new TournamentArea() })
+            Chat = new ChatArea();
+            foreach (var area in new IArea[] { Accounts, Promotions, RecommendedApplications, Orders, TopScores, new TournamentArea(), Chat })
             {
                 area.Map(router);
             }
@@ -49,6 +50,8 @@ namespace GameServer
         public OrderArea Orders { get; private set; }
 
         public TopScoreArea TopScores { get; private set; }
+
+        public ChatArea Chat { get; private set; }
 
         /// <summary>
         /// Starts listening on 127.0.0.1; port 0 takes a free one.

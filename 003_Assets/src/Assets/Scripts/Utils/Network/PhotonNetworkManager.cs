@@ -144,7 +144,7 @@ namespace Assets.Scripts.Utils.Network
         {
             Room room = PhotonNetwork.room;
             var server = new ServerInformation(room);
-            if (server.Map == Level.Unknown || server.Map == Level.NotImplemented || server.GameType == GameType.NotImplemented)
+            if (server.Map == Level.Unknown || server.Map == Level.NotImplemented || !Enum.IsDefined(typeof(Level), server.Map) || server.GameType == GameType.NotImplemented)
             {
                 PhotonNetwork.LeaveRoom();
                 AlertHelper.AddNotification(LocalizationManager.ToLocalizedString(LocalizationKey.UpdateToEnterMultiplayer));

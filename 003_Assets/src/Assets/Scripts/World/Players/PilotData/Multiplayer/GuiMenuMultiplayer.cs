@@ -190,7 +190,8 @@ namespace Assets.Scripts.World.Players.PilotData.Multiplayer
             style.alignment = TextAnchor.MiddleCenter;
             style.normal.textColor = ColorHelper.LightGreyColor;
             Rect rect = RectHelper.CreateScaledRect(ScaleType.ScalePosition, ListLeft, ListTop + ListHeight + 5, ListWidth, 30, LeftNotScaleFrom, TopNotScaleFrom);
-            LabelHelper.GuiLabel(rect, LocalizationManager.ToLocalizedString(LocalizationKey.PlayersOnline) + " " + PhotonNetwork.countOfPlayers, style);
+            // The text follows the count: "12 players online".
+            LabelHelper.GuiLabel(rect, PhotonNetwork.countOfPlayers + LocalizationManager.ToLocalizedString(LocalizationKey.PlayersOnline), style);
         }
 
         private static bool CanJoin(ServerInformation server)
@@ -225,8 +226,9 @@ namespace Assets.Scripts.World.Players.PilotData.Multiplayer
         }
 
         /// <summary>
-        /// A full server, or one of a rank too far above the pilot's, is not joined; otherwise the
-        /// loading screen is set for its map and its room is asked for.
+        /// A full server, one of a map or game type this version does not know, or one of a rank too
+        /// far above the pilot's, is not joined; otherwise the loading screen is set for its map and
+        /// its room is asked for.
         /// </summary>
         private static void OnJoinClick(object[] parameters)
         {
@@ -239,6 +241,12 @@ namespace Assets.Scripts.World.Players.PilotData.Multiplayer
             if (server.HasMaxConnections)
             {
                 AlertHelper.AddNotification(string.Format(LocalizationManager.ToLocalizedString(LocalizationKey.AchievedMaxNumberOfPlayers), server.MaxConnections + 1));
+                return;
+            }
+
+            if (server.Map == Level.NotImplemented || server.GameType == Irrelevant.Assets.Scripts.Menu.GameType.NotImplemented)
+            {
+                AlertHelper.AddNotification(LocalizationManager.ToLocalizedString(LocalizationKey.UpdateToEnterMultiplayer));
                 return;
             }
 
