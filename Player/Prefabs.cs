@@ -57,6 +57,7 @@ namespace Player
                     return area;
                 });
             }
+            MissionExtension.Register();
         }
 
         // The flying models: body, rotors, muzzles and the "Helicopter" collider that hits look for.

@@ -51,6 +51,13 @@ namespace Assets.Scripts.MManager {
 			foreach (MTrigger trigger in _mission.TRIGGERS) {
 				_creator.CreateTriggerObject(trigger);
 			}
+
+			// A mission with an intro camera leaves the loading screen when the camera is made
+			// (MCreator); one without starts in the player's view at the tap.
+			if (!_mission.ACTORS.Exists(delegate(MActor actor) { return actor._type == MReference.ActorType.Cinema && actor._prefab != null; })) {
+				GuiManager.Instance.Calibrate();
+				GameContent.Instance.DeactivateGui();
+			}
 		}
 
 		void Update() {
