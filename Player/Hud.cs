@@ -82,7 +82,11 @@ namespace Player
                 Vector2 size = new GUIStyle().CalcSize(new GUIContent(text.text));
                 float x = material.GetFloat("_TextPositionX"), y = material.GetFloat("_TextPositionY");
                 int column = (int)text.anchor % 3, row = (int)text.anchor / 3;
-                GuiFrame.Record("GuiText", new Rect(x - column * size.x / 2f, y - row * size.y / 2f, size.x, size.y), text.text, null);
+                var box = new Rect(x - column * size.x / 2f, y - row * size.y / 2f, size.x, size.y);
+                if (OnScreen(box))
+                {
+                    GuiFrame.Record("GuiText", box, text.text, null);
+                }
                 return;
             }
             var texture = material.GetTexture("_MainTex");
@@ -92,10 +96,15 @@ namespace Player
             }
             float width = texture.width * material.GetFloat("_ScaleX"), height = texture.height * material.GetFloat("_ScaleY");
             var rect = new Rect(material.GetFloat("_PositionX") - width / 2f, material.GetFloat("_PositionY") - height / 2f, width, height);
-            if (rect.xMax > 0f && rect.yMax > 0f && rect.x < Screen.width && rect.y < Screen.height)
+            if (OnScreen(rect))
             {
                 GuiFrame.Record("GuiTexture", rect, null, texture.name);
             }
+        }
+
+        private static bool OnScreen(Rect rect)
+        {
+            return rect.xMax > 0f && rect.yMax > 0f && rect.x < Screen.width && rect.y < Screen.height;
         }
     }
 }

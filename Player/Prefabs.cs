@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.Internal;
 
@@ -34,7 +35,7 @@ namespace Player
                 Scenes.Set(bonus, "ParachuteLogic", "Canopy", Child(bonus, "canopy"));
                 return bonus;
             });
-            Engine.RegisterPrefab("Objects/BonusObjects/Prefabs/BonusObjectManagerGI", () => Scenes.Add(new GameObject("BonusObjectManagerGI"), "BonusObjectManager"));
+            Engine.RegisterPrefab("Objects/BonusObjects/Prefabs/BonusObjectManagerGI", () => BonusObjectManager("BonusObjectManagerGI"));
             foreach (var target in new[] { "target 1", "target 2", "target 3" })
             {
                 string name = target;
@@ -78,6 +79,27 @@ namespace Player
                 hitBox.AddComponent<BoxCollider>().size = new Vector3(6f, 3f, 12f);
                 return root;
             };
+        }
+
+        // A level's ammunition pickups: the manager with the points where it puts bullets and rockets.
+        public static GameObject BonusObjectManager(string name)
+        {
+            var manager = Scenes.Add(new GameObject(name), "BonusObjectManager");
+            Scenes.Set(manager, "BonusObjectManager", "BulletBonusObjectPositions", Points(manager, "bullets", new Vector3(300f, 120f, 300f), new Vector3(-300f, 120f, -300f)));
+            Scenes.Set(manager, "BonusObjectManager", "RocketBonusObjectPositions", Points(manager, "rockets", new Vector3(300f, 120f, -300f), new Vector3(-300f, 120f, 300f)));
+            return manager;
+        }
+
+        private static List<GameObject> Points(GameObject parent, string name, params Vector3[] positions)
+        {
+            var points = new List<GameObject>();
+            foreach (var position in positions)
+            {
+                var point = Child(parent, name + " " + (points.Count + 1));
+                point.transform.position = position;
+                points.Add(point);
+            }
+            return points;
         }
 
         private static GameObject Bonus(string name, string countField)

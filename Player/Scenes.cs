@@ -53,7 +53,7 @@ namespace Player
             TournamentRoot.BuildTournamentRoot();
         }
 
-        // A map: its camera, the level's singletons and the HUD.
+        // A map: its camera, the level's singletons, its ammunition pickups and the HUD.
         private static void BuildLevel(string name)
         {
             var camera = new GameObject("Main Camera");
@@ -67,6 +67,7 @@ namespace Player
             var team2 = new GameObject("Team2");
             team2.transform.parent = respawn.transform;
             team2.transform.position = new Vector3(200f, 100f, 200f);
+            Prefabs.BonusObjectManager("BonusObjectManager");
             var tutorialGui = Add(new GameObject("TutorialGui"), "MissionTutorialGui");
             Set(content, "GameContent", "TutorialGuiObject", tutorialGui);
         }

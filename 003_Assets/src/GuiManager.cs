@@ -639,6 +639,13 @@ public class GuiManager : UnityBehaviour
             return JoystickGameController.AxisX;
         }
 
+        // On a computer there is no stick or tilt: the keyboard's axes, those the helicopter flies
+        // by (Helicopter.ReadInput), stand for them.
+        if (!Version.IsMobileOs)
+        {
+            return Input.GetAxis("Strafe");
+        }
+
         // The stick is halved, so a full deflection of 1 gives 0.5. joy exists only on mobile with
         // no gamepad found at Start.
         return joy.position.x * 0.5f;
@@ -674,6 +681,11 @@ public class GuiManager : UnityBehaviour
         if (JoystickGameController.IsHasKnowPads)
         {
             return JoystickGameController.AxisY;
+        }
+
+        if (!Version.IsMobileOs)
+        {
+            return Input.GetAxis("Altitude");
         }
 
         // With ControlType 0, or when called from GetAxisZ, Y comes from the on-screen stick. With
@@ -734,6 +746,11 @@ public class GuiManager : UnityBehaviour
                 return 1;
             return -JoystickGameController.getAnalog(ControllerAnalogs.LEFTY);
         }
+        if (!Version.IsMobileOs)
+        {
+            return Input.GetAxis("Vertical");
+        }
+
         // Here ControlType 0, or a call from GetAxisY, reads tilt, while GetAxisY itself reads the
         // stick for ControlType 0. For other ControlType values Z falls through to the stick at
         // the end.
@@ -805,6 +822,11 @@ public class GuiManager : UnityBehaviour
             if (JoystickGameController.isDown(ControllerButtons.RIGHT))
                 return 1;
             return JoystickGameController.getAnalog(ControllerAnalogs.LEFTX);
+        }
+
+        if (!Version.IsMobileOs)
+        {
+            return Input.GetAxis("Horizontal");
         }
 
         var rotation = -(calibration - Input.acceleration).x * Profile.ProfileData.AccelerometerVerticalSensitivity;

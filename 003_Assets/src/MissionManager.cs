@@ -13,10 +13,11 @@ using UnityEngine;
 public class MissionManager : UnityBehaviour
 {
     /// <summary>
-    /// Mission objects are numbered from here, clear of the helicopters' user ids, since a hit
-    /// names its shooter by either.
+    /// Mission objects are numbered down from here, clear of the helicopters' user ids, since a
+    /// hit names its shooter by either: a negative shooter is a mission object, as
+    /// MainTargetObject.Hit reads it.
     /// </summary>
-    private const int FirstMissionObjectIndex = 1000;
+    private const int FirstMissionObjectIndex = -1;
 
     private readonly Dictionary<int, MissionObject> missionObjects = new Dictionary<int, MissionObject>();
 
@@ -47,7 +48,7 @@ public class MissionManager : UnityBehaviour
     /// </summary>
     public int NextMissionObjectIndex
     {
-        get { return nextMissionObjectIndex++; }
+        get { return nextMissionObjectIndex--; }
     }
 
     /// <summary>

@@ -17,7 +17,7 @@ public static class PlayerFactory
 
     /// <summary>
     /// The local player's id in an offline game. Bots count on from it; mission objects take their
-    /// ids from MissionManager, far above, so a hit id names one or the other.
+    /// ids from MissionManager, below zero, so a hit id names one or the other.
     /// </summary>
     private const int OfflineUserId = 1;
 
@@ -312,6 +312,8 @@ public static class PlayerFactory
         // A paused game is left with the clock stopped; the next scene runs at normal speed.
         Time.timeScale = 1f;
         AudioManager.StopPlayAllLoopedSounds();
+        // The positional sounds' objects go with the level being left.
+        AudioManager.ResetSoundCache();
 
         GuiMenuLoadingLevel.LevelToLoad = level;
         GuiMenuLoadingLevel.Description = description;

@@ -28,7 +28,7 @@ namespace Game.Tests
         {
             using (var game = Play.AtMissionList(prefs, server.Url))
             {
-                string loading = game.Run("click FIRING", "click PLAY", "frames 5", "screen");
+                string loading = game.Run("click FIRING", "click 573 446", "frames 5", "screen");
                 Assert.Contains("scene: GreatIndustry", loading);
                 Assert.Contains("CLICK TO CONTINUE", loading);
                 string hud = game.Run("click 480 250", "frames 5", "screen");
@@ -138,11 +138,7 @@ namespace Game.Tests
             {
                 Play.Start(game, "FIRING");
                 Assert.Equal(50000, game.Get("Profile", "Pilot.Money"));
-                foreach (var target in Play.MissionObjects(game))
-                {
-                    Play.Aim(game, target);
-                    game.Run("key Space", "frames 10");
-                }
+                Play.Destroy(game, Play.MissionObjects(game));
                 string result = game.Run("frames 60", "screen");
                 Assert.Contains("\"MISSION COMPLETED\"", result);
                 Assert.Contains("\"5,000 silver\"", result);
@@ -190,22 +186,87 @@ namespace Game.Tests
             WaitFor(game, "CREATE NEW PILOT");
             Assert.True((bool)game.Call("PilotHelper", "CreateNewPilot", "Ace"));
             game.Call("ProfileHelicopterHelper", "BuyHelicopter", Enum(game, "Assets.Resources.Objects.Helicopters.Scripts.HelicopterModelType", "Md500"), false);
+            return ToMissionList(game);
+        }
+
+        // Opens the mission list through the menu's own click handler; it selects the last mission open to the pilot.
+        public static GameRun ToMissionList(GameRun game)
+        {
             game.Call("Irrelevant.Assets.Scripts.GuiMenu.GuiMenuCommon+Click", "OnNextDialogClick", Enum(game, "GameDialog", "ChooseMission"), 0f);
             WaitFor(game, "<select mission>");
             return game;
         }
 
+        // Marks the missions as won at Easy, through the game's MissionHelper, as the result screen does.
+        public static void Complete(GameRun game, params string[] keys)
+        {
+            foreach (var key in keys)
+            {
+                game.Call("MissionHelper", "SetMissionCompleted", key, Enum(game, "Irrelevant.Assets.Scripts.Menu.ComplexityDegree", "Easy"));
+            }
+        }
+
+        // Closes the notices that the menu shows of itself (an Ok, or No to the guest's sign-up prompt), so that they
+        // take no click.
+        public static void Dismiss(GameRun game)
+        {
+            for (int i = 0; i < 5 && (bool)game.Get("AlertHelper", "IsActive"); i++)
+            {
+                game.Run(game.Run("screen").Contains("\"No\"") ? "click 470 350" : "click 640 350", "frames 2");
+            }
+        }
+
         // Clicks the mission's icon, the difficulty (its button's centre, if given), Play, and taps the loading screen.
         public static string Start(GameRun game, string mission, string complexityClick = null)
         {
-            string shown = game.Run("click " + mission, "frames 3");
+            Dismiss(game);
+            string shown = mission == null ? "" : game.Run("click " + mission, "frames 3");
             if (complexityClick != null)
             {
                 shown += game.Run(complexityClick, "frames 3");
             }
-            shown += game.Run("click PLAY", "frames 5", "click 480 250", "frames 5");
-            Assert.NotNull(game.Get("MissionManager", "Instance.MissionDescription"));
+            shown += game.Run("click 573 446", "frames 5", "click 480 250", "frames 5");
+            var manager = game.Get("MissionManager", "Instance");
+            Assert.True(manager != null && Member(manager, "MissionDescription") != null, "no mission runs:\n" + shown + game.Run("screen"));
             return shown;
+        }
+
+        // Steps through the mission list with the arrow keys (the list's own keyboard) to the mission of that key.
+        public static void Choose(GameRun game, string key)
+        {
+            var missions = ((System.Collections.IList)game.Get("GuiMenuChooseMission", "AllMissions")).Cast<object>().ToList();
+            int wanted = missions.FindIndex(m => (string)Member(m, "Key") == key);
+            for (int i = 0; i < 30; i++)
+            {
+                Dismiss(game);
+                int selected = (int)game.Get("GuiMenuChooseMission", "selectedMissionIndex");
+                if (selected == wanted)
+                {
+                    return;
+                }
+                game.Run(selected < wanted ? "key RightArrow" : "key LeftArrow", "frames 8");
+            }
+            Assert.Fail("the mission list never selected " + key);
+        }
+
+        // Shoots each of the targets with the gun until it is gone (a shot may miss a moving one).
+        public static void Destroy(GameRun game, params object[] targets)
+        {
+            foreach (var target in targets)
+            {
+                for (int shot = 0; shot < 100 && Alive(game, target); shot++)
+                {
+                    Aim(game, target);
+                    game.Run("key Space", "frames 5");
+                }
+            }
+        }
+
+        // Not yet destroyed, as the engine's own test of an object says.
+        public static bool Alive(GameRun game, object target)
+        {
+            var type = game.Type("UnityEngine.Object");
+            return (bool)type.GetMethod("op_Implicit", new[] { type }).Invoke(null, new[] { target });
         }
 
         public static object[] MissionObjects(GameRun game)
@@ -252,15 +313,23 @@ namespace Game.Tests
             return property != null ? property.GetValue(target) : type.GetField(name, flags).GetValue(target);
         }
 
-        // Puts the player's helicopter 150 units before the target, at its height, facing it, and lets the camera
-        // and the crosshair follow.
-        public static void Aim(GameRun game, object target)
+        // Puts the player's helicopter 150 units (or the distance) before the target, at its height, facing where it will be when a shot
+        // fired in the next frame reaches it (a moving bot is led by its last frame's move), and lets the camera and then
+        // the crosshair (which the guns aim at) follow.
+        public static void Aim(GameRun game, object target, float distance = 150f)
         {
             var transform = Member(Helicopter(game), "Transform");
-            var position = Member(Member(target, "transform"), "position");
-            float x = (float)Member(position, "x"), y = (float)Member(position, "y"), z = (float)Member(position, "z");
-            Member(transform, "position", Vector(game, x, y, z + 150f));
-            Member(transform, "LookAt", position);
+            var before = Position(target);
+            game.Run("frames 1");
+            var now = Position(target);
+            var ahead = new float[3];
+            for (int i = 0; i < 3; i++)
+            {
+                ahead[i] = now[i] + (now[i] - before[i]) * 9f;
+            }
+            var aimed = Vector(game, ahead[0], ahead[1], ahead[2]);
+            Member(transform, "position", Vector(game, ahead[0], ahead[1], ahead[2] + distance));
+            Member(transform, "LookAt", aimed);
             game.Run("frames 2");
         }
 

@@ -3,11 +3,12 @@ namespace UnityEngine
 {
     public struct LayerMask
     {
-        // Unity's built-in layers, then the user layers that the game names.
+        // Unity's built-in layers, then the user layers that the game names: by number as its Layer enum gives them
+        // (Helicopter 8 ... NotReflectInWater 13), then those of its mission scripts, which name them only.
         static readonly string[] names =
         {
             "Default", "TransparentFX", "Ignore Raycast", "", "Water", "UI", "", "",
-            "Actor", "Helicopter", "Vehicle", "Special", "", "", "", "",
+            "Helicopter", "Vehicle", "BonusObject", "Barrel", "Explosion", "NotReflectInWater", "Actor", "Special",
             "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", ""
         };
 
