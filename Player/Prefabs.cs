@@ -49,6 +49,19 @@ namespace Player
             Engine.RegisterPrefab("Objects/Missions/Prefabs/base", () => MissionObject("base", "MainTargetObject"));
             Engine.RegisterPrefab("Objects/Missions/Prefabs/ship", () => MissionObject("ship", "ShipObject"));
             Engine.RegisterPrefab("Objects/Missions/Prefabs/guardShip", () => MissionObject("guardShip", "ShipObject"));
+            // The people in the fire of the SOS mission: animated figures standing around the burning point, each of
+            // which runs to the helicopter once it hovers near.
+            Engine.RegisterPrefab("Objects/Missions/Prefabs/runningPeoples", () =>
+            {
+                var people = new GameObject("runningPeoples");
+                for (int i = 0; i < 5; i++)
+                {
+                    var man = Child(people, "man " + (i + 1));
+                    man.AddComponent<Animation>();
+                    man.transform.position = new Vector3(338f + 40f * Mathf.Cos(i * 1.2566f), 0f, -1950f + 40f * Mathf.Sin(i * 1.2566f));
+                }
+                return people;
+            });
             foreach (var zone in new[] { "greatIndustryPVOpatrolCollision_Attack_prefab", "greatIndustryPVOpatrolCollision_Defense_prefab" })
             {
                 string name = zone;

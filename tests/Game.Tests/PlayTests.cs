@@ -284,8 +284,21 @@ namespace Game.Tests
         // A hit the plain engine has no one to fire: enough damage from nobody to bring the player's helicopter down.
         public static void Kill(GameRun game)
         {
-            Member(Helicopter(game), "Hit", 0, 100000, 0, Enum(game, "Irrelevant.Assets.Scripts.World.Projectile.ProjectileType", "Bullet"));
+            KillBy(game, Helicopter(game), 0);
+        }
+
+        // A hit from the shooter (a user id) that brings the helicopter down.
+        public static void KillBy(GameRun game, object helicopter, object shooter)
+        {
+            Member(helicopter, "Hit", (int)shooter, 100000, 0, Enum(game, "Irrelevant.Assets.Scripts.World.Projectile.ProjectileType", "Bullet"));
             game.Run("frames 2");
+        }
+
+        // Puts the player's helicopter there (flying it there is the same to the game), for a few frames.
+        public static void MoveTo(GameRun game, float[] position)
+        {
+            Member(Member(Helicopter(game), "Transform"), "position", Vector(game, position[0], position[1], position[2]));
+            game.Run("frames 3");
         }
 
         public static object Helicopter(GameRun game)
