@@ -47,7 +47,8 @@ namespace Game.Tests
             using (var game = Start("DefendHongKongBase"))
             {
                 Assert.Contains("scene: HongKong", game.Output);
-                Assert.Contains("\"4000/4000\"", game.Run("frames 3", "screen"));
+                game.Run("frames 3");
+                Assert.Contains("4000/4000", HealthLabels(game));
                 Assert.Contains("\"Overlord: Raptor-1, enemy helicopters are approaching", WaitForTask(game, "Helicopters", "ON"));
                 ShootDown(game, "Helicopters");
                 Assert.Contains("\"Overlord: Raptor-1, enemy armed boats", WaitForTask(game, "Boats", "ON"));
@@ -85,7 +86,7 @@ namespace Game.Tests
                 Assert.Contains("scene: Hoover", game.Output);
                 string first = game.Run("screen");
                 Assert.Contains("\"Overlord: Ich bestelle die Förderung", first);
-                Assert.Equal(4, first.Split('\n').Count(line => line.Contains("\"500/500\"")));
+                Assert.Equal(4, HealthLabels(game).Count(text => text == "500/500"));
                 Assert.Contains("\"Colt-2: Raptor-1, coming out of the tunnel.\"", WaitForTask(game, "Tunnel", "ON"));
                 Assert.Contains("\"Colt-2: Raptor-1, I see the enemy, start working.\"", WaitForTask(game, "Ambush", "ON"));
                 ShootDown(game, "Ambush");
@@ -151,7 +152,7 @@ namespace Game.Tests
         {
             using (var game = Start("DefendHongKongBase", wonAt))
             {
-                Assert.Contains("\"" + health + "\"", game.Run("screen"));
+                Assert.Contains(health, HealthLabels(game));
             }
         }
 
@@ -322,6 +323,16 @@ namespace Game.Tests
             }
             var component = gameObject.GetType().GetMethod("GetComponent", new[] { typeof(Type) }).Invoke(gameObject, new object[] { game.Type(type) });
             return component == null || component.Equals(null) ? null : component;
+        }
+
+        // The health texts that the HUD keeps over the mission's objects (a label out of the camera's view is not on screen).
+        private static string[] HealthLabels(GameRun game)
+        {
+            var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+            var hud = game.Get("GuiManager", "Instance");
+            var health = hud.GetType().GetField("missionObjectHealth", flags).GetValue(hud);
+            var labels = (IDictionary)health.GetType().GetField("labels", flags).GetValue(health);
+            return labels.Values.Cast<object>().Select(label => (string)Member(label, "Text")).ToArray();
         }
 
         private static object Member(object target, string name)
