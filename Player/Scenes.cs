@@ -29,8 +29,12 @@ namespace Player
         // The object kept across scenes, the camera on its pivot, the menu router, the store's receiver.
         private static void BuildMenu()
         {
-            var common = Add(new GameObject("CommonGameObject"), "CommonGameObject", "CommonGuiObject", "Assets.Scripts.AudioSources");
-            Set(common, "CommonGameObject", "Skin", ScriptableObject.CreateInstance<GUISkin>());
+            // Kept across scenes once made: a later menu load finds it, with the dialog to open.
+            if (GameObject.Find("CommonGameObject") == null)
+            {
+                var common = Add(new GameObject("CommonGameObject"), "CommonGameObject", "CommonGuiObject", "Assets.Scripts.AudioSources");
+                Set(common, "CommonGameObject", "Skin", ScriptableObject.CreateInstance<GUISkin>());
+            }
             var pivot = new GameObject("CameraPivot");
             var camera = new GameObject("Main Camera");
             camera.tag = "MainCamera";

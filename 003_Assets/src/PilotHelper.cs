@@ -24,8 +24,8 @@ public static class PilotHelper
     private const int StartGoldInHdVersion = 100;
 
     /// <summary>
-    /// Adds a pilot with the start capital and makes it current. An empty, malformed or taken
-    /// name shows a notification and adds nothing.
+    /// Adds a pilot with the start capital and one free rename, and makes it current. An empty,
+    /// malformed or taken name shows a notification and adds nothing.
     /// </summary>
     public static bool CreateNewPilot(string name)
     {
@@ -38,6 +38,7 @@ public static class PilotHelper
         var pilot = new Pilot(name)
                         {
                             Money = StartMoney,
+                            CanChangeName = true,
                             Gold = Options.GameVersionTypeByBundle == VersionType.Hd ? StartGoldInHdVersion : 0
                         };
         Profile.Pilots.Add(pilot);

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Assets.Scripts.Localization;
 using Assets.Scripts.Utils.Price;
 using Assets.Scripts.Utils.StoreKit;
 using Assets.Scripts.World.Players.PilotData.UpgradeBonus;
@@ -140,12 +141,16 @@ public static class StoreKitManager
     }
 
     /// <summary>
-    /// A failed or cancelled purchase gives nothing and ends the purchase.
+    /// A failed or cancelled purchase gives nothing and ends the purchase; the player is told so.
     /// </summary>
     private static void OnPurchaseFailed()
     {
         StoreKitProduct product = purchasingProduct;
         purchasingProduct = null;
+        if (product != null)
+        {
+            AlertHelper.AddNotification(LocalizationManager.ToLocalizedString(LocalizationKey.YouCannotMakePurchase));
+        }
         if (product == UnlockContentProduct)
         {
             GuiMenuProfile.OnUnlockContentFailed(null);

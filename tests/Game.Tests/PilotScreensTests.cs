@@ -1,0 +1,366 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using System.Reflection;
+using System.Text.RegularExpressions;
+using System.Threading;
+using Xunit;
+
+namespace Game.Tests
+{
+    // The pilot's screens (issue 6): profile, hangar, shop, purchases, boosts, armory and the mission
+    // choice, each driven from the Player's start by the clicks a player makes, with the result read
+    // from the screen and from the profile after a restart.
+    public class PilotScreensTests
+    {
+        // ---- Profile ----
+
+        [Fact]
+        public void ProfileCreatesAPilotAndTheArrowsSwitchBetweenPilots()
+        {
+            using (var server = GameServer.Server.Start())
+            {
+                var game = NewPilot(server);
+                OpenProfile(game);
+                ClickButton(game, "CREATE NEW PILOT");
+                game.Run("click 140 230", "type Bob");
+                ClickButton(game, "Ok");
+                Shown("Bob", Until(game, "<Select helicopter>"));
+                BuyShownHelicopter(game);
+                OpenProfile(game);
+                Shown("\"Bob\"", ClickArrow(game, left: true));
+                Shown("\"PilotAce\"", game.Run("screen"));
+
+                game = Restart(game, server);
+                Assert.Equal("PilotAce", game.Get("Profile", "Pilot.Name"));
+                Assert.Equal(2, game.Get("Profile", "Pilots.Count"));
+                game.Dispose();
+            }
+        }
+
+        [Fact]
+        public void ProfileRenamesForFreeOnceThenAsksTheStoreWhichAnswersUnpaid()
+        {
+            using (var server = GameServer.Server.Start())
+            {
+                var game = NewPilot(server);
+                OpenProfile(game);
+                ClickButton(game, "Rename");
+                game.Run("click 140 230", "type Zed");
+                ClickButton(game, "Ok");
+                Shown("\"Zed\"", game.Run("screen"));
+
+                game = Restart(game, server);
+                Assert.Equal("Zed", game.Get("Profile", "Pilot.Name"));
+                OpenProfile(game);
+                ClickButton(game, "Rename");
+                Shown("You cannot make a purchase", Until(game, "You cannot make a purchase"));
+                NotShown("CHANGING", game.Run("screen").ToUpperInvariant());
+                game.Dispose();
+            }
+        }
+
+        [Fact]
+        public void ProfileRenameOpensWhenTheRenameProductIsPaid()
+        {
+            using (var server = GameServer.Server.Start())
+            using (var game = NewPilot(server))
+            {
+                SetPilot(game, "CanChangeName", false);
+                OpenProfile(game);
+                // The store answers on the next frame; this test's own call pays it first.
+                ClickWithoutFrames(game, "Rename");
+                Assert.True((bool)game.Call("StoreKitBinding", "CompletePurchaseForTest", "com.example.chaos.newpilotname"));
+                game.Run("frames 2", "click 140 230", "type Neo");
+                ClickButton(game, "Ok");
+                Assert.Equal("Neo", game.Get("Profile", "Pilot.Name"));
+            }
+        }
+
+        [Fact]
+        public void ProfileDeletesThePilotAfterConfirmation()
+        {
+            using (var server = GameServer.Server.Start())
+            {
+                var game = NewPilot(server);
+                game.Call("PilotHelper", "CreateNewPilot", "Bob");
+                SelectPilot(game, 0);
+                OpenProfile(game);
+                ClickButton(game, "Delete");
+                Shown("Do you really want to remove PilotAce?", game.Run("screen"));
+                ClickButton(game, "Yes");
+                Shown("\"Bob\"", game.Run("frames 2", "screen"));
+
+                game = Restart(game, server, "\"Bob\"");
+                Assert.Equal(1, game.Get("Profile", "Pilots.Count"));
+                Assert.Equal("Bob", game.Get("Profile", "Pilot.Name"));
+                game.Dispose();
+            }
+        }
+
+        [Fact]
+        public void ProfileShowsTheStatisticsAndRewardsTabs()
+        {
+            using (var server = GameServer.Server.Start())
+            using (var game = NewPilot(server))
+            {
+                OpenProfile(game);
+                Shown("Games won", game.Run("screen"));
+                ClickButton(game, "Rewards");
+                string rewards = game.Run("screen");
+                Shown("You haven't been given any rewards", rewards);
+                NotShown("Games won", rewards);
+                ClickButton(game, "Statistics");
+                Shown("Bullet accuracy", game.Run("screen"));
+            }
+        }
+
+        [Fact]
+        public void ProfileRefusesASixthPilot()
+        {
+            using (var server = GameServer.Server.Start())
+            using (var game = NewPilot(server))
+            {
+                foreach (var name in new[] { "B", "C", "D", "E" })
+                {
+                    Assert.True((bool)game.Call("PilotHelper", "CreateNewPilot", name));
+                }
+                SelectPilot(game, 0);
+                OpenProfile(game);
+                ClickButton(game, "CREATE NEW PILOT");
+                string screen = game.Run("screen");
+                Shown("Cannot create more than 5 pilots.", screen);
+                NotShown("Enter pilot's name", screen);
+                Assert.Equal(5, game.Get("Profile", "Pilots.Count"));
+            }
+        }
+
+        // ---- helpers ----
+
+        // A new guest with one pilot who has bought the first helicopter: the Player's start, the
+        // guest notice, the pilot's name typed after the "Pilot" the field holds ("PilotAce"), the
+        // shop's first helicopter bought; the hangar opens.
+        internal static GameRun NewPilot(GameServer.Server server, string name = "Ace")
+        {
+            var game = new GameRun(null, server.Url);
+            Until(game, "You logged in as a Guest");
+            ClickButton(game, "Ok", "Notification");
+            game.Run("click 140 230", "type " + name);
+            ClickButton(game, "Ok");
+            Until(game, "<Select helicopter>");
+            BuyShownHelicopter(game);
+            return game;
+        }
+
+        // Buys the helicopter the shop shows and waits for the hangar.
+        internal static void BuyShownHelicopter(GameRun game)
+        {
+            ClickButton(game, "BUY");
+            ClickButton(game, "Yes");
+            Until(game, "\"Hangar\"");
+        }
+
+        // Quits (the profile saved) and starts the Player again on the same saved data.
+        internal static GameRun Restart(GameRun game, GameServer.Server server, string shown = "HANGAR")
+        {
+            game.Run("frames 5");
+            string prefsFile = game.PrefsFile;
+            game.Dispose();
+            var again = new GameRun(prefsFile, server.Url);
+            Until(again, shown);
+            if (shown == "HANGAR")
+            {
+                TakeDailyBonusIfWaiting(again);
+            }
+            return again;
+        }
+
+        internal const string DailyBonusHelper = "Assets.Scripts.World.Players.PilotData.Multiplayer.DailyBonusHelper";
+
+        // Back to the main menu, where today's daily bonus is taken when it waits (once the game
+        // knows it is online).
+        internal static void ToMainMenu(GameRun game)
+        {
+            ClickButton(game, "Back");
+            Until(game, "HANGAR");
+            TakeDailyBonusIfWaiting(game);
+        }
+
+        internal static void TakeDailyBonusIfWaiting(GameRun game)
+        {
+            for (int i = 0; i < 200 && !(bool)game.Get("NetworkManager", "IsInternetAvailable"); i++)
+            {
+                game.Run("frames 2");
+                Thread.Sleep(10);
+            }
+            if ((bool)game.Get(DailyBonusHelper, "CanTakeBonus"))
+            {
+                Until(game, "TAKE BONUS");
+                ClickButton(game, "TAKE BONUS");
+                ClickButton(game, "Ok", "Notification");
+            }
+        }
+
+        internal static void OpenProfile(GameRun game)
+        {
+            if (!game.Run("screen").Contains("\"HANGAR\""))
+            {
+                ToMainMenu(game);
+            }
+            ClickButton(game, "PROFILE");
+            ClickButton(game, "Pilots");
+            Until(game, "Create or delete profile");
+        }
+
+        // Makes pilot number index the current one, as a test's setup.
+        internal static void SelectPilot(GameRun game, int index)
+        {
+            var pilots = (System.Collections.IList)game.Get("Profile", "Pilots");
+            game.Type("Profile").GetProperty("Pilot").SetValue(null, pilots[index]);
+        }
+
+        // Clicks one of the profile's pilot arrows (drawn without labels at the window's sides).
+        internal static string ClickArrow(GameRun game, bool left)
+        {
+            var arrows = Screen(game).Where(c => c.Kind == "Button" && c.Y > 200 && c.Y < 350 && (left ? c.X < 120 : c.X > 800)).ToList();
+            var arrow = arrows.FirstOrDefault() ?? throw new Exception("no arrow\n" + game.Run("screen"));
+            string before = game.Run("screen");
+            game.Run(string.Format(CultureInfo.InvariantCulture, "click {0} {1}", arrow.X + arrow.W / 2, arrow.Y + arrow.H / 2));
+            return before;
+        }
+
+        // Presses the button of a label for one frame only, so that a test can answer the store
+        // before the stand-in does.
+        internal static void ClickWithoutFrames(GameRun game, string text)
+        {
+            var controls = Screen(game);
+            var label = controls.First(c => c.Kind == "Label" && c.Text != null && c.Text.Contains(text));
+            var button = controls.Where(c => c.Kind == "Button").OrderByDescending(c => Overlap(c, label)).First();
+            game.Call("UnityEngine.Internal.PlayerInput", "Click", button.X + button.W / 2, button.Y + button.H / 2);
+            game.Call("UnityEngine.Internal.Engine", "Frame");
+        }
+
+        // Asserts that the screen (or output) holds the text; a failure shows the screen's texts.
+        internal static void Shown(string text, string screen)
+        {
+            if (!screen.Contains(text))
+            {
+                throw new Xunit.Sdk.XunitException("not shown: " + text + "\n" + Texts(screen));
+            }
+        }
+
+        internal static void NotShown(string text, string screen)
+        {
+            if (screen.Contains(text))
+            {
+                throw new Xunit.Sdk.XunitException("shown: " + text + "\n" + Texts(screen));
+            }
+        }
+
+        internal static string Texts(string screen)
+        {
+            return string.Join("\n", screen.Split('\n').Where(line => !line.StartsWith("DrawTexture")));
+        }
+
+        // Runs frames (letting the stand-in server answer) until the screen shows the text.
+        internal static string Until(GameRun game, string text, int attempts = 200)
+        {
+            for (int i = 0; i < attempts; i++)
+            {
+                string screen = game.Run("frames 2", "screen");
+                if (screen.Contains(text))
+                {
+                    return screen;
+                }
+                Thread.Sleep(10);
+            }
+            throw new Exception("never shown: " + text + "\n" + game.Run("screen"));
+        }
+
+        internal static readonly Regex ControlLine = new Regex(@"^(\w+) \((-?\d+),(-?\d+) (\d+)x(\d+)\)(?: ""(.*?)"")?(?: \[(.*)\])?$");
+
+        internal sealed class Control
+        {
+            public string Kind;
+            public float X, Y, W, H;
+            public string Text;
+        }
+
+        internal static List<Control> Screen(GameRun game)
+        {
+            var controls = new List<Control>();
+            foreach (var line in game.Run("screen").Split('\n'))
+            {
+                var m = ControlLine.Match(line.TrimEnd('\r'));
+                if (m.Success)
+                {
+                    controls.Add(new Control
+                    {
+                        Kind = m.Groups[1].Value,
+                        X = float.Parse(m.Groups[2].Value, CultureInfo.InvariantCulture),
+                        Y = float.Parse(m.Groups[3].Value, CultureInfo.InvariantCulture),
+                        W = float.Parse(m.Groups[4].Value, CultureInfo.InvariantCulture),
+                        H = float.Parse(m.Groups[5].Value, CultureInfo.InvariantCulture),
+                        Text = m.Groups[6].Success ? m.Groups[6].Value : null,
+                    });
+                }
+            }
+            return controls;
+        }
+
+        // Clicks the button that a label shows (the first label holding the text, drawn after the
+        // text "after" when given). The placeholder art is smaller than the labels, so the
+        // button is the one drawn just before or after the label that covers it most, else the
+        // nearer of the two.
+        internal static string ClickButton(GameRun game, string text, string after = null)
+        {
+            var controls = Screen(game);
+            int from = after == null ? 0 : Math.Max(0, controls.FindIndex(c => c.Text != null && c.Text.Contains(after)));
+            var label = controls.Skip(from).FirstOrDefault(c => c.Kind == "Label" && c.Text != null && c.Text.Contains(text));
+            if (label == null)
+            {
+                throw new Exception("no label " + text + "\n" + game.Run("screen"));
+            }
+            int index = controls.IndexOf(label);
+            var before = controls.Take(index).LastOrDefault(c => c.Kind == "Button");
+            var next = controls.Skip(index).FirstOrDefault(c => c.Kind == "Button");
+            var button = new[] { before, next }.Where(c => c != null)
+                .OrderByDescending(c => Overlap(c, label) >= 0.1f ? Overlap(c, label) : 0f).ThenBy(c => Gap(c, label)).FirstOrDefault()
+                ?? throw new Exception("no button for " + text + "\n" + game.Run("screen"));
+            return game.Run(string.Format(CultureInfo.InvariantCulture, "click {0} {1}", button.X + button.W / 2, button.Y + button.H / 2));
+        }
+
+        // Clicks the middle of the last label holding the text: the buttons of a scrolled list are
+        // only made while the pointer is over them.
+        internal static string ClickLabel(GameRun game, string text)
+        {
+            var label = Screen(game).LastOrDefault(c => c.Kind == "Label" && c.Text != null && c.Text.Contains(text))
+                        ?? throw new Exception("no label " + text + "\n" + game.Run("screen"));
+            return game.Run(string.Format(CultureInfo.InvariantCulture, "click {0} {1}", label.X + label.W / 2, label.Y + label.H / 2));
+        }
+
+        // The share of the smaller rect that the two rects have in common.
+        internal static float Overlap(Control a, Control b)
+        {
+            float w = Math.Min(a.X + a.W, b.X + b.W) - Math.Max(a.X, b.X);
+            float h = Math.Min(a.Y + a.H, b.Y + b.H) - Math.Max(a.Y, b.Y);
+            return w <= 0 || h <= 0 ? 0 : w * h / Math.Min(a.W * a.H, b.W * b.H);
+        }
+
+        // The distance between the edges of two rects (0 when they touch or overlap).
+        internal static float Gap(Control a, Control b)
+        {
+            float dx = Math.Max(0, Math.Max(a.X - (b.X + b.W), b.X - (a.X + a.W)));
+            float dy = Math.Max(0, Math.Max(a.Y - (b.Y + b.H), b.Y - (a.Y + a.H)));
+            return (float)Math.Sqrt(dx * dx + dy * dy);
+        }
+
+        // Sets a property of the current pilot (Profile.Pilot), as a test's setup.
+        internal static void SetPilot(GameRun game, string property, object value)
+        {
+            var pilot = game.Get("Profile", "Pilot");
+            pilot.GetType().GetProperty(property).SetValue(pilot, value);
+        }
+    }
+}
