@@ -9,7 +9,8 @@ using UnityEngine;
 /// <summary>
 /// The main menu. Its icon row leads to the hangar, the missions, multiplayer and the friends
 /// hub; the profile and info icons open drop-ups (profile and statistics, settings and info). The
-/// top buttons lead to the shop and the tournaments, and outside iOS the top left one quits.
+/// top buttons lead to the bonuses, the shop and the tournaments, and outside iOS the top left one
+/// quits.
 /// </summary>
 public static class GuiMenuMain
 {
@@ -143,6 +144,7 @@ public static class GuiMenuMain
             GuiMenuCommon.Draw.DrawMainTopButton(LocalizationManager.ToLocalizedString(LocalizationKey.Quit), OnExitClick, true);
         }
 
+        GuiMenuCommon.Draw.DrawTopCentralButton(180, 70, LocalizationManager.ToLocalizedString(LocalizationKey.EarnGold), OnEarnGoldClick);
         GuiMenuCommon.Draw.DrawTopRightButton(180, 70, LocalizationManager.ToLocalizedString(LocalizationKey.Shop), OnShopClick);
 
         Texture tournamentButton = GuiMenuManager.Instance.MainMenuTextures["GUI/Textures/Menu3/MenuTournamentButton"];
@@ -327,6 +329,21 @@ public static class GuiMenuMain
 
     private static void OnShopClick(object[] objects)
     {
+        // The bonuses share the purchase dialog; the shop opens on the supermarket's tabs.
+        if (GuiMenuPurchase.CurrentTab == GuiMenuPurchase.Tab.DailyBonus || GuiMenuPurchase.CurrentTab == GuiMenuPurchase.Tab.OtherBonuses)
+        {
+            GuiMenuPurchase.CurrentTab = GuiMenuPurchase.Tab.Bank;
+        }
+
+        GoTo(GameDialog.Purchase);
+    }
+
+    /// <summary>
+    /// The bonuses: the purchase dialog on its daily bonus tab, beside the other bonuses.
+    /// </summary>
+    private static void OnEarnGoldClick(object[] objects)
+    {
+        GuiMenuPurchase.CurrentTab = GuiMenuPurchase.Tab.DailyBonus;
         GoTo(GameDialog.Purchase);
     }
 

@@ -774,7 +774,9 @@ namespace Irrelevant.Assets.Scripts.GuiMenu
             /// </summary>
             public static void DrawDropUpBuySkin(Delegates.DelegateWithManyParameters onClick, Skin skin, Texture icon, string name, int price, int index, int iconsCount, bool canPress, bool isNotBought, bool isLocked, bool isFocused, bool isCurrentSkin, string newFeatureKey = null)
             {
-                Texture dropUp = GuiMenuManager.Instance.MainMenuTextures[isFocused || isCurrentSkin ? "GUI/Textures/Menu3/MenuDropUpButtonRightOn" : "GUI/Textures/Menu3/MenuDropUpButtonRight"];
+                // canPress is false for the unowned skin armed for buying: it is drawn pressed, and
+                // the next click on it buys it.
+                Texture dropUp = GuiMenuManager.Instance.MainMenuTextures[isFocused || isCurrentSkin || !canPress ? "GUI/Textures/Menu3/MenuDropUpButtonRightOn" : "GUI/Textures/Menu3/MenuDropUpButtonRight"];
                 int slotLeft = GetLeftForIcon(iconsCount - 1, iconsCount, 0);
                 int left = slotLeft + (IconStep - dropUp.width) / 2;
                 int top = IconsTop - index * dropUp.height;
@@ -814,10 +816,7 @@ namespace Irrelevant.Assets.Scripts.GuiMenu
                     GUI.DrawTexture(RectHelper.CreateScaledRect(ScaleType.ScalePosition, left + dropUp.width - newMark.width, top, newMark.width, newMark.height, slotLeft, IconsTop), newMark);
                 }
 
-                if (canPress)
-                {
-                    ButtonHelper.Button(rect, onClick, new object[] { skin });
-                }
+                ButtonHelper.Button(rect, onClick, new object[] { skin });
             }
 
             /// <summary>
