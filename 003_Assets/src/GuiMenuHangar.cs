@@ -954,7 +954,7 @@ public static class GuiMenuHangar
             LabelHelper.GuiLabel(rectPointer, pointerText, style);
 
             FontHelper.SetFontSize(FontSize.Pt18);
-            string costString = MoneyHelper.GetFormattedMoneyString(MoneyHelper.GetCostOfUpgrade(Profile.Pilot.Helicopter.HelicopterModelType, currentHelicopterUpgradeType, helicopterUpgradeLevelToBuy));
+            string costString = MoneyHelper.GetFormattedMoneyString(MoneyHelper.GetCostOfUpgrade(Profile.Pilot.Helicopter.HelicopterModelType, currentHelicopterUpgradeType, helicopterUpgradeLevelToBuy, true));
             style.alignment = TextAnchor.MiddleLeft;
             int costStringWidth = StyleHelper.GetStringWidth(costString, style);
             Texture goldOrSilverTexture = isTypeGold ? CommonGameObject.Instance.MenuAndGameTextures["GUI/Textures/Menu3/MenuGoldSmall"] : CommonGameObject.Instance.MenuAndGameTextures["GUI/Textures/Menu3/MenuSilverSmall"];
@@ -1205,7 +1205,7 @@ public static class GuiMenuHangar
             LabelHelper.GuiLabel(rect, upgradeButtonText, style1);
 
             FontHelper.SetFontSize(FontSize.Pt24);
-            string cashText = MoneyHelper.GetFormattedMoneyString(MoneyHelper.GetCostOfUpgrade(Profile.Pilot.Helicopter.HelicopterModelType, currentHelicopterUpgradeType, helicopterUpgradeLevelToBuy));
+            string cashText = MoneyHelper.GetFormattedMoneyString(MoneyHelper.GetCostOfUpgrade(Profile.Pilot.Helicopter.HelicopterModelType, currentHelicopterUpgradeType, helicopterUpgradeLevelToBuy, true));
             style1.alignment = TextAnchor.MiddleLeft;
             int cashStringWidth = StyleHelper.GetStringWidth(cashText, style1);
             Texture goldOrSilverImage = isTypeGold ? CommonGameObject.Instance.MenuAndGameTextures["GUI/Textures/Menu3/MenuGoldSmall"] : CommonGameObject.Instance.MenuAndGameTextures["GUI/Textures/Menu3/MenuSilverSmall"];
@@ -1540,7 +1540,7 @@ public static class GuiMenuHangar
             HelicopterUpgradeLevel helicopterUpgradeLevelToBuy = (HelicopterUpgradeLevel)objects[1];
             bool isTypeGold = helicopterUpgradeLevelToBuy == HelicopterUpgradeLevel.Level3;
 
-            int itemCost = MoneyHelper.GetCostOfUpgrade(Profile.Pilot.Helicopter.HelicopterModelType, helicopterUpgradeType, helicopterUpgradeLevelToBuy);
+            int itemCost = MoneyHelper.GetCostOfUpgrade(Profile.Pilot.Helicopter.HelicopterModelType, helicopterUpgradeType, helicopterUpgradeLevelToBuy, true);
             bool haveNeedCount = isTypeGold ? itemCost <= Profile.Pilot.Gold : itemCost <= Profile.Pilot.Money;
 
             if (!haveNeedCount)

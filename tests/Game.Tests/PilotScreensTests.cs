@@ -136,6 +136,191 @@ namespace Game.Tests
             }
         }
 
+        // ---- Hangar ----
+
+        [Fact]
+        public void HangarArrowsSwitchBetweenThePilotsHelicopters()
+        {
+            using (var server = GameServer.Server.Start())
+            {
+                var game = NewPilot(server);
+                game.Call("ProfileHelicopterHelper", "BuyHelicopter", Enum(game, "Assets.Resources.Objects.Helicopters.Scripts.HelicopterModelType", "Uh1"), false, true);
+                game.Run("frames 2");
+                Shown("UH-1", game.Run("screen"));
+                ClickButtonAt(game, 280, 250);
+                Shown("\"MD500\"", game.Run("screen"));
+                ClickButtonAt(game, 900, 250);
+                Shown("UH-1", game.Run("screen"));
+
+                game = Restart(game, server);
+                Assert.Equal("Uh1", game.Get("Profile", "Pilot.HelicopterModelType").ToString());
+                game.Dispose();
+            }
+        }
+
+        [Fact]
+        public void HangarBuysUpgradeLevelsOneAndTwoForSilverAndThreeForGold()
+        {
+            using (var server = GameServer.Server.Start())
+            {
+                var game = NewPilot(server);
+                SetPilot(game, "Money", 20000);
+                SetPilot(game, "Gold", 5);
+                ClickIcon(game, 0);
+                ClickButton(game, "UPGRADE");
+                Shown("7,200", game.Run("screen"));
+                ClickButton(game, "UPGRADE");
+                Assert.Equal(20000 - 7200, game.Get("Profile", "Pilot.Money"));
+                ClickButton(game, "UPGRADE");
+                Assert.Equal(20000 - 7200 - 9400, game.Get("Profile", "Pilot.Money"));
+                // Level 3 is priced in gold: 21,200 silver's worth at the exchange rate.
+                Shown("\"2\"", game.Run("screen"));
+                ClickButton(game, "UPGRADE");
+                Assert.Equal(3, game.Get("Profile", "Pilot.Gold"));
+                Assert.Equal(20000 - 7200 - 9400, game.Get("Profile", "Pilot.Money"));
+
+                game = Restart(game, server);
+                Assert.Equal("Level3", game.Call("UpgradeHelper", "GetUpgradeLevel", Enum(game, "HelicopterUpgradeType", "Speed")).ToString());
+                game.Dispose();
+            }
+        }
+
+        [Fact]
+        public void HangarBuysAnAmmunitionPackAtTheVipDiscount()
+        {
+            using (var server = GameServer.Server.Start())
+            using (var game = NewPilot(server))
+            {
+                SetPilot(game, "Gold", 1000);
+                BuyVipForThreeDays(game);
+                ClickButton(game, "HANGAR");
+                Until(game, "\"Hangar\"");
+                ClickIcon(game, 2);
+                ClickButton(game, "PUB-3M");
+                Shown("\"100\"", game.Run("screen"));
+                ClickButton(game, "PUB-3M");
+                Assert.Equal(1000 + 200 - 100, game.Get("Profile", "Pilot.Gold"));
+                Assert.Equal(100, game.Call("ArmoryManager", "GetCount", Enum(game, "ArmoryItem", "GunTracer")));
+            }
+        }
+
+        [Fact]
+        public void HangarPreviewsASkinAndBuysItOnTheSecondClick()
+        {
+            using (var server = GameServer.Server.Start())
+            {
+                var game = NewPilot(server);
+                SetPilot(game, "Gold", 10);
+                ClickIcon(game, 5);
+                ClickButton(game, "Camouflage");
+                Assert.Equal("Default", game.Get("Profile", "Pilot.Helicopter.SelectedSkin").ToString());
+                Assert.Equal(10, game.Get("Profile", "Pilot.Gold"));
+                ClickButton(game, "Camouflage");
+                Assert.Equal(9, game.Get("Profile", "Pilot.Gold"));
+
+                game = Restart(game, server);
+                Assert.Equal("Md500Camouflage", game.Get("Profile", "Pilot.Helicopter.SelectedSkin").ToString());
+                game.Dispose();
+            }
+        }
+
+        [Fact]
+        public void HangarRepairsTheWornHelicopterAfterTheAlert()
+        {
+            using (var server = GameServer.Server.Start())
+            using (var game = NewPilot(server))
+            {
+                var helicopter = game.Get("Profile", "Pilot.Helicopter");
+                helicopter.GetType().GetProperty("Wear").SetValue(helicopter, 0.5f);
+                SetPilot(game, "Money", 30000);
+                Shown("50.0%", game.Run("frames 2", "screen"));
+                ClickButton(game, "Repair");
+                Shown("Confirmation", game.Run("screen"));
+                ClickButton(game, "Yes");
+                Shown("100%", game.Run("frames 2", "screen"));
+                Assert.Equal(30000 - 22500, game.Get("Profile", "Pilot.Money"));
+                NotShown("\"Repair\"", game.Run("screen"));
+            }
+        }
+
+        [Fact]
+        public void HangarTopButtonsOpenTheShopAndTheBoosts()
+        {
+            using (var server = GameServer.Server.Start())
+            using (var game = NewPilot(server))
+            {
+                ClickButton(game, "Shop");
+                Shown("dialog: Shop", game.Run("frames 10"));
+                ClickButton(game, "Back");
+                Until(game, "\"Hangar\"");
+                ClickButton(game, "Boosts");
+                Shown("dialog: UpgradeBonus", game.Run("frames 10"));
+                Shown("SHIELD", game.Run("screen"));
+            }
+        }
+
+        // ---- Shop ----
+
+        [Fact]
+        public void ShopBuysAHelicopterWithEnoughMoney()
+        {
+            using (var server = GameServer.Server.Start())
+            {
+                var game = NewPilot(server);
+                SetPilot(game, "Money", 50000);
+                ClickButton(game, "Shop");
+                Shown("49,000 silver", Until(game, "UH-1"));
+                ClickButton(game, "BUY");
+                Shown("Buy UH-1", game.Run("screen"));
+                ClickButton(game, "Yes");
+                Until(game, "\"Hangar\"");
+                Assert.Equal(1000, game.Get("Profile", "Pilot.Money"));
+
+                game = Restart(game, server);
+                Assert.Equal(2, game.Get("Profile", "Pilot.Helicopters.Count"));
+                game.Dispose();
+            }
+        }
+
+        [Fact]
+        public void ShopShowsTheRankAHelicopterNeedsAndSellsItOnlyFromThatRank()
+        {
+            using (var server = GameServer.Server.Start())
+            using (var game = NewPilot(server))
+            {
+                SetPilot(game, "Money", 1000000);
+                ClickButton(game, "Shop");
+                Until(game, "UH-1");
+                ClickButtonAt(game, 900, 250);
+                string screen = game.Run("screen");
+                Shown("The helicopter is available with the rank of Corporal.", screen);
+                ClickLabel(game, "BUY");
+                Assert.Equal(1, game.Get("Profile", "Pilot.Helicopters.Count"));
+
+                SetPilot(game, "Experience", 35000);
+                Shown("80,000 silver", game.Run("frames 2", "screen"));
+                ClickButton(game, "BUY");
+                ClickButton(game, "Yes");
+                Assert.Equal(2, game.Get("Profile", "Pilot.Helicopters.Count"));
+            }
+        }
+
+        [Fact]
+        public void ShopSaysWhenTheMoneyIsNotEnough()
+        {
+            using (var server = GameServer.Server.Start())
+            using (var game = NewPilot(server))
+            {
+                ClickButton(game, "Shop");
+                Until(game, "UH-1");
+                ClickButton(game, "BUY");
+                Shown("Not enough money. It costs 49,000 silver", game.Run("screen"));
+                ClickButton(game, "Yes");
+                Shown("dialog: Purchase", game.Run("frames 15"));
+                Assert.Equal(1, game.Get("Profile", "Pilot.Helicopters.Count"));
+            }
+        }
+
         // ---- helpers ----
 
         // A new guest with one pilot who has bought the first helicopter: the Player's start, the
@@ -211,6 +396,46 @@ namespace Game.Tests
             ClickButton(game, "PROFILE");
             ClickButton(game, "Pilots");
             Until(game, "Create or delete profile");
+        }
+
+        // The game's enum value of that name.
+        internal static object Enum(GameRun game, string type, string name)
+        {
+            return System.Enum.Parse(game.Type(type), name);
+        }
+
+        // Clicks the button of the bottom row's icon number index (the icons carry no labels).
+        internal static void ClickIcon(GameRun game, int index)
+        {
+            var icon = Screen(game).Where(c => c.Kind == "Button" && c.Y >= 510 && c.Y < 530).OrderBy(c => c.X).ElementAt(index);
+            game.Run(string.Format(CultureInfo.InvariantCulture, "click {0} {1}", icon.X + icon.W / 2, icon.Y + icon.H / 2));
+        }
+
+        // Clicks the button drawn at that corner (the arrows carry no labels).
+        internal static void ClickButtonAt(GameRun game, float x, float y)
+        {
+            var button = Screen(game).FirstOrDefault(c => c.Kind == "Button" && c.X == x && c.Y == y)
+                         ?? throw new Exception(string.Format("no button at {0},{1}\n{2}", x, y, Texts(game.Run("screen"))));
+            game.Run(string.Format(CultureInfo.InvariantCulture, "click {0} {1}", button.X + button.W / 2, button.Y + button.H / 2));
+        }
+
+        // VIP for three days through the shop's VIP tab, the store's answer paid by this test.
+        internal static void BuyVipForThreeDays(GameRun game)
+        {
+            if (!game.Run("screen").Contains("\"HANGAR\""))
+            {
+                ToMainMenu(game);
+            }
+            ClickButton(game, "SuperMarket");
+            Until(game, "\"VIP\"");
+            ClickButton(game, "VIP");
+            Until(game, "VIP on 3 days");
+            ClickWithoutFrames(game, "BUY 0.99");
+            Assert.True((bool)game.Call("StoreKitBinding", "CompletePurchaseForTest", "com.example.chaos.vip3days"));
+            game.Run("frames 2");
+            Assert.True((bool)game.Get("Profile", "Pilot.HasVipStatus"));
+            ClickButton(game, "Back");
+            Until(game, "\"HANGAR\"");
         }
 
         // Makes pilot number index the current one, as a test's setup.
