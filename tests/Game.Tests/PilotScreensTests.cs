@@ -321,6 +321,167 @@ namespace Game.Tests
             }
         }
 
+        // ---- Purchase ----
+
+        [Fact]
+        public void PurchasePromotionSellsItsBoostForGold()
+        {
+            using (var server = GameServer.Server.Start())
+            using (var game = NewPilot(server))
+            {
+                server.Promotions.Items.Add("{\"ActionType\":2,\"UpgradeBonus\":2,\"UpgradeBonusPeriod\":7,\"Price\":12,\"ValidTillDate\":\"2099-01-01T00:00:00Z\",\"TextEn\":\"Shield week\"}");
+                SetPilot(game, "Gold", 20);
+                OpenShopTab(game, "Promotion");
+                Until(game, "Shield week");
+                ClickButton(game, "BUY");
+                Shown("Do you really want to buy boost Shield for 12?", game.Run("screen"));
+                ClickButton(game, "Yes");
+                Assert.Equal(8, game.Get("Profile", "Pilot.Gold"));
+                Assert.True(IsBoostInstalled(game, "Shield"));
+            }
+        }
+
+        [Fact]
+        public void PurchaseHelicoptersTabSellsAHelicopter()
+        {
+            using (var server = GameServer.Server.Start())
+            using (var game = NewPilot(server))
+            {
+                OpenShopTab(game, "Helicopters");
+                Until(game, "UH-1 Iroquous");
+                SetPilot(game, "Money", 50000);
+                ClickButton(game, "BUY");
+                Shown("Buy UH-1", game.Run("screen"));
+                ClickButton(game, "Yes");
+                Assert.Equal(1000, game.Get("Profile", "Pilot.Money"));
+                Assert.Equal(2, game.Get("Profile", "Pilot.Helicopters.Count"));
+                NotShown("UH-1 Iroquous", game.Run("frames 2", "screen"));
+            }
+        }
+
+        [Fact]
+        public void PurchaseBoostsTabSellsADayAWeekAndAMonthForGold()
+        {
+            using (var server = GameServer.Server.Start())
+            using (var game = NewPilot(server))
+            {
+                SetPilot(game, "Gold", 300);
+                OpenShopTab(game, "Boosts");
+                Until(game, "Increases the resulting experience by 30%");
+                foreach (var duration in new[] { "1 Day", "7 Days", "30 Days" })
+                {
+                    ClickButton(game, "BUY", duration);
+                    ClickButton(game, "Yes");
+                }
+                Assert.Equal(300 - 10 - 60 - 200, game.Get("Profile", "Pilot.Gold"));
+                double days = BoostSecondsLeft(game, "Xp") / 86400;
+                Assert.InRange(days, 37.9, 38);
+            }
+        }
+
+        [Fact]
+        public void PurchaseBankPackIsAnsweredUnpaidAndSaysSo()
+        {
+            using (var server = GameServer.Server.Start())
+            using (var game = NewPilot(server))
+            {
+                OpenShopTab(game, "Bank");
+                ClickButton(game, "Buy 100");
+                Shown("You cannot make a purchase", Until(game, "You cannot make a purchase"));
+                Assert.Equal(0, game.Get("Profile", "Pilot.Gold"));
+            }
+        }
+
+        [Fact]
+        public void PurchaseBankPackPaidByTheStoreCreditsTheGold()
+        {
+            using (var server = GameServer.Server.Start())
+            {
+                var game = NewPilot(server);
+                OpenShopTab(game, "Bank");
+                ClickWithoutFrames(game, "Buy 285");
+                Assert.True((bool)game.Call("StoreKitBinding", "CompletePurchaseForTest", "com.example.chaos.twogoldposition"));
+                game.Run("frames 2");
+                // 285 gold and its 15% bonus.
+                Assert.Equal(327, game.Get("Profile", "Pilot.Gold"));
+
+                game = Restart(game, server);
+                Assert.Equal(327, game.Get("Profile", "Pilot.Gold"));
+                game.Dispose();
+            }
+        }
+
+        [Fact]
+        public void PurchaseVipIsAnsweredUnpaidAndWhenPaidGivesItsStatus()
+        {
+            using (var server = GameServer.Server.Start())
+            {
+                var game = NewPilot(server);
+                OpenShopTab(game, "VIP");
+                Until(game, "VIP on 3 days");
+                ClickButton(game, "BUY 0.99");
+                Shown("You cannot make a purchase", Until(game, "You cannot make a purchase"));
+                Assert.False((bool)game.Get("Profile", "Pilot.HasVipStatus"));
+                ClickButton(game, "Ok", "Notification");
+                ClickButton(game, "Back");
+                Until(game, "\"HANGAR\"");
+
+                BuyVipForThreeDays(game);
+                Assert.Equal(200, game.Get("Profile", "Pilot.Gold"));
+                Assert.True(IsBoostInstalled(game, "Radar"));
+                game = Restart(game, server);
+                Assert.True((bool)game.Get("Profile", "Pilot.HasVipStatus"));
+                OpenProfile(game);
+                Shown("(VIP) PilotAce", game.Run("screen"));
+                game.Dispose();
+            }
+        }
+
+        [Fact]
+        public void PurchaseDailyBonusTabShowsTheLadderAfterTheBonusIsTaken()
+        {
+            using (var server = GameServer.Server.Start())
+            using (var game = NewPilot(server))
+            {
+                ClickButton(game, "Back");
+                Until(game, "TAKE BONUS");
+                ClickButton(game, "TAKE BONUS");
+                Shown("You've just received 1,000 silver", game.Run("screen"));
+                ClickButton(game, "Ok", "Notification");
+                Assert.Equal(6000, game.Get("Profile", "Pilot.Money"));
+                ClickButton(game, "Earn Gold");
+                string screen = Until(game, "Daily Bonus");
+                Shown("Tomorrow bonus: 2,000 silver", screen);
+                NotShown("TAKE BONUS", screen);
+            }
+        }
+
+        [Fact]
+        public void PurchaseOtherBonusesGiveTheFacebookBonusOnce()
+        {
+            using (var server = GameServer.Server.Start())
+            {
+                var game = NewPilot(server);
+                // As if the pilot had linked a Facebook account (the stand-in never signs in).
+                game.Type("Profile").GetProperty("FBUserId").SetValue(null, "100001");
+                ToMainMenu(game);
+                ClickButton(game, "Earn Gold");
+                Until(game, "Other bonuses");
+                ClickButton(game, "Other bonuses");
+                Until(game, "Facebook");
+                ClickButton(game, "GET");
+                Assert.Equal(20, game.Get("Profile", "Pilot.Gold"));
+
+                game = Restart(game, server);
+                Assert.Equal(20, game.Get("Profile", "Pilot.Gold"));
+                ClickButton(game, "Earn Gold");
+                Until(game, "Other bonuses");
+                ClickButton(game, "Other bonuses");
+                NotShown("Facebook", game.Run("frames 10", "screen"));
+                game.Dispose();
+            }
+        }
+
         // ---- helpers ----
 
         // A new guest with one pilot who has bought the first helicopter: the Player's start, the
@@ -427,7 +588,7 @@ namespace Game.Tests
                 ToMainMenu(game);
             }
             ClickButton(game, "SuperMarket");
-            Until(game, "\"VIP\"");
+            Until(game, Title("SuperMarket"));
             ClickButton(game, "VIP");
             Until(game, "VIP on 3 days");
             ClickWithoutFrames(game, "BUY 0.99");
@@ -436,6 +597,36 @@ namespace Game.Tests
             Assert.True((bool)game.Get("Profile", "Pilot.HasVipStatus"));
             ClickButton(game, "Back");
             Until(game, "\"HANGAR\"");
+        }
+
+        // The title of a dialog, as drawn at its top left.
+        internal static string Title(string title)
+        {
+            return "Label (200,4 350x30) \"" + title + "\"";
+        }
+
+        // Opens a tab of the shop (the SuperMarket of the main menu).
+        internal static void OpenShopTab(GameRun game, string tab)
+        {
+            if (!game.Run("screen").Contains("\"HANGAR\""))
+            {
+                ToMainMenu(game);
+            }
+            ClickButton(game, "SuperMarket");
+            Until(game, Title("SuperMarket"));
+            ClickButton(game, tab);
+        }
+
+        private const string UpgradeBonusHelper = "Assets.Scripts.World.Players.PilotData.UpgradeBonus.UpgradeBonusHelper";
+
+        internal static bool IsBoostInstalled(GameRun game, string boost)
+        {
+            return (bool)game.Call(UpgradeBonusHelper, "IsUpgradeBonusInstalled", Enum(game, "Assets.Scripts.World.Players.PilotData.UpgradeBonus.UpgradeBonus", boost));
+        }
+
+        internal static double BoostSecondsLeft(GameRun game, string boost)
+        {
+            return (double)game.Call(UpgradeBonusHelper, "GetSecondsLeftForUpgradeBonusInstalled", Enum(game, "Assets.Scripts.World.Players.PilotData.UpgradeBonus.UpgradeBonus", boost));
         }
 
         // Makes pilot number index the current one, as a test's setup.
@@ -534,15 +725,16 @@ namespace Game.Tests
             return controls;
         }
 
-        // Clicks the button that a label shows (the first label holding the text, drawn after the
-        // text "after" when given). The placeholder art is smaller than the labels, so the
+        // Clicks the button that a label shows (the first label that is the text, else the first
+        // that holds it, drawn after the text "after" when given). The placeholder art is smaller than the labels, so the
         // button is the one drawn just before or after the label that covers it most, else the
         // nearer of the two.
         internal static string ClickButton(GameRun game, string text, string after = null)
         {
             var controls = Screen(game);
             int from = after == null ? 0 : Math.Max(0, controls.FindIndex(c => c.Text != null && c.Text.Contains(after)));
-            var label = controls.Skip(from).FirstOrDefault(c => c.Kind == "Label" && c.Text != null && c.Text.Contains(text));
+            var labels = controls.Skip(from).Where(c => c.Kind == "Label" && c.Text != null).ToList();
+            var label = labels.FirstOrDefault(c => c.Text == text) ?? labels.FirstOrDefault(c => c.Text.Contains(text));
             if (label == null)
             {
                 throw new Exception("no label " + text + "\n" + game.Run("screen"));
