@@ -184,6 +184,8 @@ public static class ArmoryManager
 
         item.CountPurchased += item.PackSize.Value * packCount;
         Save();
+        // The money spent is stored with the profile, as the items are with the armory.
+        Profile.SynchronizeWithPlayerPrefs();
         NetworkManager.LogMoney(Enums.MoneyHistoryType.BuyItems, string.Format("Armory_{0}_x{1}", armoryItem, item.PackSize.Value * packCount), -cost, item.IsGold, false, string.Format("Discount={0}%", discountInPercentages));
     }
 

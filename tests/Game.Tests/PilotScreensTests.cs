@@ -482,6 +482,176 @@ namespace Game.Tests
             }
         }
 
+        // ---- Boosts ----
+
+        [Fact]
+        public void BoostsScreenBuysTheHangarsBoostAndShowsItsTimeLeft()
+        {
+            using (var server = GameServer.Server.Start())
+            {
+                var game = NewPilot(server);
+                SetPilot(game, "Gold", 40);
+                ClickButton(game, "Boosts");
+                Shown("Not installed", Until(game, "SHIELD"));
+                ClickButton(game, "7 Days");
+                ClickButton(game, "BUY");
+                Shown("Do you really want to buy boost Shield for 30?", game.Run("screen"));
+                ClickButton(game, "Yes");
+                Shown("Installed: 7d 00h 00m", game.Run("frames 2", "screen"));
+                Assert.Equal(10, game.Get("Profile", "Pilot.Gold"));
+
+                game = Restart(game, server);
+                Assert.InRange(BoostSecondsLeft(game, "Shield") / 86400, 6.99, 7);
+                game.Dispose();
+            }
+        }
+
+        [Fact]
+        public void BoostsAndVipExpireOnALaterStart()
+        {
+            using (var server = GameServer.Server.Start())
+            {
+                var game = NewPilot(server);
+                BuyVipForThreeDays(game);
+                Assert.True(IsBoostInstalled(game, "Radar"));
+
+                game = RestartDaysLater(game, server, 31);
+                Assert.False((bool)game.Get("Profile", "Pilot.HasVipStatus"));
+                Assert.False(IsBoostInstalled(game, "Radar"));
+                OpenProfile(game);
+                NotShown("(VIP)", game.Run("screen"));
+                game.Dispose();
+            }
+        }
+
+        [Fact]
+        public void AnAutoRenewedBoostIsBoughtAgainForGoldOnALaterStart()
+        {
+            using (var server = GameServer.Server.Start())
+            {
+                var game = NewPilot(server);
+                SetPilot(game, "Gold", 12);
+                ClickButton(game, "Boosts");
+                Until(game, "SHIELD");
+                ClickButton(game, "BUY");
+                ClickButton(game, "Auto-Renew");
+                ClickButton(game, "Yes");
+                Assert.Equal(7, game.Get("Profile", "Pilot.Gold"));
+
+                game = RestartDaysLater(game, server, 1.5);
+                Assert.Equal(2, game.Get("Profile", "Pilot.Gold"));
+                Assert.InRange(BoostSecondsLeft(game, "Shield") / 86400, 0.49, 0.5);
+
+                game = RestartDaysLater(game, server, 1);
+                Shown("You have not enough gold for Shield boost Auto-Renew", game.Run("screen"));
+                Assert.False(IsBoostInstalled(game, "Shield"));
+                game.Dispose();
+            }
+        }
+
+        // ---- Armory ----
+
+        [Fact]
+        public void ArmoryFromTheLoadingScreensEmptySlotSellsPacksAndFillsTheSlot()
+        {
+            using (var server = GameServer.Server.Start())
+            {
+                var game = NewPilot(server);
+                SetPilot(game, "Gold", 500);
+                ToMainMenu(game);
+                ClickButton(game, "MISSIONS");
+                Until(game, Title("Missions"));
+                ClickButton(game, "PLAY");
+                Until(game, "CLICK TO CONTINUE");
+                // The five slots of the loading screen, all empty (default items).
+                var slots = Screen(game).Where(c => c.Kind == "Button" && c.Y > 470 && c.W > 100).ToList();
+                Assert.Equal(5, slots.Count);
+                game.Run(string.Format(CultureInfo.InvariantCulture, "click {0} {1}", slots[0].X + slots[0].W / 2, slots[0].Y + slots[0].H / 2));
+                Until(game, Title("Armament"));
+                ClickLabel(game, "BUY x100");
+                Assert.Equal(300, game.Get("Profile", "Pilot.Gold"));
+                string screen = game.Run("screen");
+                Shown("Balanced PUB-3M  x100", screen);
+                Shown("\"PUB-3M x100\"", screen);
+                // The default item back into the slot, then the pack again.
+                ClickLabel(game, "INSTALL");
+                Shown("\"DEFAULT\"", game.Run("screen"));
+                NotShown("\"PUB-3M x100\"", game.Run("screen"));
+                ClickLabel(game, "INSTALL");
+                Shown("\"PUB-3M x100\"", game.Run("screen"));
+
+                game = Restart(game, server);
+                Assert.Equal(100, game.Call("ArmoryManager", "GetCount", Enum(game, "ArmoryItem", "GunTracer")));
+                Assert.Equal("GunTracer", game.Call("ArmoryManager", "GetSelectedItemForType", Enum(game, "ArmoryItemType", "Gun")).ToString());
+                Assert.Equal(300, game.Get("Profile", "Pilot.Gold"));
+                game.Dispose();
+            }
+        }
+
+        // ---- Choose mission ----
+
+        [Fact]
+        public void ChooseMissionCarouselRunsThroughTheFifteenMissionsAndPlayHandsOnTheChoice()
+        {
+            using (var server = GameServer.Server.Start())
+            using (var game = NewPilot(server))
+            {
+                var missions = (System.Collections.IList)game.Get("GuiMenuChooseMission", "AllMissions");
+                Assert.Equal(15, missions.Count);
+                foreach (var mission in missions)
+                {
+                    CompleteMission(game, mission, "Easy");
+                }
+                // A guest who has flown missions is asked to register: not now.
+                Until(game, "Sign up to enjoy");
+                ClickButton(game, "No");
+                ToMainMenu(game);
+                ClickButton(game, "MISSIONS");
+                Until(game, Title("Missions"));
+                for (int i = 0; i < 20 && Screen(game).Any(c => c.Kind == "Button" && c.X == 890 && c.Y == 519); i++)
+                {
+                    ClickButtonAt(game, 890, 519);
+                }
+                Assert.Equal(14, game.Get("GuiMenuChooseMission", "selectedMissionIndex"));
+                string last = (string)missions[14].GetType().GetProperty("FullName").GetValue(missions[14]);
+                Shown(last, game.Run("screen"));
+                ClickButton(game, "Normal");
+                ClickButton(game, "PLAY");
+                Assert.Equal(missions[14].GetType().GetProperty("Key").GetValue(missions[14]), game.Get("PlayerFactory", "MissionDescription.Key"));
+                Assert.Equal("Normal", game.Get("PlayerFactory", "MissionDescription.ComplexityDegree").ToString());
+                Shown("scene: " + missions[14].GetType().GetProperty("Level").GetValue(missions[14]), game.Output);
+            }
+        }
+
+        [Fact]
+        public void ChooseMissionLocksAMissionUntilThePreviousOneAndItsHarderLevelsUntilTheEasierOnes()
+        {
+            using (var server = GameServer.Server.Start())
+            using (var game = NewPilot(server))
+            {
+                var missions = (System.Collections.IList)game.Get("GuiMenuChooseMission", "AllMissions");
+                ToMainMenu(game);
+                ClickButton(game, "MISSIONS");
+                Until(game, Title("Missions"));
+                // A locked icon takes no click.
+                ClickLabel(game, "DEFENSE");
+                Assert.Equal(0, game.Get("GuiMenuChooseMission", "selectedMissionIndex"));
+                Shown("MenuMissionLock", game.Run("screen"));
+
+                CompleteMission(game, missions[3], "Easy");
+                ClickButton(game, "DEFENSE");
+                Assert.Equal(4, game.Get("GuiMenuChooseMission", "selectedMissionIndex"));
+                ClickLabel(game, "Normal");
+                Assert.Equal("Easy", Complexity(missions[4]));
+
+                CompleteMission(game, missions[4], "Easy");
+                ClickLabel(game, "Hard");
+                Assert.Equal("Easy", Complexity(missions[4]));
+                ClickButton(game, "Normal");
+                Assert.Equal("Normal", Complexity(missions[4]));
+            }
+        }
+
         // ---- helpers ----
 
         // A new guest with one pilot who has bought the first helicopter: the Player's start, the
@@ -629,6 +799,44 @@ namespace Game.Tests
             return (double)game.Call(UpgradeBonusHelper, "GetSecondsLeftForUpgradeBonusInstalled", Enum(game, "Assets.Scripts.World.Players.PilotData.UpgradeBonus.UpgradeBonus", boost));
         }
 
+        // Marks a mission completed at a level, as if it had been flown (a test's setup).
+        internal static void CompleteMission(GameRun game, object mission, string complexity)
+        {
+            game.Call("MissionHelper", "SetMissionCompleted", mission.GetType().GetProperty("Key").GetValue(mission),
+                Enum(game, "Irrelevant.Assets.Scripts.Menu.ComplexityDegree", complexity));
+            game.Run("frames 2");
+        }
+
+        internal static string Complexity(object mission)
+        {
+            return mission.GetType().GetField("ComplexityDegree").GetValue(mission).ToString();
+        }
+
+        // Quits and starts again as if the given days had passed since: the clocks of the boosts
+        // and of the VIP status are set back, the profile is saved, and the Player starts anew.
+        internal static GameRun RestartDaysLater(GameRun game, GameServer.Server server, double days)
+        {
+            var back = TimeSpan.FromDays(days);
+            var flags = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
+            foreach (var boost in (System.Collections.IEnumerable)game.Get("Profile", "Pilot.UpgradeBonuses"))
+            {
+                var last = boost.GetType().BaseType.GetProperty("LastSetLeftTime", flags);
+                last.SetValue(boost, (DateTime)last.GetValue(boost) - back);
+            }
+            var vip = game.Get("Profile", "Pilot.VipStatus");
+            if (vip != null)
+            {
+                var last = vip.GetType().GetProperty("LastSetLeftTime", flags);
+                last.SetValue(vip, (DateTime)last.GetValue(vip) - back);
+            }
+            game.Call("Profile", "SynchronizeWithPlayerPrefsImmediately");
+            string prefsFile = game.PrefsFile;
+            game.Dispose();
+            var again = new GameRun(prefsFile, server.Url);
+            Until(again, "HANGAR");
+            return again;
+        }
+
         // Makes pilot number index the current one, as a test's setup.
         internal static void SelectPilot(GameRun game, int index)
         {
@@ -748,11 +956,12 @@ namespace Game.Tests
             return game.Run(string.Format(CultureInfo.InvariantCulture, "click {0} {1}", button.X + button.W / 2, button.Y + button.H / 2));
         }
 
-        // Clicks the middle of the last label holding the text: the buttons of a scrolled list are
-        // only made while the pointer is over them.
+        // Clicks the middle of the first label that is the text, else the first that holds it:
+        // the buttons of a scrolled list are only made while the pointer is over them.
         internal static string ClickLabel(GameRun game, string text)
         {
-            var label = Screen(game).LastOrDefault(c => c.Kind == "Label" && c.Text != null && c.Text.Contains(text))
+            var labels = Screen(game).Where(c => c.Kind == "Label" && c.Text != null).ToList();
+            var label = labels.FirstOrDefault(c => c.Text == text) ?? labels.FirstOrDefault(c => c.Text.Contains(text))
                         ?? throw new Exception("no label " + text + "\n" + game.Run("screen"));
             return game.Run(string.Format(CultureInfo.InvariantCulture, "click {0} {1}", label.X + label.W / 2, label.Y + label.H / 2));
         }

@@ -556,6 +556,8 @@ namespace Assets.Scripts.World.Players.PilotData.UpgradeBonus
 
                 Profile.Pilot.UpgradeBonuses.Add(newUpgradeBonus);
                 Profile.Pilot.Gold -= costInGold;
+                // The boost and the gold are stored with the profile on the next update.
+                Profile.SynchronizeWithPlayerPrefs();
 
                 // The server is told only when gold actually changed.
                 if (costInGold > 0)
