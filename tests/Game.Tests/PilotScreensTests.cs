@@ -55,7 +55,7 @@ namespace Game.Tests
                 Assert.Equal("Zed", game.Get("Profile", "Pilot.Name"));
                 OpenProfile(game);
                 ClickButton(game, "Rename");
-                Shown("You cannot make a purchase", Until(game, "You cannot make a purchase"));
+                Until(game, "You cannot make a purchase");
                 NotShown("CHANGING", game.Run("screen").ToUpperInvariant());
                 game.Dispose();
             }
@@ -387,7 +387,7 @@ namespace Game.Tests
             {
                 OpenShopTab(game, "Bank");
                 ClickButton(game, "Buy 100");
-                Shown("You cannot make a purchase", Until(game, "You cannot make a purchase"));
+                Until(game, "You cannot make a purchase");
                 Assert.Equal(0, game.Get("Profile", "Pilot.Gold"));
             }
         }
@@ -420,7 +420,7 @@ namespace Game.Tests
                 OpenShopTab(game, "VIP");
                 Until(game, "VIP on 3 days");
                 ClickButton(game, "BUY 0.99");
-                Shown("You cannot make a purchase", Until(game, "You cannot make a purchase"));
+                Until(game, "You cannot make a purchase");
                 Assert.False((bool)game.Get("Profile", "Pilot.HasVipStatus"));
                 ClickButton(game, "Ok", "Notification");
                 ClickButton(game, "Back");
@@ -657,12 +657,12 @@ namespace Game.Tests
         // A new guest with one pilot who has bought the first helicopter: the Player's start, the
         // guest notice, the pilot's name typed after the "Pilot" the field holds ("PilotAce"), the
         // shop's first helicopter bought; the hangar opens.
-        internal static GameRun NewPilot(GameServer.Server server, string name = "Ace")
+        private static GameRun NewPilot(GameServer.Server server)
         {
             var game = new GameRun(null, server.Url);
             Until(game, "You logged in as a Guest");
             ClickButton(game, "Ok", "Notification");
-            game.Run("click 140 230", "type " + name);
+            game.Run("click 140 230", "type Ace");
             ClickButton(game, "Ok");
             Until(game, "<Select helicopter>");
             BuyShownHelicopter(game);
@@ -670,7 +670,7 @@ namespace Game.Tests
         }
 
         // Buys the helicopter the shop shows and waits for the hangar.
-        internal static void BuyShownHelicopter(GameRun game)
+        private static void BuyShownHelicopter(GameRun game)
         {
             ClickButton(game, "BUY");
             ClickButton(game, "Yes");
@@ -678,7 +678,7 @@ namespace Game.Tests
         }
 
         // Quits (the profile saved) and starts the Player again on the same saved data.
-        internal static GameRun Restart(GameRun game, GameServer.Server server, string shown = "HANGAR")
+        private static GameRun Restart(GameRun game, GameServer.Server server, string shown = "HANGAR")
         {
             game.Run("frames 5");
             string prefsFile = game.PrefsFile;
@@ -692,20 +692,20 @@ namespace Game.Tests
             return again;
         }
 
-        internal const string DailyBonusHelper = "Assets.Scripts.World.Players.PilotData.Multiplayer.DailyBonusHelper";
+        private const string DailyBonusHelper = "Assets.Scripts.World.Players.PilotData.Multiplayer.DailyBonusHelper";
 
         // Back to the main menu, where today's daily bonus is taken when it waits (once the game
         // knows it is online).
-        internal static void ToMainMenu(GameRun game)
+        private static void ToMainMenu(GameRun game)
         {
             ClickButton(game, "Back");
             Until(game, "HANGAR");
             TakeDailyBonusIfWaiting(game);
         }
 
-        internal static void TakeDailyBonusIfWaiting(GameRun game)
+        private static void TakeDailyBonusIfWaiting(GameRun game)
         {
-            for (int i = 0; i < 200 && !(bool)game.Get("NetworkManager", "IsInternetAvailable"); i++)
+            for (int i = 0; i < 500 && !(bool)game.Get("NetworkManager", "IsInternetAvailable"); i++)
             {
                 game.Run("frames 2");
                 Thread.Sleep(10);
@@ -718,7 +718,7 @@ namespace Game.Tests
             }
         }
 
-        internal static void OpenProfile(GameRun game)
+        private static void OpenProfile(GameRun game)
         {
             if (!game.Run("screen").Contains("\"HANGAR\""))
             {
@@ -730,20 +730,20 @@ namespace Game.Tests
         }
 
         // The game's enum value of that name.
-        internal static object Enum(GameRun game, string type, string name)
+        private static object Enum(GameRun game, string type, string name)
         {
             return System.Enum.Parse(game.Type(type), name);
         }
 
         // Clicks the button of the bottom row's icon number index (the icons carry no labels).
-        internal static void ClickIcon(GameRun game, int index)
+        private static void ClickIcon(GameRun game, int index)
         {
             var icon = Screen(game).Where(c => c.Kind == "Button" && c.Y >= 510 && c.Y < 530).OrderBy(c => c.X).ElementAt(index);
             game.Run(string.Format(CultureInfo.InvariantCulture, "click {0} {1}", icon.X + icon.W / 2, icon.Y + icon.H / 2));
         }
 
         // Clicks the button drawn at that corner (the arrows carry no labels).
-        internal static void ClickButtonAt(GameRun game, float x, float y)
+        private static void ClickButtonAt(GameRun game, float x, float y)
         {
             var button = Screen(game).FirstOrDefault(c => c.Kind == "Button" && c.X == x && c.Y == y)
                          ?? throw new Exception(string.Format("no button at {0},{1}\n{2}", x, y, Texts(game.Run("screen"))));
@@ -751,7 +751,7 @@ namespace Game.Tests
         }
 
         // VIP for three days through the shop's VIP tab, the store's answer paid by this test.
-        internal static void BuyVipForThreeDays(GameRun game)
+        private static void BuyVipForThreeDays(GameRun game)
         {
             if (!game.Run("screen").Contains("\"HANGAR\""))
             {
@@ -770,13 +770,13 @@ namespace Game.Tests
         }
 
         // The title of a dialog, as drawn at its top left.
-        internal static string Title(string title)
+        private static string Title(string title)
         {
             return "Label (200,4 350x30) \"" + title + "\"";
         }
 
         // Opens a tab of the shop (the SuperMarket of the main menu).
-        internal static void OpenShopTab(GameRun game, string tab)
+        private static void OpenShopTab(GameRun game, string tab)
         {
             if (!game.Run("screen").Contains("\"HANGAR\""))
             {
@@ -789,32 +789,32 @@ namespace Game.Tests
 
         private const string UpgradeBonusHelper = "Assets.Scripts.World.Players.PilotData.UpgradeBonus.UpgradeBonusHelper";
 
-        internal static bool IsBoostInstalled(GameRun game, string boost)
+        private static bool IsBoostInstalled(GameRun game, string boost)
         {
             return (bool)game.Call(UpgradeBonusHelper, "IsUpgradeBonusInstalled", Enum(game, "Assets.Scripts.World.Players.PilotData.UpgradeBonus.UpgradeBonus", boost));
         }
 
-        internal static double BoostSecondsLeft(GameRun game, string boost)
+        private static double BoostSecondsLeft(GameRun game, string boost)
         {
             return (double)game.Call(UpgradeBonusHelper, "GetSecondsLeftForUpgradeBonusInstalled", Enum(game, "Assets.Scripts.World.Players.PilotData.UpgradeBonus.UpgradeBonus", boost));
         }
 
         // Marks a mission completed at a level, as if it had been flown (a test's setup).
-        internal static void CompleteMission(GameRun game, object mission, string complexity)
+        private static void CompleteMission(GameRun game, object mission, string complexity)
         {
             game.Call("MissionHelper", "SetMissionCompleted", mission.GetType().GetProperty("Key").GetValue(mission),
                 Enum(game, "Irrelevant.Assets.Scripts.Menu.ComplexityDegree", complexity));
             game.Run("frames 2");
         }
 
-        internal static string Complexity(object mission)
+        private static string Complexity(object mission)
         {
             return mission.GetType().GetField("ComplexityDegree").GetValue(mission).ToString();
         }
 
         // Quits and starts again as if the given days had passed since: the clocks of the boosts
         // and of the VIP status are set back, the profile is saved, and the Player starts anew.
-        internal static GameRun RestartDaysLater(GameRun game, GameServer.Server server, double days)
+        private static GameRun RestartDaysLater(GameRun game, GameServer.Server server, double days)
         {
             var back = TimeSpan.FromDays(days);
             var flags = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
@@ -838,14 +838,14 @@ namespace Game.Tests
         }
 
         // Makes pilot number index the current one, as a test's setup.
-        internal static void SelectPilot(GameRun game, int index)
+        private static void SelectPilot(GameRun game, int index)
         {
             var pilots = (System.Collections.IList)game.Get("Profile", "Pilots");
             game.Type("Profile").GetProperty("Pilot").SetValue(null, pilots[index]);
         }
 
         // Clicks one of the profile's pilot arrows (drawn without labels at the window's sides).
-        internal static string ClickArrow(GameRun game, bool left)
+        private static string ClickArrow(GameRun game, bool left)
         {
             var arrows = Screen(game).Where(c => c.Kind == "Button" && c.Y > 200 && c.Y < 350 && (left ? c.X < 120 : c.X > 800)).ToList();
             var arrow = arrows.FirstOrDefault() ?? throw new Exception("no arrow\n" + game.Run("screen"));
@@ -856,7 +856,7 @@ namespace Game.Tests
 
         // Presses the button of a label for one frame only, so that a test can answer the store
         // before the stand-in does.
-        internal static void ClickWithoutFrames(GameRun game, string text)
+        private static void ClickWithoutFrames(GameRun game, string text)
         {
             var controls = Screen(game);
             var label = controls.First(c => c.Kind == "Label" && c.Text != null && c.Text.Contains(text));
@@ -866,7 +866,7 @@ namespace Game.Tests
         }
 
         // Asserts that the screen (or output) holds the text; a failure shows the screen's texts.
-        internal static void Shown(string text, string screen)
+        private static void Shown(string text, string screen)
         {
             if (!screen.Contains(text))
             {
@@ -874,7 +874,7 @@ namespace Game.Tests
             }
         }
 
-        internal static void NotShown(string text, string screen)
+        private static void NotShown(string text, string screen)
         {
             if (screen.Contains(text))
             {
@@ -882,13 +882,13 @@ namespace Game.Tests
             }
         }
 
-        internal static string Texts(string screen)
+        private static string Texts(string screen)
         {
             return string.Join("\n", screen.Split('\n').Where(line => !line.StartsWith("DrawTexture")));
         }
 
         // Runs frames (letting the stand-in server answer) until the screen shows the text.
-        internal static string Until(GameRun game, string text, int attempts = 200)
+        private static string Until(GameRun game, string text, int attempts = 500)
         {
             for (int i = 0; i < attempts; i++)
             {
@@ -902,16 +902,16 @@ namespace Game.Tests
             throw new Exception("never shown: " + text + "\n" + game.Run("screen"));
         }
 
-        internal static readonly Regex ControlLine = new Regex(@"^(\w+) \((-?\d+),(-?\d+) (\d+)x(\d+)\)(?: ""(.*?)"")?(?: \[(.*)\])?$");
+        private static readonly Regex ControlLine = new Regex(@"^(\w+) \((-?\d+),(-?\d+) (\d+)x(\d+)\)(?: ""(.*?)"")?(?: \[(.*)\])?$");
 
-        internal sealed class Control
+        private sealed class Control
         {
             public string Kind;
             public float X, Y, W, H;
             public string Text;
         }
 
-        internal static List<Control> Screen(GameRun game)
+        private static List<Control> Screen(GameRun game)
         {
             var controls = new List<Control>();
             foreach (var line in game.Run("screen").Split('\n'))
@@ -934,10 +934,10 @@ namespace Game.Tests
         }
 
         // Clicks the button that a label shows (the first label that is the text, else the first
-        // that holds it, drawn after the text "after" when given). The placeholder art is smaller than the labels, so the
-        // button is the one drawn just before or after the label that covers it most, else the
-        // nearer of the two.
-        internal static string ClickButton(GameRun game, string text, string after = null)
+        // that holds it, drawn after the text "after" when given). The placeholder art is smaller
+        // than the labels, so the button is the one drawn just before or after the label that
+        // covers it most, else the nearer of the two.
+        private static string ClickButton(GameRun game, string text, string after = null)
         {
             var controls = Screen(game);
             int from = after == null ? 0 : Math.Max(0, controls.FindIndex(c => c.Text != null && c.Text.Contains(after)));
@@ -958,7 +958,7 @@ namespace Game.Tests
 
         // Clicks the middle of the first label that is the text, else the first that holds it:
         // the buttons of a scrolled list are only made while the pointer is over them.
-        internal static string ClickLabel(GameRun game, string text)
+        private static string ClickLabel(GameRun game, string text)
         {
             var labels = Screen(game).Where(c => c.Kind == "Label" && c.Text != null).ToList();
             var label = labels.FirstOrDefault(c => c.Text == text) ?? labels.FirstOrDefault(c => c.Text.Contains(text))
@@ -967,7 +967,7 @@ namespace Game.Tests
         }
 
         // The share of the smaller rect that the two rects have in common.
-        internal static float Overlap(Control a, Control b)
+        private static float Overlap(Control a, Control b)
         {
             float w = Math.Min(a.X + a.W, b.X + b.W) - Math.Max(a.X, b.X);
             float h = Math.Min(a.Y + a.H, b.Y + b.H) - Math.Max(a.Y, b.Y);
@@ -975,7 +975,7 @@ namespace Game.Tests
         }
 
         // The distance between the edges of two rects (0 when they touch or overlap).
-        internal static float Gap(Control a, Control b)
+        private static float Gap(Control a, Control b)
         {
             float dx = Math.Max(0, Math.Max(a.X - (b.X + b.W), b.X - (a.X + a.W)));
             float dy = Math.Max(0, Math.Max(a.Y - (b.Y + b.H), b.Y - (a.Y + a.H)));
@@ -983,7 +983,7 @@ namespace Game.Tests
         }
 
         // Sets a property of the current pilot (Profile.Pilot), as a test's setup.
-        internal static void SetPilot(GameRun game, string property, object value)
+        private static void SetPilot(GameRun game, string property, object value)
         {
             var pilot = game.Get("Profile", "Pilot");
             pilot.GetType().GetProperty(property).SetValue(pilot, value);
