@@ -26,7 +26,7 @@ namespace Player
             }
         }
 
-        // The object kept across scenes, the camera on its pivot, the menu router, the store's receiver.
+        // The object kept across scenes, the camera on its pivot, the menu router with its music, the store's receiver.
         private static void BuildMenu()
         {
             var common = Add(new GameObject("CommonGameObject"), "CommonGameObject", "CommonGuiObject", "Assets.Scripts.AudioSources");
@@ -38,6 +38,10 @@ namespace Player
             camera.transform.parent = pivot.transform;
             var menu = Add(new GameObject("GuiMenuManager"), "GuiMenuManager");
             Set(menu, "GuiMenuManager", "CameraObject", pivot);
+            // The menu music, played on awake and looped; its volume is the settings' music volume (Profile.ProfileData.MusicVolume).
+            var music = menu.AddComponent<AudioSource>();
+            music.clip = Resources.Load<AudioClip>("Music/MenuMusic");
+            music.loop = true;
             Add(new GameObject("SamsungIAP"), "SamsungIAP");
             TournamentRoot.BuildTournamentRoot();
         }

@@ -11,6 +11,7 @@ namespace UnityEngine.Internal
         private static readonly List<(Object obj, float due)> DestroyQueue = new List<(Object, float)>();
         private static readonly HashSet<Object> Dying = new HashSet<Object>(ReferenceEqualityComparer.Instance);
         private static readonly List<MonoBehaviour> PendingWake = new List<MonoBehaviour>();
+        private static readonly List<AudioSource> PendingPlay = new List<AudioSource>();
         internal static readonly List<(string name, Action build)> Scenes = new List<(string, Action)>();
         private static readonly Dictionary<string, Type> TypesByName = new Dictionary<string, Type>();
         private static int assetDepth, wakeDefer, loadingLevel;
@@ -40,6 +41,11 @@ namespace UnityEngine.Internal
                 PendingWake.Clear();
                 foreach (var b in batch) Wake(b);
             }
+            // A scene's or a clone's audio source with playOnAwake plays once its objects are set up, as Unity's does.
+            var sources = PendingPlay.ToArray();
+            PendingPlay.Clear();
+            foreach (var s in sources)
+                if (Object.Alive(s) && s.playOnAwake && s.clip != null && s.enabled && s.owner.activeInHierarchy) s.Play();
         }
 
         public static void ComponentAdded(Component c)
@@ -49,6 +55,7 @@ namespace UnityEngine.Internal
                 Behaviours.Add(b);
                 RequestWake(b);
             }
+            else if (c is AudioSource s && !c.owner.isAsset && wakeDefer > 0) PendingPlay.Add(s);
         }
 
         private static void RequestWake(MonoBehaviour b)
@@ -388,6 +395,7 @@ namespace UnityEngine.Internal
             DestroyQueue.Clear();
             Dying.Clear();
             PendingWake.Clear();
+            PendingPlay.Clear();
             Scenes.Clear();
             PendingLevel = null;
             assetDepth = 0;
