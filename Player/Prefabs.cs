@@ -23,6 +23,16 @@ namespace Player
                 return effect;
             });
             Engine.RegisterPrefab("Objects/Weapons/IRCMPrefab", () => WithChildren(Scenes.Add(new GameObject("IRCMPrefab"), "IRCM"), "trail"));
+            // A replay's helicopters, homing rockets and flares (MissionDescriptionVideo), and its ear on the camera.
+            Engine.RegisterPrefab("Objects/Helicopters/Prefabs/HelicopterVideoPrefab", () => Scenes.Add(new GameObject("HelicopterVideoPrefab"), "HelicopterVideo"));
+            Engine.RegisterPrefab("Prefabs/eff rocket autoaiming video", () => WithChildren(Scenes.Add(new GameObject("eff rocket autoaiming video"), "RocketWithAutoAimingVideo"), "body", "tail"));
+            Engine.RegisterPrefab("Objects/Weapons/IRCMVideoPrefab", () => WithChildren(Scenes.Add(new GameObject("IRCMVideoPrefab"), "IRCMVideo"), "trail"));
+            Engine.RegisterPrefab("Objects/AudioObjects/Prefabs/AudioListenerObject", () =>
+            {
+                var listener = new GameObject("AudioListenerObject");
+                listener.AddComponent<AudioListener>();
+                return listener;
+            });
             Engine.RegisterPrefab("Objects/BonusObjects/Prefabs/bonus bullets", () => Bonus("bonus bullets", "Bullets"));
             Engine.RegisterPrefab("Objects/BonusObjects/Prefabs/bonus rocket", () => Bonus("bonus rocket", "Rockets"));
             Engine.RegisterPrefab("Objects/BonusObjects/Prefabs/bonus ring", () => Bonus("bonus ring", null));

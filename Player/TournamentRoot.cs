@@ -142,6 +142,62 @@ namespace Player
             Engine.RegisterPrefab("GUI/Prefabs/Tournament Player Item", PlayerItem);
             Engine.RegisterPrefab("GUI/Prefabs/Tournament Game Results", GameResults);
             Engine.RegisterPrefab("GUI/Prefabs/Tournament Game Result Item", GameResultItem);
+            Engine.RegisterPrefab("GUI/Prefabs/Tournament Video", TournamentVideo);
+            Engine.RegisterPrefab("GUI/Prefabs/Tournament Video Rating", TournamentVideoRating);
+            Engine.RegisterPrefab("GUI/Prefabs/Tournament Video Indicator", () =>
+                Sprite(null, "Tournament Video Indicator", 0, 0, 34, 17, "Tournament Video Indicator", Color.white).gameObject);
+        }
+
+        // The replay's controls over a level (GuiTournamentVideo, made by MissionDescriptionVideo): its own UI
+        // camera, the time, the seek slider and the play button at the bottom, the players' ratings at the top
+        // left with the marker of the followed one, and the loading notice until a frame is read.
+        private static GameObject TournamentVideo()
+        {
+            var video = new GameObject("Tournament Video");
+            var t = video.transform;
+            video.AddComponent<UIPanel>();
+            Child(t, "Camera", 0, 0).AddComponent<Camera>();
+            var play = Child(t, "Button Play", -440, -290);
+            play.AddComponent<BoxCollider>().size = new Vector3(40, 40, 0);
+            Sprite(play.transform, "Background", 0, 0, 40, 40, "Tournament Video Play", Color.white);
+            var labelTime = Label(t, "Label Time", -375, -290, 20);
+            var slider = Child(t, "Slider Time", 0, -290);
+            slider.AddComponent<BoxCollider>().size = new Vector3(560, 20, 0);
+            Sprite(slider.transform, "Background", 0, 0, 560, 8, "Tournament Video Slider", Color.white);
+            var labelTimeLost = Label(t, "Label Time Lost", 375, -290, 20);
+            var ratingPanel = Child(t, "Rating Panel", -470, 300).transform;
+            var cameraIndicator = Sprite(ratingPanel, "Camera Indicator", 280, -25, 16, 16, "Tournament Video Camera", Color.white);
+            var loading = Child(t, "Panel Loading", 0, 0, -1);
+            var loadingPanel = loading.AddComponent<UIPanel>();
+            Label(loading.transform, "Label Loading", 0, 0, 28).text = "Loading...";
+
+            var gui = Add(video, "GuiTournamentVideo");
+            Set(gui, "LabelTime", labelTime);
+            Set(gui, "LabelTimeLost", labelTimeLost);
+            Set(gui, "SliderTime", slider.AddComponent<UISlider>());
+            Set(gui, "ButtonPlay", Add(play, "ButtonBehavior"));
+            Set(gui, "RatingPanel", ratingPanel);
+            Set(gui, "PlayerRatingObject", Resources.Load("GUI/Prefabs/Tournament Video Rating"));
+            Set(gui, "PlayerRatingIndicator", Resources.Load("GUI/Prefabs/Tournament Video Indicator"));
+            Set(gui, "CameraIndicatorTransform", cameraIndicator.transform);
+            Set(gui, "PanelLoading", loadingPanel);
+            return video;
+        }
+
+        // A player's row of the replay's ratings (GuiTournamentVideoRating): the bar, the nick; a click follows them.
+        private static GameObject TournamentVideoRating()
+        {
+            var row = new GameObject("Tournament Video Rating");
+            var t = row.transform;
+            var bar = Child(t, "Rating", 130, -12).AddComponent<UIFilledSprite>();
+            bar.spriteName = "Tournament Video Rating";
+            bar.transform.localScale = new Vector3(260, 8, 1);
+            Label(t, "Label Name", 130, 6, 16);
+            var button = Child(t, "Button", 130, 0, -1);
+            button.AddComponent<BoxCollider>().size = new Vector3(260, 40, 0);
+            Add(button, "ButtonBehavior");
+            Add(row, "GuiTournamentVideoRating");
+            return row;
         }
 
         // A tournament's card (GuiTournamentViewInfo), a page of the strip; dragging it moves the strip.

@@ -41,6 +41,61 @@ namespace Game.Tests
             }
         }
 
+        // A recorded round in the format documented in VideoFileReader: the players, then each frame with the
+        // helicopters (model 0, skin 0) flying along x, 10 units a frame, the first at y 100 and the second at y 200.
+        internal static void WriteVideo(string path, float framerate, (int id, string nick)[] players, int frames)
+        {
+            using (var writer = new BinaryWriter(File.Create(path)))
+            {
+                writer.Write("HVID".ToCharArray());
+                writer.Write(framerate);
+                writer.Write(players.Length);
+                foreach (var player in players)
+                {
+                    writer.Write(player.id.ToString());
+                    writer.Write(player.nick);
+                }
+                for (int frame = 0; frame < frames; frame++)
+                {
+                    var data = new MemoryStream();
+                    using (var w = new BinaryWriter(data))
+                    {
+                        w.Write(players.Length);
+                        for (int i = 0; i < players.Length; i++)
+                        {
+                            w.Write(players[i].id);
+                            w.Write(0);
+                            w.Write(0);
+                            w.Write(10f * frame);
+                            w.Write(100f * (i + 1));
+                            w.Write(0f);
+                            w.Write(0f);
+                            w.Write(0f);
+                            w.Write(0f);
+                            w.Write(1f);
+                            w.Write(true);
+                        }
+                        w.Write(0);
+                        w.Write(0);
+                        w.Write(0);
+                        w.Write(frame == 0);
+                        if (frame == 0)
+                        {
+                            w.Write(players.Length);
+                            for (int i = 0; i < players.Length; i++)
+                            {
+                                w.Write(players[i].id);
+                                w.Write((float)i);
+                            }
+                        }
+                    }
+                    byte[] bytes = data.ToArray();
+                    writer.Write(bytes.Length);
+                    writer.Write(bytes);
+                }
+            }
+        }
+
         private static object Music(GameRun game, string property)
         {
             return game.Get("GuiMenuManager", "Instance.Audio." + property);
