@@ -42,6 +42,8 @@ namespace Player
                 listener.transform.parent = common.transform;
                 Set(common, "CommonGameObject", "AudioListenerObject", listener);
             }
+            // The tournaments before the menu router, which opens them when it wakes if a replay asked for them.
+            TournamentRoot.BuildTournamentRoot();
             var pivot = new GameObject("CameraPivot");
             var camera = new GameObject("Main Camera");
             camera.tag = "MainCamera";
@@ -54,7 +56,6 @@ namespace Player
             music.clip = Resources.Load<AudioClip>("Music/MenuMusic");
             music.loop = true;
             Add(new GameObject("SamsungIAP"), "SamsungIAP");
-            TournamentRoot.BuildTournamentRoot();
         }
 
         // A map: its camera, the level's singletons and the HUD.

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using Assets.Resources.Objects.Helicopters.Scripts;
 using Assets.Resources.Objects.Helicopters.Scripts.Info;
+using Assets.Scripts;
 using Assets.Scripts.GuiMenu;
 using GameEngine.Data;
 using Irrelevant.Assets.Scripts.GuiMenu.Menu3;
@@ -145,8 +146,9 @@ public class GameContent : UnityBehaviour
     }
 
     /// <summary>
-    /// Pauses the game: the clock stops, unless other players share it. The caller chooses the
-    /// screen to show.
+    /// Pauses the game: the clock stops, unless other players share it, and so do the looped
+    /// sounds, as nothing plays while paused (AudioManager.CanPlay). The caller chooses the screen
+    /// to show.
     /// </summary>
     public void OnPauseClick()
     {
@@ -155,13 +157,8 @@ public class GameContent : UnityBehaviour
             return;
         }
 
-        IsPaused = true;
-        if (!PlayerFactory.IsConnected)
-        {
-            Time.timeScale = 0f;
-        }
-
-        GuiMenuCursor.ShowCursor = true;
+        AudioManager.StopPlayAllLoopedSounds();
+        Pause();
     }
 
     public void Resume()
@@ -176,12 +173,25 @@ public class GameContent : UnityBehaviour
     /// </summary>
     public void ShowMissionCompleteDialog()
     {
-        OnPauseClick();
+        // Paused as by the pause button, but the result's music, which the mission's end has just
+        // started, plays on.
+        Pause();
         GuiMenuInGamePause.Dialog = GuiMenuInGamePauseDialog.SingleplayerComplete;
         if (GuiManager.Instance != null)
         {
             GuiManager.Instance.HideGuiElements();
         }
+    }
+
+    private void Pause()
+    {
+        IsPaused = true;
+        if (!PlayerFactory.IsConnected)
+        {
+            Time.timeScale = 0f;
+        }
+
+        GuiMenuCursor.ShowCursor = true;
     }
 
     /// <summary>
@@ -239,7 +249,8 @@ public class GameContent : UnityBehaviour
             DefineGameCamera(Camera.main);
         }
 
-        if (PlayerFactory.IsTrainingLoaded && PlayerFactory.GetMineHelicopter() == null)
+        // A replay (MissionDescriptionVideo) flies only the recorded helicopters.
+        if (PlayerFactory.IsTrainingLoaded && !(PlayerFactory.MissionDescription is MissionDescriptionVideo) && PlayerFactory.GetMineHelicopter() == null)
         {
             Team team = PlayerFactory.UserStartDetails.Team;
             Vector3 position = MissionManager.Instance != null

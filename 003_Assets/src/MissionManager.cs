@@ -170,6 +170,14 @@ public class MissionManager : UnityBehaviour
 
         isMissionEnded = true;
         MissionDescriptionBase description = MissionDescription;
+        // The end of a replay only offers the way back (the video icons of the result screen):
+        // watching a recorded game earns nothing and completes no mission.
+        if (description is MissionDescriptionVideo)
+        {
+            GameContent.Instance.ShowMissionCompleteDialog();
+            return;
+        }
+
         int money = 0;
         int experience = 0;
         int bonus1 = 0;
@@ -186,6 +194,8 @@ public class MissionManager : UnityBehaviour
             }
         }
 
+        // The mission's own loops (the low-health alarm, ...) end with it; the result's music starts.
+        AudioManager.StopPlayAllLoopedSounds();
         AudioManager.StartPlayLoop(succeeded ? AudioEvent.MissionComplete : AudioEvent.MissionFailed);
         GuiMenuInGameSingleplayerComplete.Initialize(experience, money, succeeded, description.Bonus1Label, bonus1, description.Bonus2Label, bonus2);
     }
