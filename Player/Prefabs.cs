@@ -12,9 +12,17 @@ namespace Player
         {
             Engine.RegisterPrefabs(HelicopterModel);
             Hud.Register();
-            Engine.RegisterPrefab("Prefabs/eff bullet", () => Scenes.Add(new GameObject("eff bullet"), "Bullet"));
+            Engine.RegisterPrefab("Prefabs/eff bullet", () =>
+            {
+                // The look of the player's own bullets (ChaosEffectBullet), which the bullet turns on for them.
+                var bullet = Scenes.Add(new GameObject("eff bullet"), "Bullet");
+                var own = Scenes.Add(Child(bullet, "player bullet"), "ChaosEffectBullet");
+                own.AddComponent<MeshRenderer>();
+                Scenes.Set(bullet, "Bullet", "playerBullet", own.GetComponent(Scenes.GameType("ChaosEffectBullet")));
+                return bullet;
+            });
             Engine.RegisterPrefab("Prefabs/eff rocket", () => WithChildren(Scenes.Add(new GameObject("eff rocket"), "Rocket"), "body", "tail"));
-            Engine.RegisterPrefab("Prefabs/eff rocket autoaiming", () => WithChildren(Scenes.Add(new GameObject("eff rocket autoaiming"), "RocketWithAutoAiming"), "body", "tail"));
+            Engine.RegisterPrefab("Prefabs/eff rocket autoaiming", () => Trail(WithChildren(Scenes.Add(new GameObject("eff rocket autoaiming"), "RocketWithAutoAiming"), "body", "tail")));
             Engine.RegisterPrefab("Prefabs/eff bullet_start", () => Particles(Scenes.Add(new GameObject("eff bullet_start"), "EffFire")));
             Engine.RegisterPrefab("Prefabs/eff rocket_start", () =>
             {
@@ -26,7 +34,7 @@ namespace Player
             Engine.RegisterPrefab("Objects/Weapons/IRCMPrefab", () => WithChildren(Scenes.Add(new GameObject("IRCMPrefab"), "IRCM"), "trail"));
             // A replay's helicopters, homing rockets and flares (MissionDescriptionVideo), and its ear on the camera.
             Engine.RegisterPrefab("Objects/Helicopters/Prefabs/HelicopterVideoPrefab", () => Scenes.Add(new GameObject("HelicopterVideoPrefab"), "HelicopterVideo"));
-            Engine.RegisterPrefab("Prefabs/eff rocket autoaiming video", () => WithChildren(Scenes.Add(new GameObject("eff rocket autoaiming video"), "RocketWithAutoAimingVideo"), "body", "tail"));
+            Engine.RegisterPrefab("Prefabs/eff rocket autoaiming video", () => Trail(WithChildren(Scenes.Add(new GameObject("eff rocket autoaiming video"), "RocketWithAutoAimingVideo"), "body", "tail")));
             Engine.RegisterPrefab("Objects/Weapons/IRCMVideoPrefab", () => WithChildren(Scenes.Add(new GameObject("IRCMVideoPrefab"), "IRCMVideo"), "trail"));
             Engine.RegisterPrefab("Objects/AudioObjects/Prefabs/AudioListenerObject", () =>
             {
@@ -82,6 +90,7 @@ namespace Player
                 var root = new GameObject(path.Substring(path.LastIndexOf('/') + 1));
                 var body = Child(Child(root, "bodyObject"), "body");
                 body.AddComponent<MeshRenderer>();
+                body.AddComponent<MeshFilter>();
                 WithChildren(body, "rotor", "rotor2", "rotor_back", "fire_left", "fire_right", "rocket_start_left", "rocket_start_right");
                 var hitBox = Child(body, "Helicopter");
                 hitBox.layer = 8;
@@ -107,6 +116,13 @@ namespace Player
             var mission = Scenes.Add(new GameObject(name), component);
             Child(mission, "collider").AddComponent<BoxCollider>().size = new Vector3(20f, 20f, 20f);
             return mission;
+        }
+
+        // The smoke trail behind a homing rocket (TrailEffect).
+        private static GameObject Trail(GameObject rocket)
+        {
+            Scenes.Add(Particles(Child(rocket, "trail")), "Fenlezo.Effects.Scripts.TrailEffect");
+            return rocket;
         }
 
         private static GameObject Particles(GameObject gameObject)

@@ -16,6 +16,7 @@ namespace Player
         {
             Engine.RegisterScene(Menu, BuildMenu);
             Prefabs.Register();
+            Scenery.Register();
             var level = GameType("Level");
             if (level != null)
             {
@@ -42,8 +43,6 @@ namespace Player
                 listener.transform.parent = common.transform;
                 Set(common, "CommonGameObject", "AudioListenerObject", listener);
             }
-            // The tournaments before the menu router, which opens them when it wakes if a replay asked for them.
-            TournamentRoot.BuildTournamentRoot();
             var pivot = new GameObject("CameraPivot");
             var camera = new GameObject("Main Camera");
             camera.tag = "MainCamera";
@@ -56,9 +55,10 @@ namespace Player
             music.clip = Resources.Load<AudioClip>("Music/MenuMusic");
             music.loop = true;
             Add(new GameObject("SamsungIAP"), "SamsungIAP");
+            TournamentRoot.BuildTournamentRoot();
         }
 
-        // A map: its camera, the level's singletons and the HUD.
+        // A map: its camera, the level's singletons, the HUD and its scenery.
         private static void BuildLevel(string name)
         {
             var camera = new GameObject("Main Camera");
@@ -74,6 +74,7 @@ namespace Player
             team2.transform.position = new Vector3(200f, 100f, 200f);
             var tutorialGui = Add(new GameObject("TutorialGui"), "MissionTutorialGui");
             Set(content, "GameContent", "TutorialGuiObject", tutorialGui);
+            Scenery.Build(name);
         }
 
         public static GameObject Add(GameObject gameObject, params string[] components)

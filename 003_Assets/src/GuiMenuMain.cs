@@ -120,15 +120,24 @@ public static class GuiMenuMain
             return;
         }
 
+        if (isOpenedOnAwake)
+        {
+            DialogsHelper.CurrentDialog = GameDialog.MainMenu;
+            // The menu is waking (back from a replay): the tournaments of its scene start with it,
+            // so they show on its first update.
+            DelayHelper.Add(0f, objects => ShowTournaments(), null);
+            return;
+        }
+
+        ShowTournaments();
+    }
+
+    private static void ShowTournaments()
+    {
         // The tournaments are a scene object of their own; a menu without it has none.
         if (GuiTournamentMain.Instance == null)
         {
             return;
-        }
-
-        if (isOpenedOnAwake)
-        {
-            DialogsHelper.CurrentDialog = GameDialog.MainMenu;
         }
 
         openedDropUp = DropUp.None;

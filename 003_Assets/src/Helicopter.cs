@@ -522,6 +522,13 @@ public class Helicopter : UnityBehaviour
             effect.transform.parent = Model.Body;
             effect.transform.localPosition = Vector3.zero;
             effect.transform.localRotation = Quaternion.identity;
+            // An overlay of the body (the shield) takes the body's mesh and its size from it.
+            var overlay = effect.GetComponent<RotateToFaceCamera>();
+            var bodyMesh = Model.Body.GetComponent<MeshFilter>();
+            if (overlay != null && bodyMesh != null)
+            {
+                overlay.SetRadius(Transform, Model.Body, bodyMesh);
+            }
         }
 
         if (effect != null)
