@@ -76,6 +76,8 @@ namespace Player
         private static GameObject Explosion(string name, bool water, int chunks)
         {
             var explosion = Particles(new GameObject(name));
+            // The wave is a trigger on the layer that rays pass through (Ignore Raycast), so it is not taken for ground.
+            explosion.layer = 2;
             var wave = explosion.AddComponent<SphereCollider>();
             wave.isTrigger = true;
             wave.radius = 5f;
