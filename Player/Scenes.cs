@@ -16,6 +16,7 @@ namespace Player
         {
             Engine.RegisterScene(Menu, BuildMenu);
             Prefabs.Register();
+            Scenery.Register();
             var level = GameType("Level");
             if (level != null)
             {
@@ -27,7 +28,7 @@ namespace Player
             }
         }
 
-        // The object kept across scenes (with the sounds' listener), the camera on its pivot, the menu router, the store's receiver.
+        // The object kept across scenes (with the sounds' listener), the camera on its pivot, the menu router with its music, the store's receiver.
         // The kept object is made at the first load only: back from a level the menu finds it, with what the level
         // left there (the dialog to open), as it would be had it come from a start scene of its own.
         private static void BuildMenu()
@@ -49,11 +50,15 @@ namespace Player
             camera.transform.parent = pivot.transform;
             var menu = Add(new GameObject("GuiMenuManager"), "GuiMenuManager");
             Set(menu, "GuiMenuManager", "CameraObject", pivot);
+            // The menu music, played on awake and looped; its volume is the settings' music volume (Profile.ProfileData.MusicVolume).
+            var music = menu.AddComponent<AudioSource>();
+            music.clip = Resources.Load<AudioClip>("Music/MenuMusic");
+            music.loop = true;
             Add(new GameObject("SamsungIAP"), "SamsungIAP");
             TournamentRoot.BuildTournamentRoot();
         }
 
-        // A map: its camera, the level's singletons, its ammunition pickups and the HUD.
+        // A map: its camera, the level's singletons, its ammunition pickups, the HUD and its scenery.
         private static void BuildLevel(string name)
         {
             var camera = new GameObject("Main Camera");
@@ -70,6 +75,7 @@ namespace Player
             Prefabs.BonusObjectManager("BonusObjectManager");
             var tutorialGui = Add(new GameObject("TutorialGui"), "MissionTutorialGui");
             Set(content, "GameContent", "TutorialGuiObject", tutorialGui);
+            Scenery.Build(name);
         }
 
         public static GameObject Add(GameObject gameObject, params string[] components)
