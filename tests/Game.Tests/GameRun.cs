@@ -15,7 +15,7 @@ namespace Game.Tests
         private readonly object session;
         private readonly MethodInfo execute;
 
-        public GameRun(string prefsFile = null, string serverUrl = null)
+        public GameRun(string prefsFile = null, string serverUrl = null, string platform = null)
         {
             PrefsFile = prefsFile ?? NewPrefsFile();
             context = new Isolated(typeof(Player.Session).Assembly.Location);
@@ -24,6 +24,10 @@ namespace Game.Tests
             context.LoadFromAssemblyName(new AssemblyName("Game"));
             Static("UnityEngine.Internal.PlayerPrefsStore", "Path", PrefsFile);
             Static("UnityEngine.Internal.HostMap", "ServerUrl", serverUrl ?? "");
+            if (platform != null)
+            {
+                Static("UnityEngine.Internal.Engine", "Platform", Enum.Parse(Type("UnityEngine.RuntimePlatform"), platform));
+            }
             var type = player.GetType("Player.Session");
             session = Activator.CreateInstance(type, (TextWriter)output);
             execute = type.GetMethod("Execute");

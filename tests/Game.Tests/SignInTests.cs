@@ -78,8 +78,10 @@ namespace Game.Tests
             Assert.True(server.Accounts.Snapshot().Single().IsGuest);
         }
 
+        // Recommended applications are fetched on phones only (RecommendedApplicationsHelper gives a PC none),
+        // so this player runs as an Android device.
         [Fact]
-        public void PromotionsArriveFromTheServerAndTheValidOnesAreShown()
+        public void PromotionsAndRecommendedApplicationsArriveFromTheServerAndAreShown()
         {
             using var server = GameServer.Server.Start();
             var till = DateTime.UtcNow.AddDays(3).ToString("o");
@@ -87,7 +89,8 @@ namespace Game.Tests
                 + "{\"ActionType\":3,\"FreeBonus\":1,\"ValidTillDate\":\"" + till + "\",\"TextEn\":\"A free bonus today\"},"
                 + "{\"ActionType\":3,\"FreeBonus\":1,\"ValidTillDate\":\"2020-01-01T00:00:00Z\",\"TextEn\":\"An offer gone by\"},"
                 + "{\"ActionType\":1,\"HelicopterModelType\":1,\"Price\":10,\"ValidTillDate\":\"" + till + "\",\"TextEn\":\"The helicopter you have\"}]");
-            using var game = StartWithHelicopterInMainMenu(server);
+            server.RecommendedApplications.Items.Add("{\"Name\":\"Sky Racer\",\"Description\":\"Race through the clouds\",\"BonusMoney\":15,\"DownloadWebPath\":\"http://store.example/sky\"}");
+            using var game = StartWithHelicopterInMainMenu(server, "Android");
 
             game.Run("click SuperMarket");
             Until(game, () => Dialog(game) == "Purchase");
@@ -98,6 +101,17 @@ namespace Game.Tests
             Assert.Contains("A free bonus today", screen);
             Assert.DoesNotContain("An offer gone by", screen);
             Assert.DoesNotContain("The helicopter you have", screen);
+
+            game.Run("click Back");
+            Until(game, () => Dialog(game) == "MainMenu");
+            game.Run("click Earn Gold");
+            Until(game, () => game.Run("screen").Contains("Other bonuses"));
+            game.Run("click Other bonuses");
+            Until(game, () => game.Run("screen").Contains("Race through the clouds"));
+            game.Run("click 756 284");
+            Assert.Equal("http://store.example/sky", game.Get("UnityEngine.Internal.Engine", "LastOpenedUrl"));
+            Assert.Equal(15, game.Get("Profile", "Pilot.Gold"));
+            Assert.DoesNotContain("Sky Racer", game.Run("frames 2", "screen"));
         }
 
         [Fact]
@@ -150,10 +164,14 @@ namespace Game.Tests
 
         // First start: the guest, its pilot and the first helicopter, then the main menu with the daily
         // bonus taken.
-        private static GameRun StartWithHelicopterInMainMenu(GameServer.Server server)
+        private static GameRun StartWithHelicopterInMainMenu(GameServer.Server server, string platform = null)
         {
-            var game = new GameRun(serverUrl: server.Url);
+            var game = new GameRun(serverUrl: server.Url, platform: platform);
             Until(game, () => IsSignedIn(game));
+            if (platform == "Android")
+            {
+                game.Run("click No"); // the offer of the HD edition, made on Android
+            }
             game.Run(NotificationOk, "click Ok");
             Until(game, () => Dialog(game) == "Shop");
             game.Run("click BUY", "click Yes");

@@ -28,8 +28,8 @@ namespace UnityEngine
         internal static LogCallback logCallback;
 
         public static bool isEditor { get { return false; } }
-        // A Windows standalone player is what the game's code treats as a PC.
-        public static RuntimePlatform platform { get { return RuntimePlatform.WindowsPlayer; } }
+        // A Windows standalone player (a PC to the game's code), unless Engine.Platform names another.
+        public static RuntimePlatform platform { get { return Engine.Platform; } }
         public static SystemLanguage systemLanguage { get { return SystemLanguage.English; } }
         public static string srcValue { get { return ""; } }
         public static int targetFrameRate { get; set; } = -1;

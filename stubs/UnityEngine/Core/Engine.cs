@@ -9,6 +9,9 @@ namespace UnityEngine.Internal
         public static float FrameStep { get; set; } = 1f / 30f;
         public static string LastOpenedUrl { get; set; }
         public static bool IsQuitRequested { get; private set; }
+        // The device the engine runs as: the setting UNITY_PLATFORM (a RuntimePlatform name such as Android), else WindowsPlayer.
+        public static RuntimePlatform Platform { get; set; } =
+            Enum.TryParse(Environment.GetEnvironmentVariable("UNITY_PLATFORM"), out RuntimePlatform given) ? given : RuntimePlatform.WindowsPlayer;
 
         public static event Action QuitRequested;
         public static event Action<string> SceneLoaded;
