@@ -6,7 +6,8 @@ namespace Player
     // The in-game HUD's prefabs (GuiManager.InitGuiElement, GuiTexture.Instantiate, GuiTextManager): each element
     // is a quad or a text mesh whose shader places it on the screen from its material's properties. The shaders are
     // art and absent here; HudShader stands in for them and records each quad or text drawn, so that `screen`
-    // shows the HUD like the GUI controls.
+    // shows the HUD like the GUI controls. The on-screen stick of a phone (GuiManager.JoystickPrefab, set in the level)
+    // makes its two quads in its Start.
     public static class Hud
     {
         public static void Register()
@@ -20,6 +21,7 @@ namespace Player
             Engine.RegisterPrefab("GUI/Prefabs/GuiText", () => Quad("GuiText", "GuiText"));
             Engine.RegisterPrefab("GUI/Prefabs/GuiTextWithShadow", () => Quad("GuiTextWithShadow", "GuiText"));
             Engine.RegisterPrefab("Prefabs/ggui pricel", CrossHair);
+            Engine.RegisterPrefab("GUI/Prefabs/Joystick", () => Scenes.Add(new GameObject("Joystick"), "Joystick"));
         }
 
         // The crosshair that GuiManager hangs before the camera: the height and speed needles, the target frame (with

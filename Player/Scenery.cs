@@ -16,11 +16,17 @@ namespace Player
         public static void Register()
         {
             // GameContent's explosions: the wave that grows (ExplosionNew), the flames' sprite sheet, and the debris
-            // of a helicopter (ChunkScript).
+            // of a helicopter or a base (ChunkScript); a ship's is on water. A destroyed air-defence post leaves a wreck,
+            // a renderer that MCalculator sizes to the post.
             Engine.RegisterPrefab("Objects/Explosions/Prefabs/Explosion", () => Explosion("Explosion", false, 0));
             Engine.RegisterPrefab("Objects/Explosions/Prefabs/RocketExplosion", () => Explosion("RocketExplosion", false, 0));
             Engine.RegisterPrefab("Objects/Explosions/Prefabs/HelicopterExplosion", () => Explosion("HelicopterExplosion", false, 3));
             Engine.RegisterPrefab("Objects/Explosions/Prefabs/HelicopterExplosionWater", () => Explosion("HelicopterExplosionWater", true, 0));
+            Engine.RegisterPrefab("Objects/Explosions/Prefabs/BaseExplosion", () => Explosion("BaseExplosion", false, 3));
+            Engine.RegisterPrefab("Objects/Explosions/Prefabs/PvoExplosion", () => Explosion("PvoExplosion", false, 0));
+            Engine.RegisterPrefab("Objects/Explosions/Prefabs/RocketGG", () => Explosion("RocketGG", false, 0));
+            Engine.RegisterPrefab("Objects/Explosions/Prefabs/SeacraftExplosion", () => Explosion("SeacraftExplosion", true, 0));
+            Engine.RegisterPrefab("Objects/Explosions/Prefabs/VehicleDestroyed", () => Renderer(new GameObject("VehicleDestroyed")));
             Engine.RegisterPrefab("Prefabs/eff end map", () => Renderer(Scenes.Add(new GameObject("eff end map"), "EffEndMap")));
             Engine.RegisterPrefab("Prefabs/eff shield", Shield);
             Engine.RegisterPrefab("Prefabs/lod", () =>

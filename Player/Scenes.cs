@@ -14,6 +14,7 @@ namespace Player
 
         public static void Register()
         {
+            ProjectSettings.Register();
             Engine.RegisterScene(Menu, BuildMenu);
             Prefabs.Register();
             Scenery.Register();
@@ -65,7 +66,8 @@ namespace Player
             camera.tag = "MainCamera";
             camera.AddComponent<Camera>();
             // The HUD first: its Start makes the labels that the player's helicopter, made in GameContent.Start, fills.
-            Add(new GameObject("GuiManager"), "GuiManager", "GuiMenuInGameManager");
+            var gui = Add(new GameObject("GuiManager"), "GuiManager", "GuiMenuInGameManager");
+            Set(gui, "GuiManager", "JoystickPrefab", Resources.Load("GUI/Prefabs/Joystick"));
             var content = Add(new GameObject("GameContent"), "GameContent", "MissionManager", "ProjectileFactory");
             var respawn = Add(new GameObject("RespawnManager"), "RespawnManager");
             new GameObject("Team1").transform.parent = respawn.transform;

@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Linq.Expressions;
 using System.Reflection;
 using System.Threading;
 using Xunit;
@@ -170,17 +172,41 @@ namespace Game.Tests
                 Assert.Equal(0, game.Get("Profile", "Pilot.Experience"));
             }
         }
+
+        // A phone with no pad: the HUD makes its on-screen stick from the level's Joystick prefab.
+        [Fact]
+        public void OnAPhoneAMissionRunsWithNoExceptionAndItsStickOnScreen()
+        {
+            using (var game = Play.AtMissionList(prefs, server.Url, "Android"))
+            {
+                var logged = new List<string>();
+                var log = game.Type("UnityEngine.Internal.Engine").GetEvent("LogMessage");
+                var args = log.EventHandlerType.GetMethod("Invoke").GetParameters().Select(p => Expression.Parameter(p.ParameterType)).ToArray();
+                log.AddEventHandler(null, Expression.Lambda(log.EventHandlerType, Expression.Call(Expression.Constant(logged), "Add", null, args[0]), args).Compile());
+                string hud = Play.Start(game, "FIRING") + game.Run("frames 30", "screen");
+                Assert.Contains("[Textures/ggui movie button inner]", hud);
+                Assert.DoesNotContain(logged, line => line.Contains("Exception"));
+            }
+        }
     }
 
     // Shared steps of the play and mission tests.
     internal static class Play
     {
-        // A guest pilot with an MD500, at the menu's mission list.
-        public static GameRun AtMissionList(string prefs, string serverUrl)
+        // A guest pilot with an MD500, at the menu's mission list (on the platform named, else a PC).
+        public static GameRun AtMissionList(string prefs, string serverUrl, string platform = null)
         {
-            var game = new GameRun(prefs, serverUrl);
-            WaitFor(game, "Play as a Guest");
-            game.Run("click Play as a Guest");
+            var game = new GameRun(prefs, serverUrl, platform);
+            if (platform == "Android")
+            {
+                WaitFor(game, "\"No\"");
+                game.Run("click No"); // a phone signs in as a guest of itself, and first offers the HD edition
+            }
+            else
+            {
+                WaitFor(game, "Play as a Guest");
+                game.Run("click Play as a Guest");
+            }
             WaitFor(game, "You logged in as a Guest");
             game.Run("click 640 350");
             WaitFor(game, "CREATE NEW PILOT");

@@ -25,6 +25,11 @@ namespace UnityEngine.Internal
         public static void RegisterPrefab(string path, Func<GameObject> build) { AssetStore.Register(path, build); }
         // A builder for every path that the resolver answers (it answers null for paths it does not build).
         public static void RegisterPrefabs(Func<string, Func<GameObject>> resolver) { AssetStore.Register(resolver); }
+        // The project's settings, given as the scenes are: an Input Manager axis (-1, 0 or 1 from its held keys), a user
+        // layer's name, and a folder whose loads of no type give that type.
+        public static void RegisterAxis(string name, KeyCode negative, KeyCode positive, KeyCode altNegative = KeyCode.None, KeyCode altPositive = KeyCode.None) { Input.axes[name] = new[] { negative, altNegative, positive, altPositive }; }
+        public static void RegisterLayer(int layer, string name) { LayerMask.names[layer] = name; }
+        public static void RegisterAssetFolder(string folder, Type type) { AssetStore.Folders[folder] = type; }
 
         public static void Frame()
         {

@@ -25,6 +25,7 @@ namespace UnityEngine.Internal
         private static readonly HashSet<Object> All = new HashSet<Object>(ReferenceEqualityComparer.Instance);
         private static readonly HashSet<string> Building = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
         private static readonly List<Func<string, Func<GameObject>>> Resolvers = new List<Func<string, Func<GameObject>>>();
+        internal static readonly Dictionary<string, Type> Folders = new Dictionary<string, Type>(StringComparer.OrdinalIgnoreCase);
 
         private static string Key(string path) { return path.Replace('\\', '/').Trim(); }
 
@@ -52,10 +53,10 @@ namespace UnityEngine.Internal
                 if (type == null || type.IsAssignableFrom(typeof(GameObject))) return prefab;
                 if (typeof(Component).IsAssignableFrom(type) || type.IsInterface) return prefab.GetComponent(type);
             }
+            if (type == null) type = Folders.FirstOrDefault(f => key.StartsWith(f.Key, StringComparison.OrdinalIgnoreCase)).Value;
             if (type == null)
             {
-                if (key.StartsWith("AudioSources/", StringComparison.OrdinalIgnoreCase)) type = typeof(AudioClip);
-                else if (key.Contains("Font")) type = typeof(Font);
+                if (key.Contains("Font")) type = typeof(Font);
                 else if (key.Contains("Material")) type = typeof(Material);
                 else if (key.Contains("Prefab")) type = typeof(GameObject);
                 else type = typeof(Texture2D);

@@ -54,24 +54,14 @@ namespace UnityEngine
             return PlayerInput.TryParseKey(buttonName, out KeyCode named) && keys.Contains(named);
         }
 
-        // Keyboard axes give -1, 0 or 1 from the held keys; mouse and joystick axes rest at 0. Besides Unity's default
-        // axes, the game's own (its Input Manager, as its keyboard tutorial tells them): the helicopter turns with the
-        // left and right arrows, flies forward and back with W and S (or the up and down arrows), strafes with A and D,
-        // climbs and sinks with Page Up and Page Down (the mouse wheel in the game), fires the gun with Space, a rocket
-        // with R and a homing missile with T.
+        // The project's axes (Engine.RegisterAxis): their negative, alternative negative, positive and alternative positive keys.
+        internal static readonly Dictionary<string, KeyCode[]> axes = new Dictionary<string, KeyCode[]>();
+
+        // Keyboard axes give -1, 0 or 1 from the held keys; mouse and joystick axes rest at 0.
         public static float GetAxis(string axisName)
         {
-            switch (axisName)
-            {
-                case "Horizontal": return Axis(KeyCode.LeftArrow, KeyCode.LeftArrow, KeyCode.RightArrow, KeyCode.RightArrow);
-                case "Vertical": return Axis(KeyCode.DownArrow, KeyCode.S, KeyCode.UpArrow, KeyCode.W);
-                case "Strafe": return Axis(KeyCode.A, KeyCode.A, KeyCode.D, KeyCode.D);
-                case "Altitude": return Axis(KeyCode.PageDown, KeyCode.PageDown, KeyCode.PageUp, KeyCode.PageUp);
-                case "Bullet": return GetKey(KeyCode.Space) ? 1f : 0f;
-                case "Rocket": return GetKey(KeyCode.R) ? 1f : 0f;
-                case "AutoRocket": return GetKey(KeyCode.T) ? 1f : 0f;
-                default: return axisName != null && buttons.ContainsKey(axisName) && GetButton(axisName) ? 1f : 0f;
-            }
+            if (axisName != null && axes.TryGetValue(axisName, out KeyCode[] keys)) return Axis(keys[0], keys[1], keys[2], keys[3]);
+            return axisName != null && buttons.ContainsKey(axisName) && GetButton(axisName) ? 1f : 0f;
         }
 
         public static float GetAxisRaw(string axisName) => GetAxis(axisName);

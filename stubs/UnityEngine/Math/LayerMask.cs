@@ -1,15 +1,13 @@
-// Part of the engine stand-in (UnityEngine): LayerMask, a bit mask of the 32 layers; layer names are those of the game's project settings.
+// Part of the engine stand-in (UnityEngine): LayerMask, a bit mask of the 32 layers; user layers are named by Engine.RegisterLayer.
 namespace UnityEngine
 {
     public struct LayerMask
     {
-        // Unity's built-in layers, then the user layers that the game names: by number as its Layer enum gives them
-        // (Helicopter 8 ... NotReflectInWater 13), then those of its mission scripts, which name them only.
-        static readonly string[] names =
+        // Unity's built-in layers; the project names the user layers (8 to 31).
+        internal static readonly string[] names =
         {
             "Default", "TransparentFX", "Ignore Raycast", "", "Water", "UI", "", "",
-            "Helicopter", "Vehicle", "BonusObject", "Barrel", "Explosion", "NotReflectInWater", "Actor", "Special",
-            "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", ""
+            "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", ""
         };
 
         int m_Mask;
