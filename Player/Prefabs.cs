@@ -93,7 +93,8 @@ namespace Player
             MissionExtension.Register();
         }
 
-        // The flying models: body, rotors, muzzles and the "Helicopter" collider that hits look for.
+        // The flying models: a body of physics (the explosions' waves reach the helicopter through it), the body,
+        // rotors, muzzles and the "Helicopter" collider that hits look for.
         private static Func<GameObject> HelicopterModel(string path)
         {
             if (!path.StartsWith("Objects/Helicopters/Prefabs/heli_", StringComparison.OrdinalIgnoreCase) || path.Contains("cockpit"))
@@ -103,6 +104,7 @@ namespace Player
             return () =>
             {
                 var root = new GameObject(path.Substring(path.LastIndexOf('/') + 1));
+                root.AddComponent<Rigidbody>().useGravity = false;
                 var body = Child(Child(root, "bodyObject"), "body");
                 body.AddComponent<MeshRenderer>();
                 body.AddComponent<MeshFilter>();

@@ -89,10 +89,10 @@ namespace Player
             wave.radius = 5f;
             Scenes.Add(explosion, "ExplosionNew");
             Scenes.Set(explosion, "ExplosionNew", "IsWaterExplosion", water);
-            // The wave's radius over its ten seconds, as multiples of the first: ten times in a second, then it stays.
+            // The wave's radius over its ten seconds, as multiples of the first: ten times in a second, then it passes.
             Scenes.Set(explosion, "ExplosionNew", "colliderSizeOverLife", Array("OverLifeFloatStruct",
                 Make("OverLifeFloatStruct", "time", 0f, "value", 1f), Make("OverLifeFloatStruct", "time", 0.1f, "value", 10f),
-                Make("OverLifeFloatStruct", "time", 1f, "value", 10f)));
+                Make("OverLifeFloatStruct", "time", 0.15f, "value", 0f)));
             var flames = Renderer(Scenes.Add(Child(explosion, "Flames", Vector3.zero), "ChaosUVTextureAnimator"));
             Scenes.Set(flames, "ChaosUVTextureAnimator", "Textures", List("ChaosUVTextureAnimation",
                 Make("ChaosUVTextureAnimation", "TextureName", "_MainTex", "Columns", 4, "Rows", 4, "Speed", 16f)));

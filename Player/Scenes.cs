@@ -59,7 +59,8 @@ namespace Player
             TournamentRoot.BuildTournamentRoot();
         }
 
-        // A map: its camera, the level's singletons, its ammunition pickups, the HUD and its scenery.
+        // A map: its camera, the level's singletons, the sides' respawn points (the other side's three, taken at random),
+        // its ammunition pickups, the HUD and its scenery.
         private static void BuildLevel(string name)
         {
             var camera = new GameObject("Main Camera");
@@ -71,9 +72,12 @@ namespace Player
             var content = Add(new GameObject("GameContent"), "GameContent", "MissionManager", "ProjectileFactory");
             var respawn = Add(new GameObject("RespawnManager"), "RespawnManager");
             new GameObject("Team1").transform.parent = respawn.transform;
-            var team2 = new GameObject("Team2");
-            team2.transform.parent = respawn.transform;
-            team2.transform.position = new Vector3(200f, 100f, 200f);
+            foreach (var point in new[] { new Vector3(200f, 100f, 200f), new Vector3(-400f, 100f, 100f), new Vector3(100f, 100f, -400f) })
+            {
+                var team2 = new GameObject("Team2");
+                team2.transform.parent = respawn.transform;
+                team2.transform.position = point;
+            }
             Prefabs.BonusObjectManager("BonusObjectManager");
             var tutorialGui = Add(new GameObject("TutorialGui"), "MissionTutorialGui");
             Set(content, "GameContent", "TutorialGuiObject", tutorialGui);

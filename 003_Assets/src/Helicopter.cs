@@ -56,6 +56,12 @@ public class Helicopter : UnityBehaviour
     /// </summary>
     private const float AimDistance = 1000f;
 
+    /// <summary>
+    /// Pixels from the screen's centre to the crosshair's ring at GUI scale 1, as wide as the
+    /// homing missile's lock circle.
+    /// </summary>
+    private const float CrossHairRadius = 65f;
+
     private const float CameraDistance = 45f;
     private const float CameraHeight = 10f;
 
@@ -693,14 +699,21 @@ public class Helicopter : UnityBehaviour
         if (camera != null)
         {
             // With autocorrection the guns aim at what lies under the crosshair, looked for from
-            // beyond the helicopter itself.
+            // beyond the helicopter itself, else at the nearest target that the crosshair covers.
             Transform cameraTransform = camera.transform;
             Vector3 aimPoint = cameraTransform.position + cameraTransform.forward * AimDistance;
-            RaycastHit hit;
-            if (HelicopterModelTypeDataFactory.GetHelicopterModelTypeData(Model.Type).IsAutocorrectCrosshair
-                && Physics.Raycast(cameraTransform.position + cameraTransform.forward * CameraDistance, cameraTransform.forward, out hit, AimDistance))
+            if (HelicopterModelTypeDataFactory.GetHelicopterModelTypeData(Model.Type).IsAutocorrectCrosshair)
             {
-                aimPoint = hit.point;
+                RaycastHit hit;
+                Collider covered;
+                if (Physics.Raycast(cameraTransform.position + cameraTransform.forward * CameraDistance, cameraTransform.forward, out hit, AimDistance))
+                {
+                    aimPoint = hit.point;
+                }
+                else if ((covered = FindCoveredTarget(camera, gui.Scale)) != null)
+                {
+                    aimPoint = covered.bounds.center;
+                }
             }
 
             Model.SetCrossHairPoint(aimPoint);
@@ -727,6 +740,35 @@ public class Helicopter : UnityBehaviour
         {
             gui.SetMaxHeightDistance(1f - toCeiling / MaxHeightWarningRange);
         }
+    }
+
+    /// <summary>
+    /// The nearest solid collider of another object within aim range whose centre lies inside the
+    /// crosshair's ring on screen, or null.
+    /// </summary>
+    private Collider FindCoveredTarget(Camera camera, float guiScale)
+    {
+        Vector3 centre = new Vector3(Screen.width / 2f, Screen.height / 2f, 0f);
+        Collider result = null;
+        float nearest = AimDistance;
+        foreach (Collider collider in Physics.OverlapSphere(camera.transform.position, AimDistance))
+        {
+            if (collider.isTrigger || collider.transform.root == Transform.root)
+            {
+                continue;
+            }
+
+            Vector3 onScreen = camera.WorldToScreenPoint(collider.bounds.center);
+            float distance = onScreen.z;
+            onScreen.z = 0f;
+            if (distance > CameraDistance && distance < nearest && (onScreen - centre).magnitude < CrossHairRadius * guiScale)
+            {
+                result = collider;
+                nearest = distance;
+            }
+        }
+
+        return result;
     }
 
     /// <summary>
@@ -793,7 +835,13 @@ public class Helicopter : UnityBehaviour
         Model.Visible = false;
         if (GameContent.Instance != null && GameContent.Instance.HelicopterExplosion != null)
         {
-            Instantiate(GameContent.Instance.HelicopterExplosion, Model.Body.position, Quaternion.identity);
+            // The wreck's wave counts as its own, so it spares its side.
+            var explosion = (GameObject)Instantiate(GameContent.Instance.HelicopterExplosion, Model.Body.position, Quaternion.identity);
+            var wave = explosion.GetComponent<ExplosionNew>();
+            if (wave != null)
+            {
+                wave.PlayerId = UserId;
+            }
         }
 
         AudioManager.Play(AudioEvent.ExplosionHelicopter, Model.Body.position);

@@ -191,6 +191,39 @@ namespace Game.Tests
             }
         }
 
+        // A script's trigger is made in the level as MMissionManager makes each of its script's triggers; it fires when a
+        // unit that it names enters its zone, and lets the task that waits for it go on.
+        [Fact]
+        public void AUnitThatEntersAScriptedTriggersZoneFiresIt()
+        {
+            using (var game = Start("HongKong"))
+            {
+                WaitForTask(game, "Attack", "ON");
+                var actor = ((IEnumerable)Member(Task(game, "Attack"), "_actors")).Cast<object>().First();
+                Set(actor, "_uname", "Scout1");
+                var waiting = Task(game, "Reinforcement");
+                Set(waiting, "_enabled", false);
+                var trigger = Activator.CreateInstance(game.Type("Assets.Scripts.MManager.MTrigger"));
+                var data = Activator.CreateInstance(game.Type("Assets.Scripts.MManager.MTriggerData"));
+                Set(data, "_actors_names", new[] { "Scout1" });
+                Set(trigger, "_data", data);
+                Set(trigger, "_radius", 60f);
+                Set(trigger, "_position", Play.Vector(game, 0f, 300f, 0f));
+                var tasks = (IList)Activator.CreateInstance(Member(trigger, "_tasks")?.GetType() ?? typeof(System.Collections.Generic.List<>).MakeGenericType(waiting.GetType()));
+                tasks.Add(waiting);
+                Set(trigger, "_tasks", tasks);
+                ((IList)game.Get("Assets.Scripts.MManager.MMissionManager", "_mission.TRIGGERS")).Add(trigger);
+                Member(game.Get("Assets.Scripts.MManager.MMissionManager", "_creator"), "CreateTriggerObject", trigger);
+                game.Run("frames 3");
+                Assert.Equal("ON", Member(trigger, "_status").ToString());
+                var unit = Member(Member(actor, "_gameobject"), "transform");
+                unit.GetType().GetProperty("position").SetValue(unit, Play.Vector(game, 20f, 300f, 0f));
+                game.Run("frames 3");
+                Assert.Equal("TRIGGERED", Member(trigger, "_status").ToString());
+                Assert.True((bool)Member(waiting, "_enabled"));
+            }
+        }
+
         // A new guest pilot with an MD500 opens the mission list on the mission, won before at wonAt if given, plays it
         // and taps the loading screen.
         private GameRun Start(string mission, string wonAt = null)
@@ -335,11 +368,20 @@ namespace Game.Tests
             return labels.Values.Cast<object>().Select(label => (string)Member(label, "Text")).ToArray();
         }
 
-        private static object Member(object target, string name)
+        private static object Member(object target, string name, params object[] args)
         {
             var type = target.GetType();
+            if (args.Length > 0)
+            {
+                return type.GetMethod(name).Invoke(target, args);
+            }
             var property = type.GetProperty(name);
             return property != null ? property.GetValue(target) : type.GetField(name).GetValue(target);
+        }
+
+        private static void Set(object target, string field, object value)
+        {
+            target.GetType().GetField(field).SetValue(target, value);
         }
 
         private static object Enum(GameRun game, string type, string value)

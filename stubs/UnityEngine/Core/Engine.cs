@@ -42,6 +42,7 @@ namespace UnityEngine.Internal
                 Time.Advance(FrameStep);
                 SceneGraph.StartPass();
                 SceneGraph.Pass("FixedUpdate");
+                Contacts.Step();
                 SceneGraph.Pass("Update");
                 Invoker.Tick();
                 CoroutineRunner.Tick();
@@ -75,6 +76,7 @@ namespace UnityEngine.Internal
             AssetStore.Clear();
             CoroutineRunner.Clear();
             Invoker.Clear();
+            Contacts.Clear();
             FrameStep = 1f / 30f;
             Time.Reset(FrameStep);
             Application.loadedLevelName = "";

@@ -1,4 +1,5 @@
-// Part of the engine stand-in: physics bodies and colliders keep their settings; nothing is simulated, queries meet collider boxes.
+// Part of the engine stand-in: physics bodies and colliders keep their settings; nothing is simulated, queries meet collider
+// boxes, and overlapping boxes get the trigger and collision messages.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -42,7 +43,7 @@ namespace UnityEngine
             return hits.Count > 0;
         }
 
-        private static IEnumerable<Collider> Colliders(int layerMask)
+        internal static IEnumerable<Collider> Colliders(int layerMask)
         {
             foreach (var o in Object.FindObjectsOfType(typeof(Collider)))
                 if (o is Collider c && c != null && c.enabled && c.gameObject.activeInHierarchy && (layerMask & (1 << c.gameObject.layer)) != 0)
@@ -133,9 +134,22 @@ namespace UnityEngine
     {
         public Vector3 center { get; set; }
         public Vector3 size { get; set; } = Vector3.one;
+        // The world box around the collider's box as its transform scales, turns and places it.
         public override Bounds bounds
         {
-            get { var s = transform.localScale; return new Bounds(transform.position + Vector3.Scale(center, s), Vector3.Scale(size, s)); }
+            get
+            {
+                Vector3 scale = transform.lossyScale, extents = Vector3.zero;
+                var rotation = transform.rotation;
+                for (var i = 0; i < 3; i++)
+                {
+                    var axis = Vector3.zero;
+                    axis[i] = size[i] * scale[i] * 0.5f;
+                    var w = rotation * axis;
+                    extents += new Vector3(System.Math.Abs(w.x), System.Math.Abs(w.y), System.Math.Abs(w.z));
+                }
+                return new Bounds(transform.TransformPoint(center), extents * 2f);
+            }
         }
     }
 
@@ -147,9 +161,9 @@ namespace UnityEngine
         {
             get
             {
-                var s = transform.localScale;
+                var s = transform.lossyScale;
                 var d = 2f * radius * System.Math.Max(System.Math.Abs(s.x), System.Math.Max(System.Math.Abs(s.y), System.Math.Abs(s.z)));
-                return new Bounds(transform.position + Vector3.Scale(center, s), new Vector3(d, d, d));
+                return new Bounds(transform.TransformPoint(center), new Vector3(d, d, d));
             }
         }
     }
@@ -171,5 +185,57 @@ namespace UnityEngine
         public GameObject gameObject { get { return collider != null ? collider.gameObject : null; } }
         public Vector3 point { get; internal set; }
         public Vector3 normal { get; internal set; }
+    }
+}
+
+namespace UnityEngine.Internal
+{
+    // The messages that Unity's physics sends after each step, for pairs of boxes that overlap: OnTriggerEnter, Stay and
+    // Exit (with the other collider) where one of the two is a trigger, else OnCollisionEnter, Stay and Exit (with a
+    // Collision). A pair counts only where one of the two sits on a Rigidbody, itself or a parent, and not where both
+    // belong to the same body. Each side's object gets the message, and its body's object too. A collider that is
+    // destroyed, switched off or made inactive leaves its pairs with no Exit, as in Unity.
+    internal static class Contacts
+    {
+        private static List<(Collider a, Collider b)> touching = new List<(Collider, Collider)>();
+
+        public static void Step()
+        {
+            var colliders = Physics.Colliders(-1).ToList();
+            var bodies = colliders.Select(c => c.attachedRigidbody).ToList();
+            var now = new List<(Collider a, Collider b)>();
+            for (var i = 0; i < colliders.Count; i++)
+                for (var j = i + 1; j < colliders.Count; j++)
+                    if ((bodies[i] != null || bodies[j] != null) && !ReferenceEquals(bodies[i], bodies[j]) && colliders[i].bounds.Intersects(colliders[j].bounds))
+                        now.Add((colliders[i], colliders[j]));
+            var before = touching;
+            touching = now;
+            foreach (var pair in now) Send(pair, before.Exists(p => Same(p, pair)) ? "Stay" : "Enter");
+            foreach (var pair in before)
+                if (!now.Exists(p => Same(p, pair)) && Active(pair.a) && Active(pair.b)) Send(pair, "Exit");
+        }
+
+        public static void Clear() { touching.Clear(); }
+
+        private static bool Same((Collider a, Collider b) x, (Collider a, Collider b) y) { return ReferenceEquals(x.a, y.a) && ReferenceEquals(x.b, y.b); }
+
+        private static bool Active(Collider c) { return Object.Alive(c) && c.enabled && c.gameObject.activeInHierarchy; }
+
+        private static void Send((Collider a, Collider b) pair, string phase)
+        {
+            var trigger = pair.a.isTrigger || pair.b.isTrigger;
+            Deliver(pair.a, pair.b, trigger, phase);
+            Deliver(pair.b, pair.a, trigger, phase);
+        }
+
+        private static void Deliver(Collider self, Collider other, bool trigger, string phase)
+        {
+            if (!Active(self) || !Object.Alive(other)) return;
+            var message = (trigger ? "OnTrigger" : "OnCollision") + phase;
+            object argument = trigger ? (object)other : new Collision(other);
+            MessageTable.Send(self.gameObject, message, argument);
+            var body = self.attachedRigidbody;
+            if (body != null && body.gameObject != self.gameObject) MessageTable.Send(body.gameObject, message, argument);
+        }
     }
 }
