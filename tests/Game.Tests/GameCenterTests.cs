@@ -249,5 +249,22 @@ namespace Game.Tests
             float y = float.Parse(rect[2].Value) + float.Parse(rect[4].Value) / 2;
             game.Run(string.Format(CultureInfo.InvariantCulture, "click {0} {1}", x, y));
         }
+
+        // The Facebook pictures kept in the profile: one older than the days given is dropped, a newer
+        // one stays and is handed back without a fetch.
+        [Fact]
+        public void AFacebookPictureOlderThanTheDaysGivenIsDropped()
+        {
+            using (var game = new GameRun())
+            {
+                string old = "1\u2003" + DateTime.Now.AddDays(-8).ToString(CultureInfo.InvariantCulture) + "\u2003AAAA";
+                string recent = "2\u2003" + DateTime.Now.AddDays(-6).ToString(CultureInfo.InvariantCulture) + "\u2003AAAA";
+                var cache = game.Type("ProfileDataLocal+ProfileData").GetProperty("FacebookPictures");
+                cache.SetValue(null, old + "\u2002" + recent);
+                game.Call("GameCenterUserFacebookPictureHelper", "DeleteAllExpiredFacebookPictures", 7);
+                Assert.Equal(recent, cache.GetValue(null));
+                Assert.NotNull(game.Call("GameCenterUserFacebookPictureHelper", "GetFacebookPictureOfUser", 2, "20", null));
+            }
+        }
     }
 }
