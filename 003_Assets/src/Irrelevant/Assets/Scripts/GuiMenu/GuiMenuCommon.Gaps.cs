@@ -593,18 +593,18 @@ namespace Irrelevant.Assets.Scripts.GuiMenu
                     top += lineStep;
                 }
 
-                int money = (int)(earnedMoney * Mathf.Clamp01(moneyProgress));
+                int money = Mathf.RoundToInt(earnedMoney * Mathf.Clamp01(moneyProgress));
                 DrawMissionCompleteLine(boxLeft, top, LocalizationManager.ToLocalizedString(LocalizationKey.Reward), MoneyHelper.GetFormattedMoneyString(money, true));
                 top += lineStep;
 
-                int bonus1 = (int)(bonus1Value * Mathf.Clamp01(bonus1Progress));
+                int bonus1 = Mathf.RoundToInt(bonus1Value * Mathf.Clamp01(bonus1Progress));
                 if (!string.IsNullOrEmpty(bonus1Label))
                 {
                     DrawMissionCompleteLine(boxLeft, top, bonus1Label, MoneyHelper.GetFormattedMoneyString(bonus1, true));
                     top += lineStep;
                 }
 
-                int bonus2 = (int)(bonus2Value * Mathf.Clamp01(bonus2Progress));
+                int bonus2 = Mathf.RoundToInt(bonus2Value * Mathf.Clamp01(bonus2Progress));
                 if (!string.IsNullOrEmpty(bonus2Label))
                 {
                     DrawMissionCompleteLine(boxLeft, top, bonus2Label, MoneyHelper.GetFormattedMoneyString(bonus2, true));
