@@ -1,12 +1,13 @@
+using System.Collections.Generic;
+using Assets.Resources.Objects.Helicopters.Scripts;
+using Assets.Resources.Objects.Helicopters.Scripts.Info;
+using Assets.Scripts.Localization;
+using Assets.Scripts.World.Players.Rewards;
+using UnityEngine;
+
 namespace Irrelevant.Assets.Scripts.GuiMenu
 {
-    using System.Collections.Generic;
-    using global::Assets.Resources.Objects.Helicopters.Scripts;
-    using global::Assets.Resources.Objects.Helicopters.Scripts.Info;
-    using global::Assets.Scripts.Localization;
-    using global::Assets.Scripts.World.Players.Rewards;
-    using UnityEngine;
-
+    using GUI = UnityEngine.GUI;
     /// <summary>
     /// The rest of the menu framework: window chrome, the bottom icons, sliders, parameter rows and
     /// the messages that the screens share.
