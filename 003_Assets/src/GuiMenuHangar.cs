@@ -16,7 +16,6 @@ using Irrelevant.Assets.Scripts.GuiMenu;
 using UnityEngine;
 using GuiMenuConsts = Irrelevant.Assets.Scripts.GuiMenu.Consts;
 using KeyCode = UnityEngine.KeyCode;
-using Math = Irrelevant.Assets.Scripts.GuiMenu.GuiMenuCommon.Draw;
 using Rect = UnityEngine.Rect;
 using Screen = UnityEngine.Screen;
 using Vector2 = UnityEngine.Vector2;
@@ -1170,7 +1169,7 @@ public static class GuiMenuHangar
                 break;
         }
 
-        int moveToRightAndLeft = Math.GetLeftForIcon(5, 6, 0);
+        int moveToRightAndLeft = GuiMenuCommon.Draw.GetLeftForIcon(5, 6, 0);
         int moveTopAndBottom = 514 - GuiMenuConsts.CornersTopTouchSliderOffset;
 
         if (needUpgradeCell)
