@@ -95,7 +95,7 @@ public static class GuiMenuOtherBonus
 		// top to bottom before moving on to the next page.
 		for (int row = 0; row != 4; row++)
 		{
-			// "<", since taking a bonus inside the loop can drop the page count below the page.
+			// Taking a bonus inside the loop can drop the page count below the page.
 			for (int page = 0; page < GuiMenuOtherBonus.GetPagesCount(); page++)
 			{
 				// A page is drawn only while the unscaled scroll offset lies strictly within one

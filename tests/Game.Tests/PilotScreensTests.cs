@@ -9,7 +9,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-    // The pilot's screens (issue 6): profile, hangar, shop, purchases, boosts, armory and the mission
+    // The pilot's screens: profile, hangar, shop, purchases, boosts, armory and the mission
     // choice, each driven from the Player's start by the clicks a player makes, with the result read
     // from the screen and from the profile after a restart.
     public class PilotScreensTests

@@ -8,9 +8,8 @@ using UnityEngine;
 namespace Irrelevant.Utils
 {
 	/// <summary>
-	/// Reads a recorded game, one frame at a time. No recorder of these files is in the code, so the
-	/// format is the plain one that the reader's classes call for, little-endian as BinaryWriter
-	/// writes it (strings with their length in front):
+	/// Reads a recorded game, one frame at a time. The file is little-endian as BinaryWriter writes it
+	/// (strings with their length in front):
 	/// the header is "HVID", Framerate (float), the count of players (int), then the user id and the
 	/// nick (strings) of each; the frames follow to the end of the file, each its length in bytes
 	/// (int) and then
