@@ -1,12 +1,13 @@
+using System.Collections.Generic;
+using Assets.Resources.Objects.Helicopters.Scripts;
+using Assets.Resources.Objects.Helicopters.Scripts.Info;
+using Assets.Scripts.Localization;
+using Assets.Scripts.World.Players.Rewards;
+using UnityEngine;
+
 namespace Irrelevant.Assets.Scripts.GuiMenu
 {
-    using System.Collections.Generic;
-    using global::Assets.Resources.Objects.Helicopters.Scripts;
-    using global::Assets.Resources.Objects.Helicopters.Scripts.Info;
-    using global::Assets.Scripts.Localization;
-    using global::Assets.Scripts.World.Players.Rewards;
-    using UnityEngine;
-
+    using GUI = UnityEngine.GUI;
     /// <summary>
     /// The rest of the menu framework: window chrome, the bottom icons, sliders, parameter rows and
     /// the messages that the screens share.
@@ -593,18 +594,18 @@ namespace Irrelevant.Assets.Scripts.GuiMenu
                     top += lineStep;
                 }
 
-                int money = (int)(earnedMoney * Mathf.Clamp01(moneyProgress));
+                int money = Mathf.RoundToInt(earnedMoney * Mathf.Clamp01(moneyProgress));
                 DrawMissionCompleteLine(boxLeft, top, LocalizationManager.ToLocalizedString(LocalizationKey.Reward), MoneyHelper.GetFormattedMoneyString(money, true));
                 top += lineStep;
 
-                int bonus1 = (int)(bonus1Value * Mathf.Clamp01(bonus1Progress));
+                int bonus1 = Mathf.RoundToInt(bonus1Value * Mathf.Clamp01(bonus1Progress));
                 if (!string.IsNullOrEmpty(bonus1Label))
                 {
                     DrawMissionCompleteLine(boxLeft, top, bonus1Label, MoneyHelper.GetFormattedMoneyString(bonus1, true));
                     top += lineStep;
                 }
 
-                int bonus2 = (int)(bonus2Value * Mathf.Clamp01(bonus2Progress));
+                int bonus2 = Mathf.RoundToInt(bonus2Value * Mathf.Clamp01(bonus2Progress));
                 if (!string.IsNullOrEmpty(bonus2Label))
                 {
                     DrawMissionCompleteLine(boxLeft, top, bonus2Label, MoneyHelper.GetFormattedMoneyString(bonus2, true));
