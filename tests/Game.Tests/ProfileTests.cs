@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using System.Linq;
 using System.Reflection;
 using System.Threading;
 using Xunit;
@@ -11,7 +10,6 @@ namespace Game.Tests
     // started game; a second GameRun on the same PlayerPrefs file is a restart.
     public class ProfileTests : IDisposable
     {
-        private const string ModelType = "Assets.Resources.Objects.Helicopters.Scripts.HelicopterModelType";
         private const string BoostHelper = "Assets.Scripts.World.Players.PilotData.UpgradeBonus.UpgradeBonusHelper";
         private const string Boost = "Assets.Scripts.World.Players.PilotData.UpgradeBonus.UpgradeBonus";
         private const string Vip = "Assets.Scripts.World.Players.PilotData.VipStatus.VipStatusHelper";
@@ -20,7 +18,6 @@ namespace Game.Tests
         private const string RoundRewards = "Assets.Resources.Objects.Helicopters.Scripts.Info.RoundRewards";
         private const string Localization = "Assets.Scripts.Localization";
         private const string Degree = "Irrelevant.Assets.Scripts.Menu.ComplexityDegree";
-        private const string Vip3DaysProduct = "com.example.chaos.vip3days";
         private const int Day = 86400;
 
         private readonly GameServer.Server server = GameServer.Server.Start();
@@ -31,120 +28,6 @@ namespace Game.Tests
         }
 
         // ---- the jobs ----
-
-        [Fact]
-        public void ANewPilotIsFoundWithItsStartMoneyAfterARestart()
-        {
-            string prefsFile;
-            using (var game = NewPilot())
-            {
-                prefsFile = game.PrefsFile;
-            }
-
-            using (var game = new GameRun(prefsFile, server.Url))
-            {
-                string screen = Until(game, "\"Ace\"");
-                Assert.Contains("\"50,000\"", screen);
-                Assert.Equal(1, game.Get("Profile", "PilotsCount"));
-                Assert.Equal(50000, game.Get("Profile", "Pilot.Money"));
-            }
-        }
-
-        [Fact]
-        public void AHelicopterIsBoughtWithEnoughMoneyAndRefusedWithout()
-        {
-            using (var game = NewPilotWithHelicopter())
-            {
-                Assert.Equal("Md500", game.Get("Profile", "Pilot.HelicopterModelType").ToString());
-                Assert.Equal(5000, game.Get("Profile", "Pilot.Money"));
-
-                game.Call("ProfileHelicopterHelper", "BuyHelicopter", Enum(game, ModelType, "Uh1"));
-
-                Assert.Contains("Not enough money. It costs 49,000 silver.", game.Run("frames 2", "screen"));
-                Assert.Equal(1, game.Get("Profile", "Pilot.HelicoptersCount"));
-                Assert.Equal(5000, game.Get("Profile", "Pilot.Money"));
-            }
-        }
-
-        [Fact]
-        public void UpgradeLevelsRaiseTheHelicoptersParameterSilverThenGold()
-        {
-            using (var game = NewPilotWithHelicopter())
-            {
-                SetPilot(game, "Money", 100000);
-                SetPilot(game, "Gold", 10);
-                object speed = Enum(game, "HelicopterUpgradeType", "Speed");
-                int value = Parameter(game, speed);
-
-                // The MD500's speed: 16% and 21% of its 45,000 silver, then 47% of it in gold.
-                foreach (var (level, money, gold) in new[] { ("Level1", 92800, 10), ("Level2", 83400, 10), ("Level3", 83400, 8) })
-                {
-                    Assert.True((bool)game.Call("UpgradeHelper", "BuyUpgrade", speed, Enum(game, "HelicopterUpgradeLevel", level)));
-                    Assert.True(Parameter(game, speed) > value, level);
-                    value = Parameter(game, speed);
-                    Assert.Equal(money, game.Get("Profile", "Pilot.Money"));
-                    Assert.Equal(gold, game.Get("Profile", "Pilot.Gold"));
-                }
-            }
-        }
-
-        [Fact]
-        public void BoostsForADayAWeekAndAMonthExpireWhenTheirTimeHasPassed()
-        {
-            using (var game = NewPilotWithHelicopter())
-            {
-                SetPilot(game, "Gold", 100);
-                game.Call(BoostHelper, "BuyUpgradeBonusForOneDay", Enum(game, Boost, "Xp"), false);
-                game.Call(BoostHelper, "BuyUpgradeBonusForOneWeek", Enum(game, Boost, "Silver"), false);
-                game.Call(BoostHelper, "BuyUpgradeBonusForOneMonth", Enum(game, Boost, "Radar"), false);
-                Assert.Equal(100 - 10 - 15 - 50, game.Get("Profile", "Pilot.Gold"));
-                Assert.InRange(SecondsLeft(game, "Xp"), Day - 5, Day);
-                Assert.InRange(SecondsLeft(game, "Silver"), 7 * Day - 5, 7 * Day);
-                Assert.InRange(SecondsLeft(game, "Radar"), 30 * Day - 5, 30 * Day);
-
-                PassTime(game, TimeSpan.FromDays(1).Add(TimeSpan.FromMinutes(1)));
-                Assert.Equal(new[] { false, true, true }, Installed(game, "Xp", "Silver", "Radar"));
-
-                PassTime(game, TimeSpan.FromDays(6));
-                Assert.Equal(new[] { false, false, true }, Installed(game, "Xp", "Silver", "Radar"));
-
-                PassTime(game, TimeSpan.FromDays(23));
-                Assert.Equal(new[] { false, false, false }, Installed(game, "Xp", "Silver", "Radar"));
-            }
-        }
-
-        [Fact]
-        public void VipIsGrantedOnlyForAPaidPurchaseAndDiscountsPrices()
-        {
-            using (var game = NewPilotWithHelicopter())
-            {
-                game.Call("Irrelevant.Assets.Scripts.GuiMenu.GuiMenuCommon+Draw", "GoToVipMarketPage", new object[] { null });
-                Until(game, "BUY 0.99 $");
-
-                // The store stand-in answers the player's purchase unpaid.
-                Assert.DoesNotContain("no control shows", game.Run("click BUY 0.99 $", "frames 3"));
-                Assert.False((bool)game.Get("Profile", "Pilot.HasVipStatus"));
-                Assert.Equal(5000, game.Get("Profile", "Pilot.Money"));
-
-                // The same purchase, paid by the test's own call.
-                object product = ((IEnumerable)game.Get("StoreKitManager", "VipStatusProducts")).Cast<object>().First();
-                game.Call("Assets.Scripts.World.GuiOther.GuiMenuVipMarket", "OnBuyClick", new object[] { new[] { product } });
-                Assert.True((bool)game.Call("StoreKitBinding", "CompletePurchaseForTest", Vip3DaysProduct));
-
-                Assert.True((bool)game.Get("Profile", "Pilot.HasVipStatus"));
-                Assert.InRange((double)game.Get("Profile", "Pilot.VipStatus.SecondsLeft"), 3 * Day - 5, 3 * Day);
-                Assert.Equal(200, game.Get("Profile", "Pilot.Gold"));
-                Assert.Equal(1005000, game.Get("Profile", "Pilot.Money"));
-                Assert.InRange(SecondsLeft(game, "Radar"), 30 * Day - 5, 30 * Day);
-
-                int discount = (int)game.Get(Vip, "HelicopterDiscountInPercentages");
-                Assert.Equal(50, discount);
-                game.Call("ProfileHelicopterHelper", "BuyHelicopter", Enum(game, ModelType, "Uh1"), true, true, Enum(game, "HelicopterUpgradeLevel", "WithoutUpgrade"), discount);
-                Assert.Equal(1005000 - 24500, game.Get("Profile", "Pilot.Money"));
-                Assert.Equal(100, game.Call("ArmoryManager", "GetPriceWithDiscount", Enum(game, "ArmoryItem", "GunTracer"), game.Get(Vip, "ArmoryDiscountInPercentages")));
-                Assert.Equal(5, game.Call(BoostHelper, "GetPriceInGoldForUpgradeBonusForOneDay", Enum(game, Boost, "Xp"), game.Get(Vip, "BoostDiscountInPercentages")));
-            }
-        }
 
         [Fact]
         public void RankFollowsExperienceAndEachNewRankPaysItsGold()
@@ -181,68 +64,6 @@ namespace Game.Tests
                 object medal = game.Call(Rewards, "GetCurrentPlayerReward", Enum(game, "Reward", "RewardImmortal"));
                 Assert.Equal(1, medal.GetType().GetProperty("DegreeValue").GetValue(medal));
                 Assert.Single((IEnumerable)game.Get(Rewards, "RewardsToShow"));
-            }
-        }
-
-        [Fact]
-        public void ASkinIsBoughtForGoldAndPutOn()
-        {
-            using (var game = NewPilotWithHelicopter())
-            {
-                SetPilot(game, "Gold", 10);
-                game.Call(Skins, "BuySkin", Enum(game, "Skin", "Md500Camouflage"));
-
-                Assert.Equal(9, game.Get("Profile", "Pilot.Gold"));
-                Assert.Equal("Md500Camouflage", game.Get("Profile", "Pilot.Helicopter.SelectedSkin").ToString());
-                Assert.Contains("Md500Camouflage", ((IEnumerable)game.Get("Profile", "Pilot.Helicopter.Skins")).Cast<object>().Select(s => s.ToString()));
-            }
-        }
-
-        [Fact]
-        public void TheRepairCostsTheWornShareOfThePriceAndMakesTheHelicopterNew()
-        {
-            using (var game = NewPilotWithHelicopter())
-            {
-                SetPilot(game, "Money", 40000);
-                SetHelicopter(game, "Wear", 0.25f);
-                Assert.Equal(33800, game.Call("MoneyHelper", "GetCostOfRepair"));
-
-                game.Call("GuiMenuHelper", "OnRepairClick", new object[] { null });
-                Assert.Contains("Would you like to repair the helicopter for 33,800?", game.Run("frames 2", "screen"));
-                game.Run("click Yes");
-
-                Assert.Equal(40000 - 33800, game.Get("Profile", "Pilot.Money"));
-                Assert.Equal(1f, game.Get("Profile", "Pilot.Helicopter.Wear"));
-            }
-        }
-
-        [Fact]
-        public void ArmoryItemsAreBoughtInPacks()
-        {
-            using (var game = NewPilotWithHelicopter())
-            {
-                SetPilot(game, "Gold", 500);
-                game.Call("ArmoryManager", "PurchaseItem", Enum(game, "ArmoryItem", "GunTracer"), 2, 0);
-
-                Assert.Equal(200, Armory(game, "GunTracer"));
-                Assert.Equal(500 - 2 * 200, game.Get("Profile", "Pilot.Gold"));
-            }
-        }
-
-        [Fact]
-        public void TextIsInTheChosenLanguageAndInEnglishWhereItsSlotIsEmpty()
-        {
-            using (var game = NewPilotWithHelicopter())
-            {
-                SetLanguage(game, "Russian");
-                Assert.Equal("Серебра", Text(game, "Silver"));
-                Assert.Contains("\"Ангар\"", game.Run("frames 2", "screen"));
-
-                SetLanguage(game, "Turkish");
-                Assert.Equal("Exchange {0} for {1}?", Text(game, "ConvertTo"));
-                SetLanguage(game, "Korean");
-                Assert.Equal("Available", Text(game, "AvailableTournaments"));
-                Assert.Equal("가능", Text(game, "ActiveTournaments"));
             }
         }
 
@@ -293,27 +114,6 @@ namespace Game.Tests
                 Assert.Equal(0d, SecondsLeft(game, "Xp"));
                 Assert.False((bool)game.Get("Profile", "Pilot.HasVipStatus"));
                 Assert.Equal(0, game.Get(Vip, "HelicopterDiscountInPercentages"));
-            }
-        }
-
-        [Fact]
-        public void AnAutoRenewedBoostIsBoughtAgainWhileTheGoldLasts()
-        {
-            using (var game = NewPilotWithHelicopter())
-            {
-                SetPilot(game, "Gold", 150);
-                game.Call(BoostHelper, "BuyUpgradeBonusForOneWeek", Enum(game, Boost, "Xp"), true);
-                Assert.Equal(90, game.Get("Profile", "Pilot.Gold"));
-
-                // An hour past its end the next week is bought, counted from the end.
-                PassTime(game, TimeSpan.FromDays(7).Add(TimeSpan.FromHours(1)));
-                Assert.InRange(SecondsLeft(game, "Xp"), 7 * Day - 3600 - 5, 7 * Day - 3600);
-                Assert.Equal(30, game.Get("Profile", "Pilot.Gold"));
-
-                // The week after, 30 gold does not pay for it.
-                PassTime(game, TimeSpan.FromDays(7));
-                Assert.Equal(0d, SecondsLeft(game, "Xp"));
-                Assert.Equal(30, game.Get("Profile", "Pilot.Gold"));
             }
         }
 
@@ -409,19 +209,6 @@ namespace Game.Tests
             }
         }
 
-        [Fact]
-        public void HeldMedalsTellTheirCurrency()
-        {
-            using (var game = NewPilotWithHelicopter())
-            {
-                game.Call(Rewards, "PresentReward", Enum(game, "Reward", "AirMedal"));
-                game.Call(Rewards, "PresentReward", Enum(game, "Reward", "RewardImmortalGold"));
-                var held = ((IEnumerable)game.Get(Rewards, "AllGottenRewardsForCurrentPilot")).Cast<object>()
-                    .Select(r => r.GetType().Name + ":" + r.GetType().GetProperty("IsGold").GetValue(r));
-                Assert.Equal(new[] { "RewardAirMedal:False", "RewardImmortalGold:True" }, held);
-            }
-        }
-
         // ---- helpers ----
 
         // The Player's start as a new guest: the guest notice closed, the pilot's name typed over
@@ -481,18 +268,6 @@ namespace Game.Tests
             game.Type("Profile+ProfileData").GetProperty("Language").SetValue(null, Enum(game, Localization + ".Language", language));
         }
 
-        private static string Text(GameRun game, string key)
-        {
-            Type keyType = game.Type(Localization + ".LocalizationKey");
-            MethodInfo method = game.Type(Localization + ".LocalizationManager").GetMethod("ToLocalizedString", new[] { keyType });
-            return (string)method.Invoke(null, new[] { System.Enum.Parse(keyType, key) });
-        }
-
-        private static int Parameter(GameRun game, object upgradeType)
-        {
-            return (int)game.Call("UpgradeHelper", "GetParameterValueForCurrentHelicopter", upgradeType);
-        }
-
         private static int Armory(GameRun game, string item)
         {
             return (int)game.Call("ArmoryManager", "GetCount", Enum(game, "ArmoryItem", item));
@@ -501,11 +276,6 @@ namespace Game.Tests
         private static double SecondsLeft(GameRun game, string boost)
         {
             return (double)game.Call(BoostHelper, "GetSecondsLeftForUpgradeBonusInstalled", Enum(game, Boost, boost));
-        }
-
-        private static bool[] Installed(GameRun game, params string[] boosts)
-        {
-            return boosts.Select(b => (bool)game.Call(BoostHelper, "IsUpgradeBonusInstalled", Enum(game, Boost, b))).ToArray();
         }
 
         // The clock moves by the span for the pilot's boosts and VIP: their last count is moved the

@@ -29,19 +29,7 @@ namespace Assets.Scripts.Localization
             TurValue = tr;
         }
 
-        /// <summary>
-        /// The text in the profile's language; English where that language's slot is empty.
-        /// </summary>
         public string Value
-        {
-            get
-            {
-                var value = LanguageValue;
-                return string.IsNullOrEmpty(value) ? EnValue : value;
-            }
-        }
-
-        private string LanguageValue
         {
             get
             {
