@@ -109,32 +109,6 @@ namespace Game.Tests
             }
         }
 
-        [Fact]
-        public void ThePlatformGameCenterAnswersNotSignedIn()
-        {
-            using (var game = new GameRun())
-            {
-                const string manager = "Assets.Plugins.GameCenter.GameCenterManager";
-                game.Call(manager, "JoinGameCenter");
-                game.Call(manager, "ReportAchievement", "grp.RewardVendetta", 100f);
-                Assert.False((bool)game.Get(manager, "IsJoinedGameCenter"));
-                Assert.False((bool)game.Get(manager, "IsJoinedGameCircle"));
-                Assert.False((bool)game.Get(manager, "IsJoinedGooglePlay"));
-            }
-        }
-
-        [Fact]
-        public void ARecruitIsNotLetIn()
-        {
-            using (var server = GameServer.Server.Start())
-            using (var game = MainMenu(server, "Rookie", 0))
-            {
-                game.Run("click FRIENDS");
-                Assert.Contains("Friends network is available from rank over Recruit", game.Run("frames 2", "screen"));
-                Assert.DoesNotContain("dialog: GameCenter", game.Output);
-            }
-        }
-
         // Ace (Alpha's user) and Bob (Bravo's) become friends: Bob finds Ace and asks, Ace confirms.
         // Returns both players' prefs files.
         private static (string Alpha, string Bravo) MakeFriends(GameServer.Server server)

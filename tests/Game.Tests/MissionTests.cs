@@ -56,12 +56,24 @@ namespace Game.Tests
             using (var game = Open("Shooting"))
             {
                 Assert.Contains("\"0\\9\"", game.Run("screen"));
+                Assert.Equal(50000, game.Get("Profile", "Pilot.Money"));
                 Play.Destroy(game, Play.MissionObjects(game));
                 Won(game, "Shooting");
+                // The result screen shows what the round paid: silver and experience.
+                string result = game.Run("screen");
+                Assert.Contains("\"5,000 silver\"", result);
+                Assert.Contains("\"+10,000\"", result);
+                int money = (int)game.Get("Profile", "Pilot.Money");
+                Assert.True(money > 55000);
+                Assert.Contains("\"" + (money - 50000).ToString("N0", System.Globalization.CultureInfo.InvariantCulture) + " silver\"", result);
+                Assert.Equal(10000, game.Get("Profile", "Pilot.Experience"));
                 Restart(game);
                 // Two minutes on Easy.
                 Frames(game, 1f, 125);
                 Lost(game);
+                // A lost round pays nothing.
+                Assert.Equal(money, game.Get("Profile", "Pilot.Money"));
+                Assert.Equal(10000, game.Get("Profile", "Pilot.Experience"));
             }
         }
 

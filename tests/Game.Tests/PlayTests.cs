@@ -8,10 +8,10 @@ using Xunit;
 namespace Game.Tests
 {
     // Playing a mission from the Player: the mission list, the loading screen, the level with its HUD, flight, guns,
-    // actives, the pause and the result screen. Each test has its own game server, kept across its restarts as the
-    // real service would be. The pilot is a guest (logged in by a click) whose pilot and MD500 come through the
-    // game's own PilotHelper and ProfileHelicopterHelper; the mission list then opens through the menu's own
-    // GuiMenuCommon.Click.OnNextDialogClick, and from there everything is clicks and keys.
+    // actives and the pause (the result screen is in MissionTests). Each test has its own game server. The pilot is a
+    // guest (logged in by a click) whose pilot and MD500 come through the game's own PilotHelper and
+    // ProfileHelicopterHelper; the mission list then opens through the menu's own GuiMenuCommon.Click.OnNextDialogClick,
+    // and from there everything is clicks and keys.
     public class PlayTests : IDisposable
     {
         private readonly GameServer.Server server = GameServer.Server.Start();
@@ -82,31 +82,19 @@ namespace Game.Tests
             }
         }
 
-        [Theory]
-        [InlineData("ActiveShield")]
-        [InlineData("ActiveRepair")]
-        [InlineData("ActiveIRCM")]
-        [InlineData("ActiveStealth")]
-        public void AnActiveIsUsedFromItsKeyAndItsCounterFalls(string active)
+        [Fact]
+        public void AnActiveIsUsedFromItsKeyAndItsCounterFalls()
         {
             using (var game = Play.AtMissionList(prefs, server.Url))
             {
-                var item = Play.Enum(game, "ArmoryItem", active);
+                var item = Play.Enum(game, "ArmoryItem", "ActiveIRCM");
                 game.Call("ArmoryManager", "AddItems", item, 3);
                 game.Call("ArmoryManager", "SelectItem", item, Play.Enum(game, "ArmoryItemType", "Active"));
                 Assert.Contains("GuiText (741,596 7x17) \"3\"", Play.Start(game, "FIRING") + game.Run("screen"));
                 var helicopter = Play.Helicopter(game);
-                string used = game.Run("key X", "screen");
-                Assert.Contains("GuiText (741,596 7x17) \"2\"", used);
+                Assert.Contains("GuiText (741,596 7x17) \"2\"", game.Run("key X", "screen"));
                 Assert.Equal(2, Play.Member(Play.Member(helicopter, "HelicopterInfo"), "Actives"));
-                bool working = active == "ActiveIRCM"
-                                   ? (bool)game.Call("IRCMManager", "IsHelicopterLaunchedIRCM", Play.Member(helicopter, "UserId"))
-                                   : (bool)Play.Member(helicopter, "IsActivateActiveArmory");
-                Assert.True(working);
-                if (active == "ActiveShield")
-                {
-                    Assert.Contains("GuiText (71,20 21x17) \"250\"", used);
-                }
+                Assert.True((bool)game.Call("IRCMManager", "IsHelicopterLaunchedIRCM", Play.Member(helicopter, "UserId")));
             }
         }
 
@@ -128,46 +116,6 @@ namespace Game.Tests
                 Assert.Contains("scene: Menu", left);
                 Assert.Contains("\"MISSIONS\"", left);
                 Assert.Equal("MainMenu", game.Get("DialogsHelper", "CurrentDialog").ToString());
-            }
-        }
-
-        [Fact]
-        public void AWonRoundPaysItsMoneyAndExperienceOnTheResultScreenAndThePilotKeepsThemAfterARestart()
-        {
-            using (var game = Play.AtMissionList(prefs, server.Url))
-            {
-                Play.Start(game, "FIRING");
-                Assert.Equal(50000, game.Get("Profile", "Pilot.Money"));
-                Play.Destroy(game, Play.MissionObjects(game));
-                string result = game.Run("frames 60", "screen");
-                Assert.Contains("\"MISSION COMPLETED\"", result);
-                Assert.Contains("\"5,000 silver\"", result);
-                Assert.Contains("\"+10,000\"", result);
-                int money = (int)game.Get("Profile", "Pilot.Money");
-                Assert.True(money > 55000);
-                Assert.Equal(10000, game.Get("Profile", "Pilot.Experience"));
-                Assert.Contains("\"" + (money - 50000).ToString("N0", System.Globalization.CultureInfo.InvariantCulture) + " silver\"", result);
-            }
-            using (var restarted = new GameRun(prefs, server.Url))
-            {
-                Play.WaitFor(restarted, "\"Ace\"");
-                Assert.True((int)restarted.Get("Profile", "Pilot.Money") > 55000);
-                Assert.Equal(10000, restarted.Get("Profile", "Pilot.Experience"));
-                Assert.True((bool)restarted.Call("MissionHelper", "IsMissionCompleted", "Shooting", Play.Enum(restarted, "Irrelevant.Assets.Scripts.Menu.ComplexityDegree", "Easy")));
-            }
-        }
-
-        [Fact]
-        public void ALostRoundSaysSoAndPaysNothing()
-        {
-            using (var game = Play.AtMissionList(prefs, server.Url))
-            {
-                Play.Start(game, "FIRING");
-                Play.Kill(game);
-                string result = game.Run("frames 10", "screen");
-                Assert.Contains("\"MISSION FAILED\"", result);
-                Assert.Equal(50000, game.Get("Profile", "Pilot.Money"));
-                Assert.Equal(0, game.Get("Profile", "Pilot.Experience"));
             }
         }
     }

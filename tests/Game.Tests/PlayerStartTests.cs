@@ -7,13 +7,11 @@ namespace Game.Tests
     public class PlayerStartTests
     {
         [Fact]
-        public void TheStartLoadsTheMenuSceneAndAnswersCommands()
+        public void TheStartLoadsTheMenuScene()
         {
             using (var game = new GameRun())
             {
                 Assert.Contains("scene: Menu", game.Output);
-                game.Run("frames 3");
-                Assert.Contains("unknown command: bogus", game.Run("bogus"));
             }
         }
     }

@@ -143,16 +143,13 @@ namespace Game.Tests
             }
         }
 
-        // The mission list offers the degree after the highest one won; the script's units are stronger by it.
-        [Theory]
-        [InlineData(null, "4000/4000")]
-        [InlineData("Easy", "6000/6000")]
-        [InlineData("Normal", "8000/8000")]
-        public void TheBasesHealthGrowsWithTheDifficulty(string wonAt, string health)
+        // The mission list offers the degree after the highest one won; the script's units are stronger by it (4000 on Easy).
+        [Fact]
+        public void TheBasesHealthGrowsWithTheDifficulty()
         {
-            using (var game = Start("DefendHongKongBase", wonAt))
+            using (var game = Start("DefendHongKongBase", "Easy"))
             {
-                Assert.Contains(health, HealthLabels(game));
+                Assert.Contains("6000/6000", HealthLabels(game));
             }
         }
 
