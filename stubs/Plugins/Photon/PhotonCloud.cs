@@ -1,7 +1,7 @@
 // Part of the Photon stand-in, not of PUN: the Photon servers of this process. Each server
-// address keeps its own rooms, as each region's server does; nothing is sent to the address. A
-// test or the Player can open rooms here as if other clients had made them: their players are
-// members of the room that run nowhere.
+// address keeps its own rooms, as each region's server does; nothing is sent to the address. The
+// tests open rooms here as if other clients had made them (the Player has no command for it):
+// their players are members of the room that run nowhere.
 using System.Collections.Generic;
 using ExitGames.Client.Photon;
 
@@ -81,7 +81,6 @@ public static class PhotonCloud
 
     internal static void Remove(Room room)
     {
-        room.removedFromList = true;
         RoomsOf(room.ServerAddress).Remove(room);
     }
 }

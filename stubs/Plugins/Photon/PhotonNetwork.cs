@@ -11,8 +11,6 @@ using UnityEngine;
 
 public static class PhotonNetwork
 {
-    public const string versionPUN = "1.25";
-
     /// <summary>
     /// Each player numbers its views from its player number times this.
     /// </summary>
@@ -43,8 +41,6 @@ public static class PhotonNetwork
     /// </summary>
     public static string ServerAddress { get; private set; }
 
-    public static string gameVersion { get; private set; }
-
     public static Room room { get; private set; }
 
     public static bool inRoom
@@ -63,19 +59,9 @@ public static class PhotonNetwork
         set { LocalPlayer.name = value ?? string.Empty; }
     }
 
-    public static PhotonPlayer masterClient
-    {
-        get { return room != null ? room.masterClient : null; }
-    }
-
     public static PhotonPlayer[] playerList
     {
         get { return room != null ? room.Players.ToArray() : new[] { LocalPlayer }; }
-    }
-
-    public static PhotonPlayer[] otherPlayers
-    {
-        get { return room != null ? room.Players.FindAll(p => p != LocalPlayer).ToArray() : new PhotonPlayer[0]; }
     }
 
     /// <summary>
@@ -121,11 +107,6 @@ public static class PhotonNetwork
         }
     }
 
-    public static int countOfRooms
-    {
-        get { return connected ? PhotonCloud.RoomsOf(ServerAddress).Count : 0; }
-    }
-
     /// <summary>
     /// Takes a connection to the master server at that address; the address is kept and never
     /// called. False while connected or connecting.
@@ -140,7 +121,6 @@ public static class PhotonNetwork
 
         connecting = true;
         ServerAddress = masterServerAddress;
-        PhotonNetwork.gameVersion = gameVersion;
         PhotonHandler.Enqueue(() =>
         {
             if (!connecting)

@@ -20,11 +20,6 @@ public class PhotonPlayer
 
     public bool isLocal { get; private set; }
 
-    public bool isMasterClient
-    {
-        get { return PhotonNetwork.masterClient == this; }
-    }
-
     public Hashtable customProperties
     {
         get { return properties; }

@@ -52,21 +52,7 @@ public class PhotonView : MonoBehaviour
 
     public void RPC(string methodName, PhotonTargets target, params object[] parameters)
     {
-        bool reachesThisClient = target == PhotonTargets.All
-                                 || target == PhotonTargets.AllBuffered
-                                 || (target == PhotonTargets.MasterClient && PhotonNetwork.isMasterClient);
-        if (reachesThisClient)
-        {
-            ExecuteRpc(methodName, parameters ?? new object[0], new PhotonMessageInfo(PhotonNetwork.player, PhotonNetwork.time, this));
-        }
-    }
-
-    public void RPC(string methodName, PhotonPlayer targetPlayer, params object[] parameters)
-    {
-        if (targetPlayer == PhotonNetwork.player)
-        {
-            ExecuteRpc(methodName, parameters ?? new object[0], new PhotonMessageInfo(PhotonNetwork.player, PhotonNetwork.time, this));
-        }
+        ExecuteRpc(methodName, parameters ?? new object[0], new PhotonMessageInfo(PhotonNetwork.player, PhotonNetwork.time, this));
     }
 
     public override string ToString()

@@ -44,11 +44,6 @@ public class RoomInfo
 
     public bool visible { get; set; }
 
-    /// <summary>
-    /// Set on a listed room once it has closed.
-    /// </summary>
-    public bool removedFromList { get; internal set; }
-
     public Hashtable customProperties
     {
         get { return properties; }
