@@ -52,7 +52,6 @@ namespace GameServer
             router.Map(Base + "AuthenticateUser", request => Reply.Json(AuthenticateUser(request.BodyObject())));
             router.Map(Base + "StoreProfile", request => Reply.Json(StoreProfile(request.BodyObject())));
             router.Map(Base + "GetUserCredential", request => Reply.Json(GetUserCredential(request.GetInt("userId"))));
-            router.Map("/admin/accounts", request => Reply.Json(List()));
         }
 
         /// <summary>
@@ -251,15 +250,6 @@ namespace GameServer
                 var account = Find(userId);
                 return account == null ? AccountReply.Code(UserNotFound) : AccountReply.Of(account);
             }
-        }
-
-        private object List()
-        {
-            return Snapshot().Select(a => new
-            {
-                UserId = a.Id, a.Email, a.FaceBookId, a.IsGuest, a.DeviceId,
-                HasProfile = !string.IsNullOrEmpty(a.Profile), a.StoredAt,
-            }).ToList();
         }
 
         private uint CheckEmail(string email, Account account)

@@ -1,12 +1,9 @@
 // Part of the game-server stand-in: the in-game chat's bans and complaints (gameservice.example).
 // CheckChatBan.ashx?userId=N answers CHATBLOCKED for a user the support has banned, else SUCCESS.
-// SendChatComplaint.ashx takes the form fields userId, complainedUserId and message, keeps the
-// complaint and answers SUCCESS (ERROR without a complaining user). The support's side: POST
-// /admin/chat-bans?userId=N bans, /admin/chat-bans/remove?userId=N lifts the ban (or Ban, Unban);
-// GET /admin/chat-complaints lists the complaints.
+// SendChatComplaint.ashx takes the form fields userId, complainedUserId and message and answers
+// SUCCESS (ERROR without a complaining user). The support's side: POST /admin/chat-bans?userId=N
+// bans, /admin/chat-bans/remove?userId=N lifts the ban (or Ban, Unban).
 using System.Collections.Generic;
-using System.Linq;
-using System.Text.Json.Nodes;
 using System.Web;
 
 namespace GameServer
@@ -18,7 +15,6 @@ namespace GameServer
         public const string Error = "ERROR";
 
         private readonly HashSet<int> bans = new HashSet<int>();
-        private readonly List<JsonObject> complaints = new List<JsonObject>();
 
         public void Map(Router router)
         {
@@ -26,7 +22,6 @@ namespace GameServer
             router.Map("/SendChatComplaint.ashx", request => Reply.Text(Complain(request.Body)));
             router.Map("/admin/chat-bans", request => Reply.Text(Ban(request.GetInt("userId"))));
             router.Map("/admin/chat-bans/remove", request => Reply.Text(Unban(request.GetInt("userId"))));
-            router.Map("/admin/chat-complaints", request => Reply.Json(new JsonArray(Complaints().Select(c => (JsonNode)c).ToArray())));
         }
 
         public bool IsBanned(int userId)
@@ -57,37 +52,11 @@ namespace GameServer
             return Success;
         }
 
-        /// <summary>
-        /// The complaints received, oldest first: {userId, complainedUserId, message}.
-        /// </summary>
-        public List<JsonObject> Complaints()
-        {
-            lock (complaints)
-            {
-                return complaints.Select(c => (JsonObject)c.DeepClone()).ToList();
-            }
-        }
-
         private string Complain(string form)
         {
             var fields = HttpUtility.ParseQueryString(form ?? string.Empty);
             int userId;
-            if (!int.TryParse(fields["userId"], out userId) || userId <= 0)
-            {
-                return Error;
-            }
-
-            lock (complaints)
-            {
-                complaints.Add(new JsonObject
-                {
-                    ["userId"] = userId,
-                    ["complainedUserId"] = fields["complainedUserId"] ?? string.Empty,
-                    ["message"] = fields["message"] ?? string.Empty
-                });
-            }
-
-            return Success;
+            return int.TryParse(fields["userId"], out userId) && userId > 0 ? Success : Error;
         }
     }
 }

@@ -22,8 +22,8 @@
 // PilotName}], Games[{RoundLevel, StartTime, Duration, Players, Results}]}; missing times: registration open
 // for 10 minutes, start 5 minutes later; given Games replace the draw) and answers them in full (GET lists
 // them all); /admin/tournaments/results stores {TournamentId, GameId, Results[{UserId, Place, Rating, Frags,
-// Deaths}]}; /admin/tournaments/clear empties. The same JSON in the setting GAME_SERVER_TOURNAMENTS, or given
-// to the constructor, adds tournaments at the start.
+// Deaths}]}; /admin/tournaments/clear empties. The same JSON given to the constructor adds tournaments at
+// the start.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -34,7 +34,6 @@ namespace GameServer
     public sealed class TournamentArea : IArea
     {
         public const string Base = "/TournamentService.svc/Tournament/";
-        public const string Setting = "GAME_SERVER_TOURNAMENTS";
         public const int DefaultGameMinutes = 5;
         public const int MaxRoundLevel = 5;
 
@@ -51,7 +50,7 @@ namespace GameServer
         private int lastGameId;
 
         public TournamentArea()
-            : this(Environment.GetEnvironmentVariable(Setting))
+            : this(null)
         {
         }
 

@@ -13,14 +13,12 @@ namespace UnityEngine
         private static string id;
 
         // Stable per machine, user and PlayerPrefs file (a Player with its own file is another device):
-        // a hash of the three, unless DEVICE_UNIQUE_ID names one.
+        // a hash of the three.
         public static string deviceUniqueIdentifier
         {
             get
             {
                 if (id != null) return id;
-                var given = Environment.GetEnvironmentVariable("DEVICE_UNIQUE_ID");
-                if (!string.IsNullOrEmpty(given)) return id = given;
                 var hash = SHA1.HashData(Encoding.UTF8.GetBytes(Environment.MachineName + "/" + Environment.UserName + "/" + Internal.PlayerPrefsStore.Path));
                 return id = Convert.ToHexString(hash).ToLowerInvariant();
             }

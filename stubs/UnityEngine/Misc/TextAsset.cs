@@ -20,7 +20,7 @@ namespace UnityEngine
 
 namespace UnityEngine.Internal
 {
-    // The resources folder is UNITY_RESOURCES if set, else 003_Assets/src/Assets/Resources of the first folder up from the program that has it.
+    // The resources folder is 003_Assets/src/Assets/Resources of the first folder up from the program that has it.
     internal static class TextAssets
     {
         private static readonly string[] Extensions = { ".txt", ".bytes", ".json", ".xml" };
@@ -41,8 +41,6 @@ namespace UnityEngine.Internal
 
         private static string Folder()
         {
-            var given = Environment.GetEnvironmentVariable("UNITY_RESOURCES");
-            if (!string.IsNullOrEmpty(given)) return given;
             for (var dir = new DirectoryInfo(AppContext.BaseDirectory); dir != null; dir = dir.Parent)
             {
                 var candidate = Path.Combine(dir.FullName, "003_Assets", "src", "Assets", "Resources");
