@@ -7,7 +7,6 @@ using UnityEngine.Internal;
 namespace Player
 {
     // The scenes and prefabs that Unity would load from the project's assets: each a list of components.
-    // Components are named, so that a class not yet in the build is skipped instead of breaking the start.
     public static class Scenes
     {
         public const string Menu = "Menu";
@@ -17,14 +16,10 @@ namespace Player
             Engine.RegisterScene(Menu, BuildMenu);
             Prefabs.Register();
             Scenery.Register();
-            var level = GameType("Level");
-            if (level != null)
+            foreach (var name in Enum.GetNames(GameType("Level")))
             {
-                foreach (var name in Enum.GetNames(level))
-                {
-                    string sceneName = name;
-                    Engine.RegisterScene(sceneName, () => BuildLevel(sceneName));
-                }
+                string sceneName = name;
+                Engine.RegisterScene(sceneName, () => BuildLevel(sceneName));
             }
         }
 
@@ -82,15 +77,7 @@ namespace Player
         {
             foreach (var name in components)
             {
-                var type = GameType(name);
-                if (type != null)
-                {
-                    gameObject.AddComponent(type);
-                }
-                else
-                {
-                    Console.Error.WriteLine("(not in the build yet: " + name + ")");
-                }
+                gameObject.AddComponent(GameType(name));
             }
             return gameObject;
         }
@@ -99,12 +86,7 @@ namespace Player
         public static void Set(GameObject gameObject, string component, string field, object value)
         {
             var type = GameType(component);
-            var target = type == null ? null : gameObject.GetComponent(type);
-            var member = type?.GetField(field, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance);
-            if (target != null && member != null)
-            {
-                member.SetValue(target, value);
-            }
+            type.GetField(field, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).SetValue(gameObject.GetComponent(type), value);
         }
 
         public static Type GameType(string name)

@@ -1,4 +1,3 @@
-using System;
 using System.Reflection;
 using UnityEngine;
 using UnityEngine.Internal;
@@ -364,40 +363,18 @@ namespace Player
 
         private static Component Behaviour(GameObject button)
         {
-            var type = Scenes.GameType("ButtonBehavior");
-            return type != null ? button.GetComponent(type) : null;
+            return button.GetComponent(Scenes.GameType("ButtonBehavior"));
         }
 
         private static Component Add(GameObject gameObject, string typeName)
         {
-            var type = Scenes.GameType(typeName);
-            if (type == null)
-            {
-                Console.Error.WriteLine("(not in the build yet: " + typeName + ")");
-                return null;
-            }
-            return gameObject.AddComponent(type);
+            return gameObject.AddComponent(Scenes.GameType(typeName));
         }
 
-        // Sets a public field (or property) of a game script, named as the script names it.
+        // Sets a public field of a game script, named as the script names it.
         private static void Set(Component component, string member, object value)
         {
-            if (component == null || value == null)
-            {
-                return;
-            }
-            var type = component.GetType();
-            var field = type.GetField(member, BindingFlags.Public | BindingFlags.Instance);
-            if (field != null)
-            {
-                field.SetValue(component, value);
-                return;
-            }
-            var property = type.GetProperty(member, BindingFlags.Public | BindingFlags.Instance);
-            if (property != null && property.CanWrite)
-            {
-                property.SetValue(component, value);
-            }
+            component.GetType().GetField(member, BindingFlags.Public | BindingFlags.Instance).SetValue(component, value);
         }
     }
 }
