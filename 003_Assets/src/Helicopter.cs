@@ -604,9 +604,8 @@ public class Helicopter : UnityBehaviour
     }
 
     /// <summary>
-    /// The engine simulates nothing, so the flight is integrated here: the velocity eases towards
-    /// what the axes ask for, the sharp-move impulses add to it, and the helicopter stays level,
-    /// turning about the vertical only, inside the map.
+    /// The flight: the velocity eases towards what the axes ask for, the sharp-move impulses add to
+    /// it, and the helicopter stays level, turning about the vertical only, inside the map.
     /// </summary>
     private void Fly(float deltaTime)
     {
