@@ -15,17 +15,17 @@ namespace Player
     {
         public static void Register()
         {
-            // GameContent's explosions: the wave that grows (ExplosionNew), the flames' sprite sheet, and the debris
-            // of a helicopter or a base (ChunkScript); a ship's is on water. A destroyed air-defence post leaves a wreck,
-            // a renderer that MCalculator sizes to the post.
-            Engine.RegisterPrefab("Objects/Explosions/Prefabs/Explosion", () => Explosion("Explosion", false, 0));
-            Engine.RegisterPrefab("Objects/Explosions/Prefabs/RocketExplosion", () => Explosion("RocketExplosion", false, 0));
-            Engine.RegisterPrefab("Objects/Explosions/Prefabs/HelicopterExplosion", () => Explosion("HelicopterExplosion", false, 3));
-            Engine.RegisterPrefab("Objects/Explosions/Prefabs/HelicopterExplosionWater", () => Explosion("HelicopterExplosionWater", true, 0));
-            Engine.RegisterPrefab("Objects/Explosions/Prefabs/BaseExplosion", () => Explosion("BaseExplosion", false, 3));
-            Engine.RegisterPrefab("Objects/Explosions/Prefabs/PvoExplosion", () => Explosion("PvoExplosion", false, 0));
-            Engine.RegisterPrefab("Objects/Explosions/Prefabs/RocketGG", () => Explosion("RocketGG", false, 0));
-            Engine.RegisterPrefab("Objects/Explosions/Prefabs/SeacraftExplosion", () => Explosion("SeacraftExplosion", true, 0));
+            // GameContent's explosions: the flames' sprite sheet, and the debris of a helicopter or a base (ChunkScript);
+            // a wreck's has the wave that grows and harms (ExplosionNew), a rocket's burst none, and a ship's is on water.
+            // A destroyed air-defence post leaves a wreck, a renderer that MCalculator sizes to the post.
+            Engine.RegisterPrefab("Objects/Explosions/Prefabs/Explosion", () => Explosion("Explosion", false, false, 0));
+            Engine.RegisterPrefab("Objects/Explosions/Prefabs/RocketExplosion", () => Explosion("RocketExplosion", false, false, 0));
+            Engine.RegisterPrefab("Objects/Explosions/Prefabs/HelicopterExplosion", () => Explosion("HelicopterExplosion", true, false, 3));
+            Engine.RegisterPrefab("Objects/Explosions/Prefabs/HelicopterExplosionWater", () => Explosion("HelicopterExplosionWater", true, true, 0));
+            Engine.RegisterPrefab("Objects/Explosions/Prefabs/BaseExplosion", () => Explosion("BaseExplosion", true, false, 3));
+            Engine.RegisterPrefab("Objects/Explosions/Prefabs/PvoExplosion", () => Explosion("PvoExplosion", true, false, 0));
+            Engine.RegisterPrefab("Objects/Explosions/Prefabs/RocketGG", () => Explosion("RocketGG", false, false, 0));
+            Engine.RegisterPrefab("Objects/Explosions/Prefabs/SeacraftExplosion", () => Explosion("SeacraftExplosion", true, true, 0));
             Engine.RegisterPrefab("Objects/Explosions/Prefabs/VehicleDestroyed", () => Renderer(new GameObject("VehicleDestroyed")));
             Engine.RegisterPrefab("Prefabs/eff end map", () => Renderer(Scenes.Add(new GameObject("eff end map"), "EffEndMap")));
             Engine.RegisterPrefab("Prefabs/eff shield", Shield);
@@ -79,20 +79,24 @@ namespace Player
             }
         }
 
-        private static GameObject Explosion(string name, bool water, int chunks)
+        private static GameObject Explosion(string name, bool wreck, bool water, int chunks)
         {
             var explosion = Particles(new GameObject(name));
-            // The wave is a trigger on the layer that rays pass through (Ignore Raycast), so it is not taken for ground.
-            explosion.layer = 2;
-            var wave = explosion.AddComponent<SphereCollider>();
-            wave.isTrigger = true;
-            wave.radius = 5f;
-            Scenes.Add(explosion, "ExplosionNew");
-            Scenes.Set(explosion, "ExplosionNew", "IsWaterExplosion", water);
-            // The wave's radius over its ten seconds, as multiples of the first: ten times in a second, then it passes.
-            Scenes.Set(explosion, "ExplosionNew", "colliderSizeOverLife", Array("OverLifeFloatStruct",
-                Make("OverLifeFloatStruct", "time", 0f, "value", 1f), Make("OverLifeFloatStruct", "time", 0.1f, "value", 10f),
-                Make("OverLifeFloatStruct", "time", 0.15f, "value", 0f)));
+            if (wreck)
+            {
+                // The wave is a trigger on the layer that rays pass through (Ignore Raycast), so it is not taken for ground.
+                explosion.layer = 2;
+                var wave = explosion.AddComponent<SphereCollider>();
+                wave.isTrigger = true;
+                wave.radius = 5f;
+                Scenes.Add(explosion, "ExplosionNew");
+                Scenes.Set(explosion, "ExplosionNew", "IsWaterExplosion", water);
+                // The wave's radius over its ten seconds, as multiples of the first: ten times in a second, then it passes.
+                Scenes.Set(explosion, "ExplosionNew", "colliderSizeOverLife", Array("OverLifeFloatStruct",
+                    Make("OverLifeFloatStruct", "time", 0f, "value", 1f), Make("OverLifeFloatStruct", "time", 0.1f, "value", 10f),
+                    Make("OverLifeFloatStruct", "time", 0.15f, "value", 0f)));
+            }
+
             var flames = Renderer(Scenes.Add(Child(explosion, "Flames", Vector3.zero), "ChaosUVTextureAnimator"));
             Scenes.Set(flames, "ChaosUVTextureAnimator", "Textures", List("ChaosUVTextureAnimation",
                 Make("ChaosUVTextureAnimation", "TextureName", "_MainTex", "Columns", 4, "Rows", 4, "Speed", 16f)));

@@ -483,6 +483,11 @@ public class Helicopter : UnityBehaviour
         }
 
         Fly(deltaTime);
+        if (IsMine)
+        {
+            Aim();
+        }
+
         this.UpdateGuns(machineGunTimer, rocketTimer, autoAimingRocketTimer);
         this.UpdateActivites();
         if (IsMine)
@@ -684,7 +689,36 @@ public class Helicopter : UnityBehaviour
     }
 
     /// <summary>
-    /// Aims at what lies under the crosshair and feeds the crosshair's gauges and warnings.
+    /// Aims the guns at the point on the crosshair's line that lies as far as what the crosshair
+    /// covers, so that they meet what the player sees there: with autocorrection, the ray's hit,
+    /// else the nearest target inside the crosshair's ring; without it, or with nothing covered,
+    /// the aim distance.
+    /// </summary>
+    private void Aim()
+    {
+        Camera camera = GetCamera();
+        GuiManager gui = GuiManager.Instance;
+        if (camera == null || gui == null)
+        {
+            return;
+        }
+
+        Transform cameraTransform = camera.transform;
+        float distance = AimDistance;
+        if (HelicopterModelTypeDataFactory.GetHelicopterModelTypeData(Model.Type).IsAutocorrectCrosshair)
+        {
+            // The ray is looked for from beyond the helicopter itself.
+            RaycastHit hit;
+            distance = Physics.Raycast(cameraTransform.position + cameraTransform.forward * CameraDistance, cameraTransform.forward, out hit, AimDistance)
+                           ? CameraDistance + hit.distance
+                           : GetCoveredTargetDistance(camera, gui.Scale);
+        }
+
+        Model.SetCrossHairPoint(cameraTransform.position + cameraTransform.forward * distance);
+    }
+
+    /// <summary>
+    /// Feeds the crosshair's gauges and warnings.
     /// </summary>
     private void UpdateHud()
     {
@@ -692,30 +726,6 @@ public class Helicopter : UnityBehaviour
         if (gui == null)
         {
             return;
-        }
-
-        Camera camera = GetCamera();
-        if (camera != null)
-        {
-            // With autocorrection the guns aim at what lies under the crosshair, looked for from
-            // beyond the helicopter itself, else at the nearest target that the crosshair covers.
-            Transform cameraTransform = camera.transform;
-            Vector3 aimPoint = cameraTransform.position + cameraTransform.forward * AimDistance;
-            if (HelicopterModelTypeDataFactory.GetHelicopterModelTypeData(Model.Type).IsAutocorrectCrosshair)
-            {
-                RaycastHit hit;
-                Collider covered;
-                if (Physics.Raycast(cameraTransform.position + cameraTransform.forward * CameraDistance, cameraTransform.forward, out hit, AimDistance))
-                {
-                    aimPoint = hit.point;
-                }
-                else if ((covered = FindCoveredTarget(camera, gui.Scale)) != null)
-                {
-                    aimPoint = covered.bounds.center;
-                }
-            }
-
-            Model.SetCrossHairPoint(aimPoint);
         }
 
         gui.UpdateEnergyIndicator(HelicopterInfo.Energy / HelicopterInfo.MaxEnergy);
@@ -742,13 +752,12 @@ public class Helicopter : UnityBehaviour
     }
 
     /// <summary>
-    /// The nearest solid collider of another object within aim range whose centre lies inside the
-    /// crosshair's ring on screen, or null.
+    /// How far ahead of the camera lies the nearest solid collider of another object within aim
+    /// range whose centre is inside the crosshair's ring on screen; the aim distance if none is.
     /// </summary>
-    private Collider FindCoveredTarget(Camera camera, float guiScale)
+    private float GetCoveredTargetDistance(Camera camera, float guiScale)
     {
         Vector3 centre = new Vector3(Screen.width / 2f, Screen.height / 2f, 0f);
-        Collider result = null;
         float nearest = AimDistance;
         foreach (Collider collider in Physics.OverlapSphere(camera.transform.position, AimDistance))
         {
@@ -762,12 +771,11 @@ public class Helicopter : UnityBehaviour
             onScreen.z = 0f;
             if (distance > CameraDistance && distance < nearest && (onScreen - centre).magnitude < CrossHairRadius * guiScale)
             {
-                result = collider;
                 nearest = distance;
             }
         }
 
-        return result;
+        return nearest;
     }
 
     /// <summary>

@@ -193,22 +193,16 @@ public class ProjectileFactory : UnityBehaviour
     }
 
     /// <summary>
-    /// The rocket explodes where it hit; the explosion's wave counts as the shooter's.
+    /// The rocket explodes where it hit.
     /// </summary>
     private void ShowRocketExplosion(int projectileId, Vector3 point)
     {
-        ProjectileBase projectile;
-        if (projectiles.TryGetValue(projectileId, out projectile) && GameContent.Instance != null)
+        if (projectiles.ContainsKey(projectileId) && GameContent.Instance != null)
         {
             GameObject prefab = Options.IsHdCapable ? GameContent.Instance.RocketExplosion : GameContent.Instance.Explosion;
             if (prefab != null)
             {
-                var explosion = (GameObject)Instantiate(prefab, point, Quaternion.identity);
-                var explosionWave = explosion.GetComponent<ExplosionNew>();
-                if (explosionWave != null)
-                {
-                    explosionWave.PlayerId = projectile.PlayerId;
-                }
+                Instantiate(prefab, point, Quaternion.identity);
             }
         }
 

@@ -6,8 +6,10 @@ using Xunit;
 
 namespace Game.Tests
 {
-    // Combat in the DOGFIGHT training, by the Player's keys alone: what the crosshair covers is hit, and an explosion's
-    // wave harms a helicopter that it reaches. The bot is held where the test wants it, as Play.Aim holds the player.
+    // Combat in the DOGFIGHT training, by the Player's keys alone: the guns fly to the point of the crosshair's line as far
+    // off as what it covers, so a shot led ahead of a crossing bot meets it; a rocket harms by its own damage where it
+    // bursts, and only a wreck's wave reaches further. The bot is held where the test wants it, as Play.Aim holds the
+    // player. The camera sits 10 m above the player's helicopter, so the helicopter flies 10 m below its target.
     public class CombatTests : IDisposable
     {
         private readonly GameServer.Server server = GameServer.Server.Start();
@@ -19,44 +21,62 @@ namespace Game.Tests
             File.Delete(prefs);
         }
 
-        // The player's helicopter 150 m off and 5 m above the bot, turned toward it: the bot sits inside the crosshair,
-        // below its centre.
+        // The bot crosses 150 m ahead at 75 m/s, side on; the player keeps the crosshair 8 m ahead of it, where it will
+        // be when the bullets arrive, with the gun held down.
         [Fact]
-        public void TheDogfightBotInsideTheCrosshairFallsToTheGunAlone()
+        public void AGunLedAheadOfACrossingBotHitsIt()
         {
             using (var game = Dogfight())
             {
                 var bot = Bot(game);
-                for (int shot = 0; shot < 150 && (bool)Play.Member(bot, "IsActive"); shot++)
+                float before = HitPoints(bot);
+                Play.Hold(game, "Space", true);
+                for (int frame = 0; frame < 30; frame++)
                 {
-                    var at = Play.Position(bot);
-                    Place(game, Play.Helicopter(game), at[0], at[1] + 5f, at[2] + 150f, at[0], at[2]);
-                    game.Run("frames 2", "key Space");
+                    float x = -40f + frame * 2.5f;
+                    Place(game, bot, x, 120f, -300f, x, 0f);
+                    Place(game, Play.Helicopter(game), x + 8f, 110f, -150f, x + 8f, -300f);
+                    game.Run("frames 1");
                 }
-                string screen = game.Run("screen");
-                Assert.False((bool)Play.Member(bot, "IsActive"));
-                Assert.Contains("GuiText (167,109 7x17) \"1\"", screen);
-                Assert.Contains("GuiText (886,454 14x17) \"40\"", screen);
+                Play.Hold(game, "Space", false);
+                Assert.True(before - HitPoints(bot) >= 50f, "the bot kept " + HitPoints(bot) + " of " + before);
             }
         }
 
-        // A rocket fired at an ammunition pickup bursts there; the bot 20 m beside it falls to the wave, which counts as
-        // the player's.
+        // A rocket fired at an ammunition pickup bursts there and harms neither the bot 20 m beside it nor the player; one
+        // fired at the bot takes the rocket's 20 points. A wreck's wave, though, harms the other side's helicopter it
+        // reaches: the bot brought down beside the player takes the player with it.
         [Fact]
-        public void ARocketThatBurstsBesideAnEnemyHelicopterHarmsItThroughTheWave()
+        public void ARocketHarmsByItsOwnDamageWhereItHitsAndAWrecksWaveFurther()
         {
             using (var game = Dogfight())
             {
                 var bot = Bot(game);
-                Place(game, Play.Helicopter(game), 300f, 120f, -200f, 300f, -300f);
+                var player = Play.Helicopter(game);
+                float before = HitPoints(bot);
+                Place(game, player, 300f, 110f, -200f, 300f, -300f);
                 game.Run("frames 2", "key R");
-                for (int i = 0; i < 30 && (bool)Play.Member(bot, "IsActive"); i++)
+                for (int i = 0; i < 30; i++)
                 {
                     Place(game, bot, 320f, 120f, -300f, 320f, -400f);
                     game.Run("frames 1");
                 }
-                Assert.False((bool)Play.Member(bot, "IsActive"));
-                Assert.Contains("GuiText (167,109 7x17) \"1\"", game.Run("screen"));
+                Assert.Equal(before, HitPoints(bot));
+                Assert.Equal(150f, HitPoints(player));
+
+                Place(game, player, 320f, 110f, -200f, 320f, -300f);
+                game.Run("frames 2", "key R");
+                for (int i = 0; i < 30; i++)
+                {
+                    Place(game, bot, 320f, 120f, -300f, 320f, -400f);
+                    game.Run("frames 1");
+                }
+                Assert.Equal(before - 20f, HitPoints(bot));
+
+                Place(game, bot, 320f, 120f, -220f, 320f, -400f);
+                Play.KillBy(game, bot, Play.Member(player, "UserId"));
+                game.Run("frames 40");
+                Assert.False((bool)Play.Member(player, "IsActive"));
             }
         }
 
@@ -71,6 +91,11 @@ namespace Game.Tests
         private static object Bot(GameRun game)
         {
             return ((IList)game.Call("PlayerFactory", "GetOpponentHelicopters")).Cast<object>().Single();
+        }
+
+        private static float HitPoints(object helicopter)
+        {
+            return (float)Play.Member(Play.Member(helicopter, "HelicopterInfo"), "HitPoints");
         }
 
         // Puts a helicopter there, turned about the vertical toward (x, z).

@@ -300,9 +300,9 @@ namespace Game.Tests
             return property != null ? property.GetValue(target) : type.GetField(name, flags).GetValue(target);
         }
 
-        // Puts the player's helicopter 150 units (or the distance) before the target, at its height, facing where it will be when a shot
-        // fired in the next frame reaches it (a moving bot is led by its last frame's move), and lets the camera and then
-        // the crosshair (which the guns aim at) follow.
+        // Puts the player's helicopter 150 units (or the distance) before the target and 10 below it, level, so that the crosshair
+        // (the camera's line, 10 above the helicopter) meets where the target will be when a shot fired in the next frame
+        // reaches it (a moving bot is led by its last frame's move), and lets the camera follow.
         public static void Aim(GameRun game, object target, float distance = 150f)
         {
             var transform = Member(Helicopter(game), "Transform");
@@ -314,8 +314,8 @@ namespace Game.Tests
             {
                 ahead[i] = now[i] + (now[i] - before[i]) * 9f;
             }
-            var aimed = Vector(game, ahead[0], ahead[1], ahead[2]);
-            Member(transform, "position", Vector(game, ahead[0], ahead[1], ahead[2] + distance));
+            var aimed = Vector(game, ahead[0], ahead[1] - 10f, ahead[2]);
+            Member(transform, "position", Vector(game, ahead[0], ahead[1] - 10f, ahead[2] + distance));
             Member(transform, "LookAt", aimed);
             game.Run("frames 2");
         }
