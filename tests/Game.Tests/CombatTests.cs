@@ -34,7 +34,7 @@ namespace Game.Tests
                 for (int frame = 0; frame < 30; frame++)
                 {
                     float x = -40f + frame * 2.5f;
-                    Place(game, bot, x, 120f, -300f, x, 0f);
+                    Place(game, bot, x, 120f, -300f, x, -600f);
                     Place(game, Play.Helicopter(game), x + 8f, 110f, -150f, x + 8f, -300f);
                     game.Run("frames 1");
                 }
