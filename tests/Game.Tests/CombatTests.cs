@@ -80,6 +80,26 @@ namespace Game.Tests
             }
         }
 
+        // The bot brought down far from the player leaves its wreck's wave, which passes after 1.5 s; the player who flies
+        // into its point 2 s after is unharmed, though the wave's object stays for its 10 s.
+        [Fact]
+        public void AWrecksWaveThatHasPassedHarmsNoOne()
+        {
+            using (var game = Dogfight())
+            {
+                var bot = Bot(game);
+                var player = Play.Helicopter(game);
+                Place(game, player, 320f, 110f, 0f, 320f, 100f);
+                Place(game, bot, 320f, 120f, -220f, 320f, -400f);
+                Play.KillBy(game, bot, Play.Member(player, "UserId"));
+                game.Run("frames 60");
+                Assert.NotNull(game.Call("UnityEngine.Object", "FindObjectOfType", game.Type("ExplosionNew")));
+                Place(game, player, 320f, 120f, -220f, 320f, -400f);
+                game.Run("frames 5");
+                Assert.Equal(150f, HitPoints(player));
+            }
+        }
+
         private GameRun Dogfight()
         {
             var game = Play.AtMissionList(prefs, server.Url);

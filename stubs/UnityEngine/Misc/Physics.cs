@@ -43,10 +43,12 @@ namespace UnityEngine
             return hits.Count > 0;
         }
 
+        // The colliders that queries and contacts meet; one whose box has no size (a sphere of radius 0) meets nothing.
         internal static IEnumerable<Collider> Colliders(int layerMask)
         {
             foreach (var o in Object.FindObjectsOfType(typeof(Collider)))
-                if (o is Collider c && c != null && c.enabled && c.gameObject.activeInHierarchy && (layerMask & (1 << c.gameObject.layer)) != 0)
+                if (o is Collider c && c != null && c.enabled && c.gameObject.activeInHierarchy && (layerMask & (1 << c.gameObject.layer)) != 0
+                    && c.bounds.size != Vector3.zero)
                     yield return c;
         }
 
