@@ -55,9 +55,9 @@ namespace Plugins.GameCenter.Web
 
         public bool HasError
         {
-            // IsDone stays false once www has been nulled, so after completion HasError always
-            // returns false.
-            get { return IsDone && !string.IsNullOrEmpty(Error); }
+            // Error stays set after www has been nulled, so HasError still reports it after
+            // completion.
+            get { return !string.IsNullOrEmpty(Error); }
         }
 
         private bool IsDone
@@ -98,22 +98,22 @@ namespace Plugins.GameCenter.Web
                     www = null;
                 }
             }
-            else if (requestTime > timeout)
+            else if (www != null && requestTime > timeout)
             {
-                www = null;
                 result = "Web request timeout.";
+                www = null;
                 OnRequestError(this, result);
             }
         }
 
         /// <summary>
         /// This blocks the calling thread until a result or error text is set, so it must not be
-        /// called on the thread that runs CheckProgress. An empty response body keeps it waiting
-        /// forever.
+        /// called on the thread that runs CheckProgress. It also returns once the request has
+        /// finished with an empty response body.
         /// </summary>
         public string WaitResult()
         {
-            while (string.IsNullOrEmpty(result))
+            while (string.IsNullOrEmpty(result) && www != null)
             {
                 Thread.Sleep(100);
             }
