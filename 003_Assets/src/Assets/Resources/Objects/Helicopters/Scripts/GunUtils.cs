@@ -20,9 +20,9 @@ namespace Assets.Resources.Objects.Helicopters.Scripts {
                 if (ArmoryManager.SelectedMissile == ArmoryItem.MissileNuclear) {
                     helicopter.nucleareRocketTime -= Time.unscaledDeltaTime;
                 }
-                // Tick is evaluated only after the nuclear cooldown passes and before the other
-                // conditions, so the auto-aim timer can still build up while fire is not pressed.
-                if (helicopter.nucleareRocketTime <= 0 && autoAimingRocketTimer.Tick(Time.unscaledDeltaTime) && helicopter.IsActive && helicopter.ControlAxis.IsFireAutoAimingRocket && AutoAimingManager.IsAimTaken) {
+                // Tick is evaluated only after the nuclear cooldown passes (when that missile is selected)
+                // and before the other conditions, so the auto-aim timer can still build up while fire is not pressed.
+                if ((helicopter.nucleareRocketTime <= 0 || ArmoryManager.SelectedMissile != ArmoryItem.MissileNuclear) && autoAimingRocketTimer.Tick(Time.unscaledDeltaTime) && helicopter.IsActive && helicopter.ControlAxis.IsFireAutoAimingRocket && AutoAimingManager.IsAimTaken) {
                     AutoAimingManager.FireRocket(helicopter);
                     autoAimingRocketTimer.ResetTimer();
                     if (ArmoryManager.SelectedMissile == ArmoryItem.MissileNuclear) {
