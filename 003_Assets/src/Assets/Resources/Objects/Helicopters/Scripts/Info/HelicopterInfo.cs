@@ -132,8 +132,8 @@ namespace Assets.Resources.Objects.Helicopters.Scripts.Info
         {
             get
             {
-                // The getter reads the GUI counter, not the secured field that the setter writes.
-                return GuiManager.Instance.AutoAimingRocketsCount;
+                // The getter reads the secured field that the setter writes.
+                return autoAimingRockets.Value;
             }
 
             set
