@@ -348,7 +348,6 @@ namespace Assets.Resources.Objects.Helicopters.Scripts.Info
             {
                 if (w3ADataInstance == null)
                 {
-                    CleareAllHelicopter();
                     w3ADataInstance = new W3AData();
                 }
                 return w3ADataInstance;
