@@ -26,7 +26,7 @@ namespace Assets.Resources.Objects.Missions.Scripts.MissionDescriptions
 			// Adding drops every earlier handler, including the initial no-op. The event keeps at
 			// most one subscriber, and a new listener replaces the old one.
 			add {
-				Delegate[] delegates = missionLose.GetInvocationList();
+				Delegate[] delegates = missionLose != null ? missionLose.GetInvocationList() : new Delegate[0];
 				for (int i = 0; i < delegates.Length; i++) {
 					missionLose -= (EventHandler)delegates[i];
 				}
@@ -40,7 +40,7 @@ namespace Assets.Resources.Objects.Missions.Scripts.MissionDescriptions
 		{
 			// Same one-subscriber rule as MissionLose.
 			add {
-				Delegate[] delegates = missionWin.GetInvocationList();
+				Delegate[] delegates = missionWin != null ? missionWin.GetInvocationList() : new Delegate[0];
 				for (int i = 0; i < delegates.Length; i++) {
 					missionWin -= (EventHandler)delegates[i];
 				}
