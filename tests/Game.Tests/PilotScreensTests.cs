@@ -379,6 +379,25 @@ namespace Game.Tests
             }
         }
 
+        // A click on the dot of the page shown leaves the pages to a drag: a drag of the mouse to
+        // the left turns to the second page, whose dot lights up.
+        [Fact]
+        public void PurchaseBoostsTabTurnsItsPageByADragAfterTheShownPagesDotIsClicked()
+        {
+            using (var server = GameServer.Server.Start())
+            using (var game = NewPilot(server))
+            {
+                OpenShopTab(game, "Boosts");
+                Until(game, "Increases the resulting experience by 30%");
+                Shown("(436,563 70x70) [GUI/Textures/Menu3/MenuPromoPagingYes]", game.Run("click MenuPromoPagingYes", "frames 20", "screen"));
+                var mouse = Enum(game, "UnityEngine.KeyCode", "Mouse0");
+                game.Call("UnityEngine.Internal.PlayerInput", "Hold", mouse, true);
+                game.Run("click 850 600", "click 350 600");
+                game.Call("UnityEngine.Internal.PlayerInput", "Hold", mouse, false);
+                Shown("(466,563 70x70) [GUI/Textures/Menu3/MenuPromoPagingYes]", game.Run("frames 30", "screen"));
+            }
+        }
+
         [Fact]
         public void PurchaseBankPackIsAnsweredUnpaidAndSaysSo()
         {

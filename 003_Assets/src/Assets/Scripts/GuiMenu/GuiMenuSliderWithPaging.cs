@@ -331,9 +331,9 @@ namespace Assets.Scripts.GuiMenu
             Slider.MoveToHorizontalPosition((int)(ItemFullWidth * (index + (delta < 0 ? -0.45f : (delta > 0 ? 0.45f : 0.0f)))));
             touchSpeedX = 0;
 
-            // Blocks drag input until UpdateSlider sees the snap has finished.
-            isUpdate = false;
+            // Blocks drag input, when a snap is needed, until UpdateSlider sees the snap has finished.
             positionXStartedMagnet = Slider.ScrollPositionXNotScaled;
+            isUpdate = positionXStartedMagnet == GetPositionToMagnet();
             timeAfterSliderMagnetingStarted = 0f;
         }
 
