@@ -85,7 +85,7 @@ namespace Game.Tests
             {
                 Assert.Contains("scene: Hoover", game.Output);
                 string first = game.Run("screen");
-                Assert.Contains("\"Overlord: Ich bestelle die Förderung", first);
+                Assert.Contains("\"Overlord: Order to ensure safe advance of the foot-borne column", first);
                 Assert.Equal(4, HealthLabels(game).Count(text => text == "500/500"));
                 Assert.Contains("\"Colt-2: Raptor-1, coming out of the tunnel.\"", WaitForTask(game, "Tunnel", "ON"));
                 Assert.Contains("\"Colt-2: Raptor-1, I see the enemy, start working.\"", WaitForTask(game, "Ambush", "ON"));

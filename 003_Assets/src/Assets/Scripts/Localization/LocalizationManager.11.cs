@@ -261,13 +261,13 @@ public static partial class LocalizationManager
         // This is the third message of the air base sequence.
         Dictionary.Add(LocalizationKey.RadioAugustM32, new LocalizedString(
             " Raptor-1, watch the radar! Enemy helicopters are approaching.",
-            " 여기에 우리가 지원을위한 감사를 끊고있다.",
+            " 랩터-1, 레이더를 주시하라! 적 헬기가 접근 중이다.",
             " Raptor-1, Cледите за радаром! Отмечаю приближение звена вертолетов противника.",
-            " nous sommes ici, merci pour le soutien, raccrochez.",
+            " Raptor-1, surveillez le radar ! Des hélicoptères ennemis approchent.",
             " Raptor-1, beobachten das Radar! Feindliche Helikoptern nähen.",
                 " Raptor-1, ¡mirad el radar! Se nos está acercando una escuadra de helicópteros del enemigo.",
                 "Raptor-1, 注意雷达! 敌人的直升机正在靠近",
-                "ここでは、サポートへの感謝は、ハングアップしています。",
+                "ラプターⅠ、レーダーを監視せよ！敵のヘリコプター群が接近中．",
                 "Raptor-1, radarı izleyin! Raptor-1, düşmanın helikopter grubu yaklaşıyor"
       ));
 
@@ -301,7 +301,7 @@ public static partial class LocalizationManager
         // The RadioAugustM2x messages go with the column escort mission. Although this entry is
         // added after the M3x group, insertion order has no effect on lookup by key.
         Dictionary.Add(LocalizationKey.RadioAugustM20, new LocalizedString(
-            " Ich bestelle die Förderung der sicheren Wanderkolonne zu gewährleisten, bereit zu sein, einen Überraschungsangriff aus der Deckung abzuwehren.",
+            " Order to ensure safe advance of the foot-borne column, be ready to repel a surprise enemy attack from cover.",
             "작업 1 프레데터 : 나는 순서 덮개에서 기습 공격을 격퇴 할 준비가 될 수있는 컬럼의 안전한 보행 프로모션을 제공합니다",
             "Приказываю обеспечить безопасное продвижение пешей колонны, быть готовым к отражению внезапного нападения противника из укрытий.",
             "Je Afin de fournir une promotion de la sécurité des piétons de la colonne, d'être prêt à repousser une attaque surprise de la couverture.",
