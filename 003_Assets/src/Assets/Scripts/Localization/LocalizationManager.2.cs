@@ -1870,7 +1870,7 @@ Bu bölüm size helikopteri kullanmayı öğretecek.
             Dictionary.Add(LocalizationKey.Cost, new LocalizedString("Cost ", "비용 ", "Цена ", "Coût ", "Wert ", "Costo ", "价格 ", "料金 ", "Ücret"));
 
             // Cost for the game at Local bank
-            Dictionary.Add(LocalizationKey.CostGameMessage, new LocalizedString("You bet {0} gold in this round？ ", "이 라운드에서 {0} 금을 내기 ? ", "Внести в общий банк {0} золота ?", "Vous pariez {0} or dans cette tour? ", "Darauf können Sie wetten {0} Gold in dieser Runde ? ", "¿Aportar {0} oro a la banca? ", "你决定下注{0}金币参与本局比赛吗？ ", "あなたはこのラウンドで{0 }の金を賭ける？ ", "Bu turda { 0 } altın bahis ?"));
+            Dictionary.Add(LocalizationKey.CostGameMessage, new LocalizedString("You bet {0} gold in this round？ ", "이 라운드에서 {0} 금을 내기 ? ", "Внести в общий банк {0} золота ?", "Vous pariez {0} or dans cette tour? ", "Darauf können Sie wetten {0} Gold in dieser Runde ? ", "¿Aportar {0} oro a la banca? ", "你决定下注{0}金币参与本局比赛吗？ ", "あなたはこのラウンドで{0 }の金を賭ける？ ", "Bu turda {0} altın bahis ?"));
 
             //  No Profiles to try to Restore/Нет файла сохранения
             Dictionary.Add(LocalizationKey.NoProfilesToRestore, new LocalizedString("No profiles to restore.", "복구할 프로필이 없습니다.", "Нет профайлов для восстановления.", "Pas de profils à restaurer.", "Keine Profile zum wiederherstellen.", "No hay perfiles para restaurar.", "没有可恢复的设定档", "復旧の為のプロフィールがありません", "Profil bulunmadı"));
@@ -2043,7 +2043,7 @@ Bu bölüm size helikopteri kullanmayı öğretecek.
             Dictionary.Add(LocalizationKey.NumberOfGoldToConvertToMoney, new LocalizedString("Number of gold to exchange for money", "돈으로 교환할 골드의 수", "Количество золота для обмена на деньги", "Quantité d'or pour échanger contre la monnaie", "Anzahl an Gold welches zu Geld konvertiert werden kann", "Cantidad de oro para convertirlo en dinero", "可换成钱的金币数量", "資金に換えられる金貨の量", "Number of gold to exchange for money"));
             // {0} is what the player gives and {1} what the player receives, in that order in
             // every text that has them.
-            Dictionary.Add(LocalizationKey.ConvertTo, new LocalizedString("Exchange {0} for {1}?", "{0}를 {1}로 교환하시겠습니까?", "Обменять {0} на {1}?", "Échanger{0} contre {1}?", "Tauschen {0} auf {1}?", "Convertir {0} en {1}?", "换 {0} 为 {1}?", "{0} を {1} に交換しますか？", string.Empty));
+            Dictionary.Add(LocalizationKey.ConvertTo, new LocalizedString("Exchange {0} for {1}?", "{0}를 {1}로 교환하시겠습니까?", "Обменять {0} на {1}?", "Échanger{0} contre {1}?", "Tauschen {0} auf {1}?", "Convertir {0} en {1}?", "换 {0} 为 {1}?", "{0} を {1} に交換しますか？", "{0} karşılığında {1} almak ister misiniz?"));
 
             // Заправка для одного полета/Вы хотите заправить для одного полета
             Dictionary.Add(LocalizationKey.WouldYouLikeToRefuelFor, new LocalizedString("Do you want to refuel for ", " 를 위해 재급유하시겠습니까", "Вы хотите заправиться за ", "Voulez-vous ravitailler à ", "Möchten Sie auftanken für ", "Quieres repostar por ", "你是否想补充燃料", "で燃料補給しますか", "için yakıt koymak ister misin?"));
@@ -2091,10 +2091,10 @@ Bu bölüm size helikopteri kullanmayı öğretecek.
             Dictionary.Add(LocalizationKey.RoundBonusInPercentage, new LocalizedString("+{0}%  awards in battles", "전투 에서 {0} % 상", "+{0}% награды в боях", "+{0}% awards in battles", "+{0}% Belohnungen in Kämpfen", "+{0}% de premios en batallas", "+{0}%的战斗奖励", "戦いの +{0}％ の賞", "Savaşlarda +{0}% ödülleri"));
 
             // {0}% discount on ammo
-            Dictionary.Add(LocalizationKey.DiscountOnAmmoInPercentage, new LocalizedString("{0}% discount on ammo", "탄약 에 {0}% 할인", "{0}% скидка на боеприпасы", "{0}% de réduction sur les munitions", "{0}% Rabatt auf Munition", "Descuento de {0}% en aumentos", "{0}%的弹药挂载包优惠", "弾薬の {0}％ 割引", "Cephane üzerinde {0}% indirim"));
+            Dictionary.Add(LocalizationKey.DiscountOnAmmoInPercentage, new LocalizedString("{0}% discount on ammo", "탄약 에 {0}% 할인", "{0}% скидка на боеприпасы", "{0}% de réduction sur les munitions", "{0}% Rabatt auf Munition", "Descuento de {0}% en munición", "{0}%的弹药挂载包优惠", "弾薬の {0}％ 割引", "Cephane üzerinde {0}% indirim"));
 
             // {0}% discount on boosts
-            Dictionary.Add(LocalizationKey.DiscountOnBoostsInPercentage, new LocalizedString("{0}% discount on boosts", "개선 에 {0}% 할인", "{0}% скидка на улучшения", "{0}% de réduction sur l'amélioration", "{0}% Rabatt auf Boosts", "Descuento de {0}% en munición", "{0}%的升级加速", "改善の {0}％ 割引", "Iyileştirilmesi {0}% indirim"));
+            Dictionary.Add(LocalizationKey.DiscountOnBoostsInPercentage, new LocalizedString("{0}% discount on boosts", "개선 에 {0}% 할인", "{0}% скидка на улучшения", "{0}% de réduction sur l'amélioration", "{0}% Rabatt auf Boosts", "Descuento de {0}% en aumentos", "{0}%的升级加速", "改善の {0}％ 割引", "Iyileştirilmesi {0}% indirim"));
 
             // {0}% discount on helicopters
             Dictionary.Add(LocalizationKey.DiscountOnHelicoptersInPercentage, new LocalizedString("{0}% discount on helicopters", "헬기 에 {0}% 할인", "{0}% скидка на вертолеты", "{0}% de réduction sur les hélicoptères", "{0}% Rabatt auf Hubschraubern", "Descuento de {0}% en helicópteros", "{0}%的飞机购买优惠", "헬리콥터 {0}% 할인", "Helikopterlere {0}% indirim"));
