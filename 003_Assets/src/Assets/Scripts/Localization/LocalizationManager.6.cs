@@ -312,7 +312,7 @@ namespace Assets.Scripts.Localization
                 "Подберите ремкомплект",
                 "Prenez la trousse de réparation.",
                 "Sammeln Sie die Reparaturkiste.",
-                "Recoge el kit de reparacion.","请选择修理包. ", "修理セットを選択してください", "Подберите ремкомплект"
+                "Recoge el kit de reparacion.","请选择修理包. ", "修理セットを選択してください", "Tamir setini alın"
             ));
             Dictionary.Add(LocalizationKey.TutorialFreeFlight, new LocalizedString(
                 "Now practice to control helicopter on your own.",
@@ -392,7 +392,7 @@ namespace Assets.Scripts.Localization
                 "Climb send the right stick away from you and click on it.",
                 "당신을 멀리 오른쪽 스틱을 보내 상승하고 클릭합니다.",
                 "Для набора высоты направьте правый стик от себя и нажмите на него.",
-                "Montez envoyer le stick droit vers vous et cliquez dessus.",
+                "Montez envoyer le stick droit loin de vous et cliquez dessus.",
                 "Climb senden den rechten Stick weg von dir, und klicken Sie auf sie.",
                 "Suba enviar el stick derecho lejos de usted y haga clic en él.","推动右摇杆让飞机远离，然后按一下即可。", "あなたから離れて右スティックを送信登るし、それをクリックします。","Sizden uzağa doğru sopa göndermek tırmanmaya ve üzerine tıklayın."
             ));
