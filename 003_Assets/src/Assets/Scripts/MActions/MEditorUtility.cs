@@ -1,5 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
+using System.Globalization;
 using Assets.Scripts.MManager;
 using UnityEngine;
 
@@ -102,7 +103,7 @@ namespace Assets.Scripts.MActions
         public static string ToExportString(MTask task)
         {
             return ToField("name", task._name)
-                + ToField("time", task._time.ToString())
+                + ToField("time", task._time.ToString(CultureInfo.InvariantCulture))
                 + ToField("task", task._task_name)
                 + ToField("important", task._important ? task._important.ToString() : string.Empty)
                 + ToField("skip", task._skip ? task._skip.ToString() : string.Empty)
@@ -133,7 +134,7 @@ namespace Assets.Scripts.MActions
         {
             return ToField("name", rule._name)
                 + ToField("type", rule._type.ToString())
-                + ToField("value", rule._value.ToString());
+                + ToField("value", rule._value.ToString(CultureInfo.InvariantCulture));
         }
 
         /// <summary>
@@ -158,11 +159,11 @@ namespace Assets.Scripts.MActions
         /// <returns>System.String.</returns>
         public static string ToExportString(MRouteData route)
         {
-            // Each ToField ends with ",\n" but ToProperty adds no separator, so the property parts
-            // follow one another with nothing between them.
+            // Each ToField ends with ",\n"; the waypoints part uses ToPropertyAndDot for the same
+            // separator, while the bezier lists carry their own trailing comma.
             return ToField("name", route._name)
                 + ToField("task", route._task_name)
-                + ToProperty("waypoints", route._waypoints.Count > 0 ? FromList(route._waypoints) : string.Empty)
+                + ToPropertyAndDot("waypoints", route._waypoints.Count > 0 ? FromList(route._waypoints) : string.Empty)
                 + ToProperty("bezierp", route._bezierp.Count > 0 ? FromList(route._bezierp) : string.Empty)
                 + ToProperty("bezierr", route._bezierr.Count > 0 ? FromList(route._bezierr) : string.Empty)
                 + ToProperty("events", route._waypoints.Count > 0 ? FromListEvents(route._waypoints) : string.Empty);
@@ -328,9 +329,9 @@ namespace Assets.Scripts.MActions
             string _value = string.Empty;
             for (int i = 0; i < input.Length; i++)
             {
-                // Floats use the current culture's number format, which may use a comma as the
-                // decimal mark and mix with the separators.
-                _value += input[i] + ((i != input.Length - 1) ? "," : string.Empty);
+                // Floats use the invariant number format, so the decimal mark is always a dot and
+                // never mixes with the separators.
+                _value += input[i].ToString(CultureInfo.InvariantCulture) + ((i != input.Length - 1) ? "," : string.Empty);
             }
 
             return _value + string.Empty;
@@ -472,7 +473,7 @@ namespace Assets.Scripts.MActions
                 _value += "{";
                 _value += ToField("name", input[i]._name);
                 _value += ToField("type", input[i]._type.ToString());
-                _value += ToField("value", input[i]._value.ToString());
+                _value += ToField("value", input[i]._value.ToString(CultureInfo.InvariantCulture));
                 if (input.Count - 1 == i)
                 {
                     _value += "}";
@@ -499,8 +500,8 @@ namespace Assets.Scripts.MActions
                 return string.Empty;
             }
             string _prop = "\"" + property + "\"";
-            // Values are put between quotes as they are, so a quote or backslash inside value is
-            // not escaped.
+            // Values are put between quotes as they are: the mission reader takes a quoted text
+            // as it stands, up to the next quote, and unescapes nothing.
             string _value = ":\"" + value + "\",\n";
             return _prop + _value;
         }
