@@ -98,11 +98,11 @@ namespace Assets.Scripts.MActions
         /// <param name="_event">The _event.</param>
         private void CreateGameObject(string _event)
         {
-            // "exit" releases every carried unit at once; limit is lowered per unit but the loop
-            // is not bounded by it.
+            // "exit" releases every carried unit at once; limit is lowered per unit and the loop
+            // stops when it runs out.
             if (_actors.Count < limit && string.Equals(_event, "exit") && _link._actors != null)
             {
-                for (int i = 0; i < _link._actors.Count; i++)
+                for (int i = 0; i < _link._actors.Count && limit > 0; i++)
                 {
                     CreateByID(i);
                     limit--;
@@ -125,8 +125,9 @@ namespace Assets.Scripts.MActions
         private void DelayedCall()
         {
             CreateByID(delay_id);
-            // _list is never set in this file, so delay_id stays 0 and the same first unit is
-            // released each tick unless set elsewhere.
+            // _list is never set, so delay_id stays 0 and the first carried unit is released
+            // once per tick, limit times in all; a Special holder's unit task waits for that
+            // many releases (_activator_start = firstlimit).
             if (_list)
             {
                 delay_id++;
