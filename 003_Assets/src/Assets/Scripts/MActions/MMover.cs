@@ -778,6 +778,9 @@ namespace Assets.Scripts.MActions
 
 		public void InitPowerOfWaypoints(float def)
 		{
+			if (route._waypoints == null)
+				return;
+
 			for (int i = 0; i < route._waypoints.Count; i++)
 			{
 				route._waypoints[i].power = def;
