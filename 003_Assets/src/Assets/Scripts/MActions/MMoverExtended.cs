@@ -174,6 +174,7 @@ public class MMoverExtended : MonoBehaviour
 
 		void Update () 
 		{
+            if (_conductor == null) return;
             _conductor.Update();
 
 			this.BufPosition();
@@ -234,10 +235,10 @@ public class MMoverExtended : MonoBehaviour
 		{
 			switch (_state)
 			{
-				// Slow returns an IEnumerator and is called directly, not through StartCoroutine.
-				// Only the part of Slow before its first yield executes each frame.
+				// Slow returns an IEnumerator and is run through StartCoroutine.
+				// A new run of Slow starts each frame while the state stays Slow.
 				case MReference.MoveState.Accel: Accell(); break;
-				case MReference.MoveState.Slow: Slow(); break;
+				case MReference.MoveState.Slow: StartCoroutine(Slow()); break;
 				case MReference.MoveState.Stop: Stop(); break;
 				default: break;
 			}
