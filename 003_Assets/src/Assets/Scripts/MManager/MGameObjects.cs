@@ -49,7 +49,7 @@ namespace Assets.Scripts.MManager
                 case MReference.ActorType.Submarine: length = RUS_SUBMARINES.Length; break;
                 case MReference.ActorType.Tank: length = RUS_TANKS.Length; break;
                 case MReference.ActorType.Vehicle: length = RUS_VEHICLES.Length; break;
-                case MReference.ActorType.Vertibird: break;
+                case MReference.ActorType.Vertibird: length = RUS_VERTIBIRDS.Length; break;
             }
             string[] result;
             if (length != 0) result = new string[length]; else result = new string[1];
