@@ -202,9 +202,11 @@ namespace Assets.Scripts.MManager {
 			// _time is compared with the absolute time passed in, not with _start.
 			if (time > _time) {
 				if (_status == MReference.TaskStatus.OFF) {
-					_start = time;
 					_status = MReference.TaskStatus.CREATE;
-					OnStart();
+					if (_task == null) {
+						_start = time;
+						OnStart();
+					}
 				}
 			}
 		}
