@@ -56,7 +56,7 @@ namespace Assets.Scripts.MManager {
 
 		/// <summary>
 		/// The status checks set _check: 1 starts the trigger, 2 completes it, 3 fails it; _check
-		/// is kept from earlier frames when no check runs.
+		/// is kept from earlier frames when no check runs, except that 1 is cleared once started.
 		/// </summary>
 		public void Update(float time) {
 			switch (_status) {
@@ -71,7 +71,7 @@ namespace Assets.Scripts.MManager {
 					break;
 			}
 
-			if (_check == 1) Start(MReference.TriggerStatus.TRIGGERED, time);
+			if (_check == 1) { Start(MReference.TriggerStatus.TRIGGERED, time); _check = 0; }
 			if (_check == 2) Close(MReference.TriggerStatus.COMPLETE, time);
 			if (_check == 3) Close(MReference.TriggerStatus.FAIL, time);
 		}
