@@ -41,7 +41,8 @@ namespace Assets.Scripts.MManager {
 
 			// The sphere collider is added at runtime with radius _link._radius, so _link must be
 			// set before Start runs.
-			this._collider = gameObject.AddComponent<SphereCollider>();
+			this._collider = gameObject.GetComponent<SphereCollider>();
+			if (this._collider == null) this._collider = gameObject.AddComponent<SphereCollider>();
 
 			if (_collider) {
 				_collider.radius = _link._radius;
