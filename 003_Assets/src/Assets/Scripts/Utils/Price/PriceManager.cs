@@ -72,15 +72,15 @@ public static class PriceManager
     /// <summary>
     /// Writes every entry as "id,value,isGold,priceValue,bonus|", with isGold as 0 or 1. Each entry
     /// always has five fields and the output ends in '|', which ParseAndSetPrices skips as an empty
-    /// item. Under a culture with '.' as decimal mark, OneGoldPosition becomes
-    /// "&lt;id&gt;,100,1,0.99,0|".
+    /// item. Numbers are written in the invariant culture, so OneGoldPosition becomes
+    /// "&lt;id&gt;,100,1,0.99,0|" whatever the device's culture.
     /// </summary>
     public static string GeneratePricesString()
     {
         var stringBuilder = new StringBuilder();
         foreach (var pair in ProductPrices)
         {
-            stringBuilder.AppendFormat("{0}{1}{2}{1}{3}{1}{4}{1}{5}{6}", (int)pair.Key, PriceDataDelimiter, pair.Value.ValueInSilver, Convert.ToInt32(pair.Value.IsGold), pair.Value.PriceValue, pair.Value.Bonus, PricesDelimiter);
+            stringBuilder.AppendFormat(CultureInfo.InvariantCulture, "{0}{1}{2}{1}{3}{1}{4}{1}{5}{6}", (int)pair.Key, PriceDataDelimiter, pair.Value.ValueInSilver, Convert.ToInt32(pair.Value.IsGold), pair.Value.PriceValue, pair.Value.Bonus, PricesDelimiter);
         }
         return stringBuilder.ToString();
     }
@@ -520,7 +520,7 @@ public static class PriceManager
                     {
                         // Convert.ToBoolean on an int gives true for any non-zero value.
                         ChangePrice((Product)Convert.ToInt32(strArray2[0]), new Price(Convert.ToInt32(strArray2[1]), Convert.ToBoolean(Convert.ToInt32(strArray2[2])),
-                                                                                      float.Parse(strArray2[3]), Convert.ToInt32(strArray2[4])));
+                                                                                      float.Parse(strArray2[3], CultureInfo.InvariantCulture), Convert.ToInt32(strArray2[4])));
                     }
                     else if (strArray2.Length == 3)
                     {
