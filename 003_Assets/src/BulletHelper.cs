@@ -94,7 +94,7 @@ public static class BulletHelper {
 		// Any other selected gun leaves the damage unchanged.
 		switch (ArmoryManager.SelectedGun) {
 			case ArmoryItem.GunFire: 
-				baseDamage = baseDamage * (1 + ArmoryManager.GetValueModifier(ArmoryItem.GunFire) / 100);
+				baseDamage = baseDamage + ArmoryManager.GetValueModifier(ArmoryItem.GunFire);
 				break;
 			case ArmoryItem.GunPiercing: 
 				baseDamage = baseDamage + ArmoryManager.GetValueModifier(ArmoryItem.GunPiercing);
