@@ -39,9 +39,9 @@ public class ChaosUVTextureAnimator : MonoBehaviour {
                 cache.Index -= total;
             }
 
-            // With 4 columns, 2 rows and Index 5, abs is 2.5 and frac is 2, giving offset (0.5,
-            // 0).
-            float abs = cache.Index / cache.Rows;
+            // With 4 columns, 2 rows and Index 5, abs is 1.25 and frac is 1, giving offset (0.25,
+            // 0.5).
+            float abs = cache.Index / cache.Columns;
             float frac = Mathf.Floor((abs - Mathf.Floor(abs)) * cache.Columns);
 
             cache.Offset = new Vector2(frac / cache.Columns, 1 - (Mathf.Floor(abs) / cache.Rows));
