@@ -9,6 +9,8 @@ public class GuiLabel : GuiElementBase
 
 	private GuiElementInitParameters labelInitParameters;
 
+	private bool isLabelVisible = true;
+
 	public GuiLabel()
 		: base()
 	{
@@ -38,6 +40,7 @@ public class GuiLabel : GuiElementBase
 				Rect rect=GetElementPositionRect(labelInitParameters.TextPosition, labelInitParameters.Align, labelInitParameters.Scale);
 				Vector2 position = new Vector2(rect.x, rect.y);
 				label=GuiTextManager.CreateText(value, position, labelInitParameters.TextColor, TextAlignment.Center, labelInitParameters.TextAnchor, font);
+				label.IsEnabled=isLabelVisible;
 			}
 			else
 			{
@@ -66,6 +69,7 @@ public class GuiLabel : GuiElementBase
 		set 
 		{
 			base.Visible=value;
+			isLabelVisible=value;
 			if (label != null)
 			{
 				label.IsEnabled=value;
