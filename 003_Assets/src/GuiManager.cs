@@ -963,6 +963,7 @@ public class GuiManager : UnityBehaviour
 
         if (Version.IsMobileOs)
         {
+            IsPauseMenuPressed = false;
             if (GameControllerApple.IsConnected)
             {
                 // Firing is blocked while looking back and before calibration, for every input
