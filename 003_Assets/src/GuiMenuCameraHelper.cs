@@ -208,7 +208,7 @@ public static class GuiMenuCameraHelper
 
 	private static void UpdateCamera()
 	{
-		if (IsDelayCompleted && !IsCompleted && GuiMenuManager.Instance.CameraObject != null)
+		if (IsDelayCompleted && GuiMenuManager.Instance.CameraObject != null)
 		{
 			GuiMenuManager.Instance.CameraObject.transform.rotation = Quaternion.Slerp(quaternionFrom, quaternionTo, AnimationPercentage);
 		}
