@@ -164,8 +164,9 @@ public static partial class GuiMenuChooseMission
 
         private static void CheckEnterKey()
         {
-            if (IsKeyPressed(KeyCode.Return) || IsKeyPressed(KeyCode.KeypadEnter)|| GameControllerApple.IsButtonX || (JoystickGameController.IsHasKnowPads &&  JoystickGameController.isPressed(ControllerButtons.BUTX)  ))
+            if (IsKeyPressed(KeyCode.Return) || IsKeyPressed(KeyCode.KeypadEnter)|| (CanPressKey && (GameControllerApple.IsButtonX || (JoystickGameController.IsHasKnowPads &&  JoystickGameController.isPressed(ControllerButtons.BUTX)  ))))
             {
+                timeLeftToPressKey = TimeBeetweenPressingKeys;
                 OnPlayClick(null);
             }
         }
