@@ -517,9 +517,9 @@ public static class GuiMenuEarnGold
 		// rounds to 1440.
 		Slider.MoveToHorizontalPosition((int)(ItemFullWidth * (expectedPageIndex + (pageDelta < 0 ? -0.45f : (pageDelta > 0 ? 0.45f : 0.0f)))));
 		touchSpeedX = 0.0f;
-		// Blocks drag input until UpdateSlider sees the snap time run out.
-		isUpdate = false;
+		// Blocks drag input, when a snap is needed, until UpdateSlider sees the snap time run out.
 		positionXStartedMagnet = Slider.ScrollPositionXNotScaled;;
+		isUpdate = positionXStartedMagnet == GetPositionToMagnet();
 		timeAfterSliderMagnetingStarted = 0.0f;
 	}
 	
@@ -551,8 +551,8 @@ public static class GuiMenuEarnGold
 		{
 			positionXStartedMagnet = GetPositionToMagnet();
 		}
-		// Snap time is up: input is re-enabled and the fling speed cleared.
-		if(timeAfterSliderMagnetingStarted >= TimeToMagnet)
+		// A paging snap's time is up: input is re-enabled and the fling speed cleared once.
+		if(timeAfterSliderMagnetingStarted >= TimeToMagnet && !isUpdate)
 		{
 			isUpdate = true;
 			touchSpeedX = 0.0f;
