@@ -707,7 +707,10 @@ public static class GuiMenuGameCenter
 		/// </summary>
 		private static void InitializeUserMessagesCountDictionary(System.Collections.Generic.List<GameCenterUtils.Models.Message> newMessages)
 		{
-			friendUnreadMessagesCount = new System.Collections.Generic.Dictionary<int, int>();
+			if (friendUnreadMessagesCount == null)
+			{
+				friendUnreadMessagesCount = new System.Collections.Generic.Dictionary<int, int>();
+			}
 
 			foreach (var message in newMessages)
 			{
@@ -1443,10 +1446,12 @@ public static class GuiMenuGameCenter
 				newMessages = Plugins.GameCenter.LorroBexCenterManager.UserMessages;
 			}
 
-			// Counters are rebuilt from this batch alone, so unread counts from earlier batches
-			// are dropped here.
-			friendUnreadMessagesCount = new System.Collections.Generic.Dictionary<int, int>();
-			allUnreadMessagesCount = 0;
+			// Unread counts from earlier batches are kept, and this batch's counts are added to
+			// them.
+			if (friendUnreadMessagesCount == null)
+			{
+				friendUnreadMessagesCount = new System.Collections.Generic.Dictionary<int, int>();
+			}
 			newMessagesCount = 0;
 
 			newIncomingMessages = new System.Collections.Generic.List<GameCenterUtils.Models.Message>();
@@ -1470,10 +1475,10 @@ public static class GuiMenuGameCenter
 					}
 				}
 
-				// This total must be set before InitializeUserMessagesCountDictionary runs. That
+				// This batch must be added to the total before InitializeUserMessagesCountDictionary runs. That
 				// method subtracts the open chat's share from it, and the subtraction would be
 				// lost if the total were assigned afterwards.
-				allUnreadMessagesCount = newIncomingMessages.Count;
+				allUnreadMessagesCount += newIncomingMessages.Count;
 				InitializeUserMessagesCountDictionary(newIncomingMessages);
 
 				foreach (var command in newMessages)
