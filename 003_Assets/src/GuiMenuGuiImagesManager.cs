@@ -20,7 +20,7 @@ public static class GuiMenuGuiImagesManager
 
 	public static void DestroyAll()
 	{
-		foreach (var elem in guiImages)
+		foreach (var elem in GuiImages)
 		{
 			GuiImage i = elem.Value;
 			Object.Destroy(i.gameObject);
