@@ -938,7 +938,7 @@ public static class GuiMenuHangar
             Rect rect = RectHelper.CreateScaledRect(ScaleType.ScalePosition, i - 2, 388, width130 + 4, 76);
             // Spreads the width left over after the cells evenly across the gaps between them.
             dIndent = Mathf.RoundToInt((rectBase.width - 18 - count * rect.width) / (count - 1));
-            rect.x = left + (130 / 2) + 4;
+            rect.x = left - 2 + 9;
             GUI.DrawTexture(rect, upgradeCellImage);
             object[] upgradeButtonObjects = {currentHelicopterUpgradeType, helicopterUpgradeLevelToBuy};
             ButtonHelper.Button(rect, OnUpgradeClick, upgradeButtonObjects);
