@@ -134,7 +134,7 @@ public static class GuiMenuInGameSingleplayerComplete
         {
             // The count-up takes one second per 10000 of total money, e.g. 25000 takes 2.5 s. A
             // total of zero makes maxE zero, and the division then yields infinity or NaN.
-            float maxE = (earnedMoney + bonus1Value + bonus2Value) / 10000f;
+            float maxE = (Mathf.Abs(earnedMoney) + Mathf.Abs(bonus1Value) + Mathf.Abs(bonus2Value)) / 10000f;
             animationProgress += Time.unscaledDeltaTime / maxE;
         }
 
