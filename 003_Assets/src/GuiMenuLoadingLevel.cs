@@ -75,8 +75,8 @@ public static class GuiMenuLoadingLevel {
             float factor = Mathf.Max((DeviceMultipliers.ScreenWidth) / 1024f, (DeviceMultipliers.ScreenHeight) / 768f);
             coords.width = 1024 * factor;
             coords.height = 768 * factor;
-            coords.xMin = (DeviceMultipliers.ScreenWidth - coords.width) / 2;
-            coords.yMin = (DeviceMultipliers.ScreenHeight - coords.height) / 2;
+            coords.x = (DeviceMultipliers.ScreenWidth - coords.width) / 2;
+            coords.y = (DeviceMultipliers.ScreenHeight - coords.height) / 2;
         }
 
         GUI.DrawTexture(coords, background);
