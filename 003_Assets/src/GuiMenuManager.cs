@@ -960,13 +960,16 @@ public class GuiMenuManager : UnityBehaviour, IGui
             // Runs at most once per manager instance because of loginStarted. The GUI is activated
             // before the platform login starts, and resultSuccess deactivates it again. The Java
             // class is chosen by device.
-            if (Version.IsChinaBuild && !loginStarted)
+            if (Version.IsChinaBuild)
             {
-                CommonGameObject.Instance.ActivateGui();
-                loginStarted = true;
-                using (var plugin360class = new AndroidJavaClass(Version.Device == UnityUtils.Device.Plugin360 ? "com.fenlezo.plugin360.Plugin360" : "com.fenlezo.xiaomi.XiaomiPlugin"))
+                if (!loginStarted)
                 {
-                    plugin360class.CallStatic("login", "Menu");
+                    CommonGameObject.Instance.ActivateGui();
+                    loginStarted = true;
+                    using (var plugin360class = new AndroidJavaClass(Version.Device == UnityUtils.Device.Plugin360 ? "com.fenlezo.plugin360.Plugin360" : "com.fenlezo.xiaomi.XiaomiPlugin"))
+                    {
+                        plugin360class.CallStatic("login", "Menu");
+                    }
                 }
             }
             else if (!Profile.WasAutoGuest)
