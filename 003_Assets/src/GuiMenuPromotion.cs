@@ -390,7 +390,7 @@ public static class GuiMenuPromotion
         // s gives "2:5:7". From 100 hours up it shows days and hours with localized units.
         if (timeLeft.TotalHours < 100)
         {
-            s = string.Format("{0}:{1}:{2}", timeLeft.Hours, timeLeft.Minutes, timeLeft.Seconds);
+            s = string.Format("{0}:{1}:{2}", (int)timeLeft.TotalHours, timeLeft.Minutes, timeLeft.Seconds);
         }
         else
         {

@@ -99,6 +99,8 @@ namespace Game.Tests
 
             var screen = game.Run("screen");
             Assert.Contains("A free bonus today", screen);
+            // Three days left show on the clock as hours: 71 of them.
+            Assert.Contains("\"71:", screen);
             Assert.DoesNotContain("An offer gone by", screen);
             Assert.DoesNotContain("The helicopter you have", screen);
 
