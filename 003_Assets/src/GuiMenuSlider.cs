@@ -62,12 +62,12 @@ public class GuiMenuSlider
     {
         get
         {
-            // Divides a height by the horizontal multiplier and tests the width scale types,
-            // unlike ScrollPositionYNotScaled.
+            // Divides a height by the vertical multiplier and tests the height scale types,
+            // like ScrollPositionYNotScaled.
             return (int) (containerRect.height /
-                          (scaleTypeOfVisibleRect == ScaleType.ScalePositionAndWidth ||
+                          (scaleTypeOfVisibleRect == ScaleType.ScalePositionAndHeight ||
                            scaleTypeOfVisibleRect == ScaleType.ScalePositionAndSize
-                               ? DeviceMultipliers.HorizontalMultiplier
+                               ? DeviceMultipliers.VerticalMultiplier
                                : DeviceMultipliers.SizeMultiplier));
         }
     }
