@@ -205,11 +205,13 @@ public class GuiMessages
                     {
                         textMessages[i].IsEnabled = false;
                         activeMessages--;
-                        // When a text hides, each later text takes the position of the one before
-                        // it, closing the gap in the stack.
-                        for (int k = textMessages.Count - 1; k > i; k--)
+                        // When a text hides, the visible texts are placed in the slots again in
+                        // list order, closing the gap in the stack.
+                        int slot = 0;
+                        for (int k = 0; k < textMessages.Count; k++)
                         {
-                            textMessages[k].Position = textMessages[k - 1].Position;
+                            if (textMessages[k].IsEnabled)
+                                textMessages[k].Position = textMessagesPosition[slot++];
                         }
 
                     }

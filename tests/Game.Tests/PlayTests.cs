@@ -121,6 +121,27 @@ namespace Game.Tests
             }
         }
 
+        // The HUD's messages stack down from the top centre; once the ones above a message have gone, it moves up to the
+        // top, and the next message takes the place below it.
+        [Fact]
+        public void HudMessagesCloseTheGapsLeftByMessagesThatGoFirst()
+        {
+            using (var game = Play.AtMissionList(prefs, server.Url))
+            {
+                Play.Start(game, "FIRING");
+                var gui = game.Get("GuiManager", "Instance");
+                Play.Member(gui, "AddMessage", "First", 2f);
+                Play.Member(gui, "AddMessage", "Second", 1f);
+                Play.Member(gui, "AddMessage", "Third", 4f);
+                Assert.Contains("GuiText (463,22 35x17) \"First\"", game.Run("frames 1", "screen"));
+                game.Run("frames 70");
+                Play.Member(gui, "AddMessage", "Fourth", 4f);
+                string screen = game.Run("frames 1", "screen");
+                Assert.Contains("GuiText (463,22 35x17) \"Third\"", screen);
+                Assert.Contains("GuiText (459,59 42x17) \"Fourth\"", screen);
+            }
+        }
+
         // A phone with no pad: the HUD makes its on-screen stick from the level's Joystick prefab.
         [Fact]
         public void OnAPhoneAMissionRunsWithNoExceptionAndItsStickOnScreen()
