@@ -15,6 +15,10 @@ public class GuiSlider : GuiElementBase
 
 	private float width;
 
+	private float baseScaleY;
+
+	private Vector2 basePosition;
+
 	public GuiSlider()
 		: base()
 	{
@@ -30,12 +34,13 @@ public class GuiSlider : GuiElementBase
 		set 
 		{
 			slider=value;
-			// Width scales with the fill value while the height is halved on each assignment.
-			MainTexture.Scale=new Vector2(width*scale*Slider/2f, MainTexture.Scale.y/2f);
-			// Position shifts by half the texture size times the new scale, and this also runs on
-			// every assignment.
-			MainTexture.Position=new Vector2((MainTexture.Position.x+(MainTexture.Texture.width/2*MainTexture.Scale.x)),
-				(MainTexture.Position.y-(MainTexture.Texture.height/2*MainTexture.Scale.y)));
+			// Width scales with the fill value while the height is half of the height set by Init or
+			// SetElementPosition.
+			MainTexture.Scale=new Vector2(width*scale*Slider/2f, baseScaleY/2f);
+			// Position shifts from the position set by Init or SetElementPosition by half the texture
+			// size times the new scale.
+			MainTexture.Position=new Vector2((basePosition.x+(MainTexture.Texture.width/2*MainTexture.Scale.x)),
+				(basePosition.y-(MainTexture.Texture.height/2*MainTexture.Scale.y)));
 			// Shows only the middle 55% of the texture horizontally, starting 23% in.
 			MainTexture.TextureMaterial.mainTextureScale=new Vector2(0.55f, 1.0f);
 			MainTexture.TextureMaterial.mainTextureOffset=new Vector2(0.23f, 0.0f);
@@ -46,6 +51,13 @@ public class GuiSlider : GuiElementBase
 	{
 		base.Init(initParameters);
 		InitSlider(initParameters);
+	}
+
+	public override void SetElementPosition(Vector2 position, Vector2 align, float scale)
+	{
+		base.SetElementPosition(position, align, scale);
+		baseScaleY=MainTexture.Scale.y;
+		basePosition=MainTexture.Position;
 	}
 
 	protected override Rect GetElementPositionRect(Vector2 position, Vector2 align, float scale)
@@ -59,6 +71,8 @@ public class GuiSlider : GuiElementBase
 		// Only half of the configured width is used as the full bar width.
 		width=initParameters.Width/2f;
 		height=initParameters.Height;
+		baseScaleY=MainTexture.Scale.y;
+		basePosition=MainTexture.Position;
 		// Raised render queue draws the bar after textures on the default queue.
 		MainTexture.TextureMaterial.renderQueue += 20;
 	}
