@@ -311,7 +311,7 @@ public class GuiTournamentMain : MonoBehaviour
         {
             // Paging only runs while nothing is pressed and at least one page exists. Any press
             // clears isPagingAnimation, so each release can step at most one page.
-            if (Input.touchCount == 0 && !Input.GetMouseButtonDown(0) && this.countPages > 0)
+            if (Input.touchCount == 0 && !Input.GetMouseButton(0) && this.countPages > 0)
             {
                 var finalPosition = this.AnchorTournaments.localPosition;
                 // Paging.
@@ -624,10 +624,13 @@ public class GuiTournamentMain : MonoBehaviour
                             }
                         }
 
-                        this.currentPage = 0;
                         this.historyTournaments = historyTournament;
-                        FillTournamentsGrid(historyTournament);
-                        GuiTournamentLoading.Instance.Hide();
+                        if (this.state == GuiTournamentMainState.HistoryTournaments)
+                        {
+                            this.currentPage = 0;
+                            FillTournamentsGrid(historyTournament);
+                            GuiTournamentLoading.Instance.Hide();
+                        }
                     }
                     else
                     {
