@@ -224,7 +224,7 @@ public class GuiTournamentPlayers : UnityBehaviour
 	{
 		// Snapping happens only while nothing is pressed. Any press clears isPagingAnimation, so
 		// each release can step at most one page.
-		if ((Input.touchCount == 0) && !Input.GetMouseButtonDown(0) && (countPages > 0))
+		if ((Input.touchCount == 0) && !Input.GetMouseButton(0) && (countPages > 0))
 		{
 			Vector3 localPosition = anchor.localPosition;
 			if (!isPagingAnimation)
