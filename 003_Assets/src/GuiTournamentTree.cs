@@ -106,12 +106,12 @@ public class GuiTournamentTree : MonoBehaviour
     /// </summary>
     public void LoadTournament(Tournament tournament)
     {
-        tournament.Games.Sort((g1, g2) => g2.RoundLevel - g1.RoundLevel);
+        if (tournament.Games != null) tournament.Games.Sort((g1, g2) => g2.RoundLevel - g1.RoundLevel);
 
         // After the descending sort, this is the highest RoundLevel below 11, or 0 when there are
         // no games. For example, levels {12, 4, 3} give 4, which shows Round 3 down to Round 0 and
         // hides Round 5.
-        TournamentGame tournamentGame = tournament.Games.Find(g => g.RoundLevel < 11);
+        TournamentGame tournamentGame = tournament.Games != null ? tournament.Games.Find(g => g.RoundLevel < 11) : null;
         int maxRoundLevel = tournamentGame != null ? tournamentGame.RoundLevel : 0;
 
         transform.FindChild("Round 5").gameObject.SetActive(maxRoundLevel > 4);
@@ -140,7 +140,7 @@ public class GuiTournamentTree : MonoBehaviour
 
         Object tournamentGameIcon = tournamentGameIconFinal.Value;
         
-        float dx = DxBig;
+        float dx = roundLevel > 3 ? DxSmall : DxBig;
 
         Transform result = ((GameObject)Instantiate(tournamentGameIcon)).transform;
         result.parent = roundTransformList[roundLevel - 1];
