@@ -225,9 +225,9 @@ public class HelicopterAI : Helicopter
 
         if (targetEnemy != null)
         {
-            // A bot in Wait is never switched to Attack by being hit; SetBotState has to release
-            // it first.
-            if (botState != HelicopterBotState.Wait)
+            // A bot in Wait or Death is never switched to Attack by being hit; SetBotState has to
+            // release it first.
+            if (botState != HelicopterBotState.Wait && botState != HelicopterBotState.Death)
                 botState = HelicopterBotState.Attack;
         }
     }
