@@ -249,10 +249,15 @@ public class HelicopterControlBot : PlayerGameObject
 
 	/// <summary>
 	/// Steers toward the enemy on the horizontal plane. Attack drops back to Find when the enemy is
-	/// farther than 10, at an angle over 170 degrees, or hidden by a raycast hit.
+	/// gone, farther than 10, at an angle over 170 degrees, or hidden by a raycast hit.
 	/// </summary>
 	private void updateAttack()
 	{
+		if (enemy == null)
+		{
+			botState = HelicopterBotState.Find;
+			return;
+		}
 		pointTarget = enemy.position;
 		Vector3 position = transform.position;
 		Vector3 normalized = transform.forward.normalized;
@@ -392,6 +397,10 @@ public class HelicopterControlBot : PlayerGameObject
 		}
 		float num3 = 90f;
 		float num4 = 5f;
+		if (enemy == null)
+		{
+			return;
+		}
 		vector2 = enemy.position - transform.position;
 		// Engages an enemy closer than 5 and within 90 degrees of the nose.
 		if (vector2.magnitude < num4 && Vector3.Angle(vector2, transform.forward) < num3)
