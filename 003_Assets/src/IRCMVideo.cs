@@ -92,6 +92,7 @@ public class IRCMVideo : UnityBehaviour
 
 	public void Hit()
 	{
+		ActiveIRCM.Remove(this);
 		DestroyThis();
 	}
 
