@@ -276,6 +276,8 @@ namespace Irrelevant.Assets.Scripts.GUI {
                     };
                 GuiManager.Instance.InitGuiElement<GuiImage>(out this.radarBackround, backParameters);
             }
+
+            this.ShowOrHideGuiElements(this.Visible);
         }
         public void UpdateRadarPosition(Transform mineTransform) {
             // Positions are only refreshed while the radar background is visible, which is tied to
@@ -334,7 +336,7 @@ namespace Irrelevant.Assets.Scripts.GUI {
                     int currentKey = key;
                     // Null when this player is not among the current enemies; that row is then
                     // greyed out.
-                    HelicopterVideo helicopterVideo = this.helicopters.Find(h => h.UserId == currentKey);
+                    HelicopterVideo helicopterVideo = this.helicopters != null ? this.helicopters.Find(h => h.UserId == currentKey) : null;
 
                     GuiSlider slider = this.sliders[index];
                     GuiLabel label = this.names[index];
