@@ -92,7 +92,13 @@ public class JoystickGameController : MonoBehaviour{
 		}
 		
 		mPadName = Input.GetJoystickNames();
-		mActivePadCount = mPadName.Length;
+		mActivePadCount = Mathf.Min(mPadName.Length, mMAXCONTROLLERS);
+		
+		for(int i = 0; i < mActivePadCount; i++)
+		{
+			if(!KnownPad(i))
+				mPadData[i] = new ControllerPacket();
+		}
 		
 		if(IsHasKnowPads)
 		{
@@ -122,7 +128,7 @@ public class JoystickGameController : MonoBehaviour{
 					readSHIELDPAD(i);
 				}
 				
-				// Runs for unrecognised pads too, on stale packet data.
+				// Runs for unrecognised pads too, on cleared packet data.
 				filterAnalogs(i);
 			}
 		}
