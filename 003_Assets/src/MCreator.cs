@@ -189,10 +189,10 @@ public class MCreator
                         actor._gameobject = _link.LoadBase(actor._position, (Team)actor._fraction, actor._health);
                     }
 
-                    // This runs even when the manager link is null. SetTypeToActor then reads a
-                    // null game object.
+                    // This runs even when the manager link is null. SetTypeToActor is skipped
+                    // when there is no game object.
                     AddToGlobalArray(actor);
-                    SetTypeToActor(actor);
+                    if (actor._gameobject != null) SetTypeToActor(actor);
                     break;
             }
             if (actor._gameobject != null)
