@@ -134,6 +134,7 @@ using Irrelevant.Assets.Scripts.Menu;
 
 					MMissionManager.Pause = true;
 					MMissionManager._viewer.Clear = true;
+					END = false;
 
 					if(SUCCESS)
 					{
