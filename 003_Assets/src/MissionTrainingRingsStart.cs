@@ -25,7 +25,6 @@ public class MissionTrainingRingsStart : MissionStateBase
         // BonusObjectManager.Instance.
         LoadRing();
         InitMineHelicopterPosition();
-        OnMissionStateEnded( new EventArgs() );
     }
 
     private void InitMineHelicopterPosition()
