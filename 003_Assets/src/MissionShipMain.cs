@@ -32,7 +32,7 @@ public class MissionShipMain : MissionStateBase
 		float result = 0;
 		if (countBotDied>3)
 		{
-			countBotDied = -3;
+			countBotDied = 3;
 		}		
 		switch(this.MissionManager.MissionDescription.ComplexityDegree)
 		{
