@@ -132,6 +132,8 @@ public class MissionSurvivalMain : MissionStateBase
 		// death.
 		this.gameTime = 600;
 		this.countEnemyDeath = 0;
+		this.countSelfDeath = 0;
+		this.timer = 0;
 		// countEnemyDeathOld holds the last accepted kill count XORed with 170. Here 170 ^ 170
 		// gives 0, matching countEnemyDeath.
 		this.countEnemyDeathOld = 170;
