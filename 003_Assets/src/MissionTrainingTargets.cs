@@ -192,8 +192,9 @@ public class MissionTrainingTargets : MissionStateBase
         GuiManager.Instance.SetSharText(string.Format("{0}\\{1}", countDestroyed, targetsPositions.Length));
         // Completes once every placed target has been destroyed; the target count is the length of
         // the chosen position array.
-        if (countDestroyed >= targetsPositions.Length)
+        if (!isEnd && countDestroyed >= targetsPositions.Length)
         {
+            isEnd = true;
             OnMissionStateEnded(new EventArgs());
         }
     }
