@@ -149,9 +149,9 @@ public class MissionTutorialCalibrate : MissionStateBase
 				// on.
 				PlayerFactory.GetMineHelicopter().ControlAxis.UnLockAllAxes();
 				isCurrentMission = false;
-                // Glow and tutorial images are only created when no known pad is present, so they
-                // are destroyed only under the same check.
-                if (!JoystickGameController.IsHasKnowPads)
+                // Glow and tutorial images are not created on every path, so they are destroyed
+                // only when they exist.
+                if (outerGlow != null && tutorialImage != null)
                 {
                     Destroy(outerGlow.gameObject);
                     Destroy(tutorialImage.gameObject);
