@@ -309,8 +309,8 @@ public class MissionTutorialMotionGesture : MissionStateBase
             animateTexturePosition = initialTexturePosition;
             animationSpeed = initialFingerAnimationSpeed;
 
-            // Set together with isCombineNow, so OnUpdate ends the mission on its next run.
-            this.isEnough = true;
+            // The mission ends only when the Next button in OnGUI is pressed in the combined step.
+            this.isEnough = false;
         }
 
         // Every slide refills energy, including slides that do not advance the step.
