@@ -103,7 +103,7 @@ public static class RocketHelper
         switch (ArmoryManager.SelectedRocket)
         {
             case ArmoryItem.RocketFire:
-                baseDamage *= (1 + (ArmoryManager.GetValueModifier(ArmoryItem.RocketFire))/100);
+                baseDamage += ArmoryManager.GetValueModifier(ArmoryItem.RocketFire);
                 break;
             case ArmoryItem.RocketExplosive:
                 // Explosive rockets add a flat amount, e.g. base 50 with modifier 10 gives 60.

@@ -80,6 +80,36 @@ namespace Game.Tests
             }
         }
 
+        // The fire rounds and the fire rockets of the armory add their 5 points to each shot, as the hangar shows: the
+        // Md500's bullet does 10 and its rocket takes 25 from the bot.
+        [Fact]
+        public void FireAmmunitionAddsItsPointsToEachShot()
+        {
+            using (var game = Play.AtMissionList(prefs, server.Url))
+            {
+                foreach (var slot in new[] { "Gun", "Rocket" })
+                {
+                    var item = Play.Enum(game, "ArmoryItem", slot + "Fire");
+                    game.Call("ArmoryManager", "AddItems", item, 10);
+                    game.Call("ArmoryManager", "SelectItem", item, Play.Enum(game, "ArmoryItemType", slot));
+                }
+                Play.Start(game, "DOGFIGHT", "click 157 416");
+                var bot = Bot(game);
+                var player = Play.Helicopter(game);
+                Assert.Equal(10, Play.Member(Play.Member(player, "HelicopterInfo"), "BulletDamage"));
+                float before = HitPoints(bot);
+                Place(game, player, 320f, 110f, -200f, 320f, -300f);
+                Place(game, bot, 320f, 120f, -300f, 320f, -400f);
+                game.Run("frames 2", "key R");
+                for (int i = 0; i < 30; i++)
+                {
+                    Place(game, bot, 320f, 120f, -300f, 320f, -400f);
+                    game.Run("frames 1");
+                }
+                Assert.Equal(before - 25f, HitPoints(bot));
+            }
+        }
+
         // The bot brought down far from the player leaves its wreck's wave, which passes after 1.5 s; the player who flies
         // into its point 2 s after is unharmed, though the wave's object stays for its 10 s.
         [Fact]
