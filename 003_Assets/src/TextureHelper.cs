@@ -32,12 +32,12 @@ public static class TextureHelper
             ddy = py;
             for (y = 0; y < tex.height; y++)
             {
-                ddx += Rot_angle1_0;
-                ddy += Rot_angle1_1;
+                ddx += Rot_angle2_0;
+                ddy += Rot_angle2_1;
                 rotImage.SetPixel((int)Mathf.Floor(x), (int)(Mathf.Floor(y)), GetPixel(tex, ddx, ddy));
             }
-            px += Rot_angle2_0;
-            py += Rot_angle2_1;
+            px += Rot_angle1_0;
+            py += Rot_angle1_1;
         }
 
         rotImage.Apply();
