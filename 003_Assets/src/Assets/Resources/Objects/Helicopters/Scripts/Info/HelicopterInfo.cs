@@ -527,7 +527,7 @@ namespace Assets.Resources.Objects.Helicopters.Scripts.Info
         {
             if (helicopter.ArmoryPassive == ArmoryItem.PassiveArmor)
             {
-                damage *= (1 - (ArmoryManager.GetValueModifier(ArmoryItem.PassiveArmor) / 100));
+                damage *= (1 - (ArmoryManager.GetValueModifier(ArmoryItem.PassiveArmor) / 100f));
             }
 
             // The boost factor applies only to your own helicopter. Other helicopters use 1, which
