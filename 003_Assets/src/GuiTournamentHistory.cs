@@ -83,7 +83,7 @@ public class GuiTournamentHistory : MonoBehaviour
 
     protected void Update()
     {
-        if (Input.touchCount == 0 && !Input.GetMouseButtonDown(0) &&
+        if (Input.touchCount == 0 && !Input.GetMouseButton(0) &&
             this.countPages > 0)
         {
             Vector3 localPosition = this.grid.localPosition;
