@@ -269,7 +269,7 @@ Despues de una serie de revoluciones que se extendieron por los paises del Terce
 
             // Desert/Пустыня
             Dictionary.Add(LocalizationKey.Desert,
-                new LocalizedString("DESERT", "Пустыня", "DÉSERT", "버리기", "WÜSTE", "DESIERTO", "沙漠", "砂漠", "Çöl"));
+                new LocalizedString("DESERT", "사막", "Пустыня", "DÉSERT", "WÜSTE", "DESIERTO", "沙漠", "砂漠", "Çöl"));
 
             // Disconnect/Отключиться
             Dictionary.Add(LocalizationKey.Disconnect, new LocalizedString("Disconnect", "연결 끊기", "Отключиться", "Déconnecter", "Ausschalten", " Desconectar", "断开", "接続を切る", "Çık"));
@@ -336,7 +336,7 @@ Despues de una serie de revoluciones que se extendieron por los paises del Terce
             Dictionary.Add(LocalizationKey.Info, new LocalizedString("Info", "정보", "Инфо", "Info", "Info", "Info", "信息", "情報", "Bilgi"));
 
             // InFire/В огне
-            Dictionary.Add(LocalizationKey.InFire, new LocalizedString("InFire", "火の中に", "В огне", "en cas d'incendie", "im Feuer", "En fuego", "在火焰", "火の中に", "Tehlikede"));
+            Dictionary.Add(LocalizationKey.InFire, new LocalizedString("InFire", "불 속에서", "В огне", "en cas d'incendie", "im Feuer", "En fuego", "在火焰", "火の中に", "Tehlikede"));
 
             // In helicopter/В вертолете
             Dictionary.Add(LocalizationKey.InHelicopter,
@@ -629,7 +629,7 @@ Despues de una serie de revoluciones que se extendieron por los paises del Terce
 
             // Автонаведение/Автонаведение
             Dictionary.Add(LocalizationKey.UseAutoAiming,
-                new LocalizedString("Auto Aiming", "Автонаведение", "자동 조준", "Visée auto", "Autolenkung", "Autopunteria", "自动瞄准", "自動誘導", "Otomatik yöneltme"));
+                new LocalizedString("Auto Aiming", "자동 조준", "Автонаведение", "Visée auto", "Autolenkung", "Autopunteria", "自动瞄准", "自動誘導", "Otomatik yöneltme"));
 
             // Пароль/Пароль
             Dictionary.Add(LocalizationKey.UsePassword,
@@ -820,7 +820,7 @@ Despues de una serie de revoluciones que se extendieron por los paises del Terce
 
             // Вы получили новое достижение/Вы получили новое достижение
             Dictionary.Add(LocalizationKey.YouGotNewAchievement,
-                new LocalizedString("You got a new achievement", "새 성과를 얻었다", "Ты получил новое достижение", "Vous avez reçu un nouvel accomplissement", "Vous avez reçu un nouvel accomplissement", "Usted recibió un nuevo logro", "你获得新的成就", "あなたは、新しい成果を受け", "Sen yeni bir başarı aldı"));
+                new LocalizedString("You got a new achievement", "새 성과를 얻었다", "Ты получил новое достижение", "Vous avez reçu un nouvel accomplissement", "Sie haben eine neue Errungenschaft erhalten", "Usted recibió un nuevo logro", "你获得新的成就", "あなたは、新しい成果を受け", "Sen yeni bir başarı aldı"));
 
             // Вы получили новое звание/Вы получили новое звание
             Dictionary.Add(LocalizationKey.YouGotNewRank,
@@ -1928,7 +1928,7 @@ Bu bölüm size helikopteri kullanmayı öğretecek.
             // Short praise shown with new rewards.
             Dictionary.Add(LocalizationKey.WellDone, new LocalizedString("Well Done", "잘 했어요", "Молодчина", "Bien joué", "Gut gemacht!", "Bien hecho", "太棒了! ", "よし！", "Aferin"));
             // Button caption that opens the full reward list.
-            Dictionary.Add(LocalizationKey.ViewAllRewards, new LocalizedString("View All Rewards", "모든 보상 보기", "Toutes les décorations", "Смотреть все награды", "Alle Belohnungen anzeigen", "Ver todos los premios", "查看所有奖励", "全ての戦功をみる", "Ödüllere bakmak"));
+            Dictionary.Add(LocalizationKey.ViewAllRewards, new LocalizedString("View All Rewards", "모든 보상 보기", "Смотреть все награды", "Toutes les décorations", "Alle Belohnungen anzeigen", "Ver todos los premios", "查看所有奖励", "全ての戦功をみる", "Ödüllere bakmak"));
             // Shown when the reward list is empty.
             Dictionary.Add(LocalizationKey.NoRewardsYet, new LocalizedString("You haven't been given any rewards", "당신은 어떠한 보상도 받지 않았습니다", "Вы ещё не награждались", "Vous n'avez pas été decorés", "Ihnen wurden keine neuen Belohnungen zugeteilt", "Todavia no tienes ningun premio", "你还没有获得奖章", "まだ戦功がありません", "Henüz ödülünüz yok"));
             // Statistics label for frags in single player; FragsAtMultiplayer follows.
@@ -2097,7 +2097,7 @@ Bu bölüm size helikopteri kullanmayı öğretecek.
             Dictionary.Add(LocalizationKey.DiscountOnBoostsInPercentage, new LocalizedString("{0}% discount on boosts", "개선 에 {0}% 할인", "{0}% скидка на улучшения", "{0}% de réduction sur l'amélioration", "{0}% Rabatt auf Boosts", "Descuento de {0}% en aumentos", "{0}%的升级加速", "改善の {0}％ 割引", "Iyileştirilmesi {0}% indirim"));
 
             // {0}% discount on helicopters
-            Dictionary.Add(LocalizationKey.DiscountOnHelicoptersInPercentage, new LocalizedString("{0}% discount on helicopters", "헬기 에 {0}% 할인", "{0}% скидка на вертолеты", "{0}% de réduction sur les hélicoptères", "{0}% Rabatt auf Hubschraubern", "Descuento de {0}% en helicópteros", "{0}%的飞机购买优惠", "헬리콥터 {0}% 할인", "Helikopterlere {0}% indirim"));
+            Dictionary.Add(LocalizationKey.DiscountOnHelicoptersInPercentage, new LocalizedString("{0}% discount on helicopters", "헬기 에 {0}% 할인", "{0}% скидка на вертолеты", "{0}% de réduction sur les hélicoptères", "{0}% Rabatt auf Hubschraubern", "Descuento de {0}% en helicópteros", "{0}%的飞机购买优惠", "ヘリコプターの {0}％ 割引", "Helikopterlere {0}% indirim"));
 
             // Short description of the learning mission.
             Dictionary.Add(LocalizationKey.MissionDescriptionLearning, new LocalizedString("Learning.", "배우는 중.", "Обучение.", "Entrainement.", "Schulung.", "Aprendizaje.", "训练", "講習", "Öğretim"));
