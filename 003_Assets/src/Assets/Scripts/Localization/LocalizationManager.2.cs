@@ -269,7 +269,7 @@ Despues de una serie de revoluciones que se extendieron por los paises del Terce
 
             // Desert/Пустыня
             Dictionary.Add(LocalizationKey.Desert,
-                new LocalizedString("DESERT", "Пустыня", "DÉSERT", "버리기", "WÜSTE", "DESIERTO", "沙漠", "砂漠", "Çöl"));
+                new LocalizedString("DESERT", "사막", "Пустыня", "DÉSERT", "WÜSTE", "DESIERTO", "沙漠", "砂漠", "Çöl"));
 
             // Disconnect/Отключиться
             Dictionary.Add(LocalizationKey.Disconnect, new LocalizedString("Disconnect", "연결 끊기", "Отключиться", "Déconnecter", "Ausschalten", " Desconectar", "断开", "接続を切る", "Çık"));
@@ -336,7 +336,7 @@ Despues de una serie de revoluciones que se extendieron por los paises del Terce
             Dictionary.Add(LocalizationKey.Info, new LocalizedString("Info", "정보", "Инфо", "Info", "Info", "Info", "信息", "情報", "Bilgi"));
 
             // InFire/В огне
-            Dictionary.Add(LocalizationKey.InFire, new LocalizedString("InFire", "火の中に", "В огне", "en cas d'incendie", "im Feuer", "En fuego", "在火焰", "火の中に", "Tehlikede"));
+            Dictionary.Add(LocalizationKey.InFire, new LocalizedString("InFire", "불 속에서", "В огне", "en cas d'incendie", "im Feuer", "En fuego", "在火焰", "火の中に", "Tehlikede"));
 
             // In helicopter/В вертолете
             Dictionary.Add(LocalizationKey.InHelicopter,
@@ -629,7 +629,7 @@ Despues de una serie de revoluciones que se extendieron por los paises del Terce
 
             // Автонаведение/Автонаведение
             Dictionary.Add(LocalizationKey.UseAutoAiming,
-                new LocalizedString("Auto Aiming", "Автонаведение", "자동 조준", "Visée auto", "Autolenkung", "Autopunteria", "自动瞄准", "自動誘導", "Otomatik yöneltme"));
+                new LocalizedString("Auto Aiming", "자동 조준", "Автонаведение", "Visée auto", "Autolenkung", "Autopunteria", "自动瞄准", "自動誘導", "Otomatik yöneltme"));
 
             // Пароль/Пароль
             Dictionary.Add(LocalizationKey.UsePassword,
@@ -820,7 +820,7 @@ Despues de una serie de revoluciones que se extendieron por los paises del Terce
 
             // Вы получили новое достижение/Вы получили новое достижение
             Dictionary.Add(LocalizationKey.YouGotNewAchievement,
-                new LocalizedString("You got a new achievement", "새 성과를 얻었다", "Ты получил новое достижение", "Vous avez reçu un nouvel accomplissement", "Vous avez reçu un nouvel accomplissement", "Usted recibió un nuevo logro", "你获得新的成就", "あなたは、新しい成果を受け", "Sen yeni bir başarı aldı"));
+                new LocalizedString("You got a new achievement", "새 성과를 얻었다", "Ты получил новое достижение", "Vous avez reçu un nouvel accomplissement", "Sie haben eine neue Errungenschaft erhalten", "Usted recibió un nuevo logro", "你获得新的成就", "あなたは、新しい成果を受け", "Sen yeni bir başarı aldı"));
 
             // Вы получили новое звание/Вы получили новое звание
             Dictionary.Add(LocalizationKey.YouGotNewRank,
@@ -1870,7 +1870,7 @@ Bu bölüm size helikopteri kullanmayı öğretecek.
             Dictionary.Add(LocalizationKey.Cost, new LocalizedString("Cost ", "비용 ", "Цена ", "Coût ", "Wert ", "Costo ", "价格 ", "料金 ", "Ücret"));
 
             // Cost for the game at Local bank
-            Dictionary.Add(LocalizationKey.CostGameMessage, new LocalizedString("You bet {0} gold in this round？ ", "이 라운드에서 {0} 금을 내기 ? ", "Внести в общий банк {0} золота ?", "Vous pariez {0} or dans cette tour? ", "Darauf können Sie wetten {0} Gold in dieser Runde ? ", "¿Aportar {0} oro a la banca? ", "你决定下注{0}金币参与本局比赛吗？ ", "あなたはこのラウンドで{0 }の金を賭ける？ ", "Bu turda { 0 } altın bahis ?"));
+            Dictionary.Add(LocalizationKey.CostGameMessage, new LocalizedString("You bet {0} gold in this round？ ", "이 라운드에서 {0} 금을 내기 ? ", "Внести в общий банк {0} золота ?", "Vous pariez {0} or dans cette tour? ", "Darauf können Sie wetten {0} Gold in dieser Runde ? ", "¿Aportar {0} oro a la banca? ", "你决定下注{0}金币参与本局比赛吗？ ", "あなたはこのラウンドで{0 }の金を賭ける？ ", "Bu turda {0} altın bahis ?"));
 
             //  No Profiles to try to Restore/Нет файла сохранения
             Dictionary.Add(LocalizationKey.NoProfilesToRestore, new LocalizedString("No profiles to restore.", "복구할 프로필이 없습니다.", "Нет профайлов для восстановления.", "Pas de profils à restaurer.", "Keine Profile zum wiederherstellen.", "No hay perfiles para restaurar.", "没有可恢复的设定档", "復旧の為のプロフィールがありません", "Profil bulunmadı"));
@@ -1928,7 +1928,7 @@ Bu bölüm size helikopteri kullanmayı öğretecek.
             // Short praise shown with new rewards.
             Dictionary.Add(LocalizationKey.WellDone, new LocalizedString("Well Done", "잘 했어요", "Молодчина", "Bien joué", "Gut gemacht!", "Bien hecho", "太棒了! ", "よし！", "Aferin"));
             // Button caption that opens the full reward list.
-            Dictionary.Add(LocalizationKey.ViewAllRewards, new LocalizedString("View All Rewards", "모든 보상 보기", "Toutes les décorations", "Смотреть все награды", "Alle Belohnungen anzeigen", "Ver todos los premios", "查看所有奖励", "全ての戦功をみる", "Ödüllere bakmak"));
+            Dictionary.Add(LocalizationKey.ViewAllRewards, new LocalizedString("View All Rewards", "모든 보상 보기", "Смотреть все награды", "Toutes les décorations", "Alle Belohnungen anzeigen", "Ver todos los premios", "查看所有奖励", "全ての戦功をみる", "Ödüllere bakmak"));
             // Shown when the reward list is empty.
             Dictionary.Add(LocalizationKey.NoRewardsYet, new LocalizedString("You haven't been given any rewards", "당신은 어떠한 보상도 받지 않았습니다", "Вы ещё не награждались", "Vous n'avez pas été decorés", "Ihnen wurden keine neuen Belohnungen zugeteilt", "Todavia no tienes ningun premio", "你还没有获得奖章", "まだ戦功がありません", "Henüz ödülünüz yok"));
             // Statistics label for frags in single player; FragsAtMultiplayer follows.
@@ -2043,7 +2043,7 @@ Bu bölüm size helikopteri kullanmayı öğretecek.
             Dictionary.Add(LocalizationKey.NumberOfGoldToConvertToMoney, new LocalizedString("Number of gold to exchange for money", "돈으로 교환할 골드의 수", "Количество золота для обмена на деньги", "Quantité d'or pour échanger contre la monnaie", "Anzahl an Gold welches zu Geld konvertiert werden kann", "Cantidad de oro para convertirlo en dinero", "可换成钱的金币数量", "資金に換えられる金貨の量", "Number of gold to exchange for money"));
             // {0} is what the player gives and {1} what the player receives, in that order in
             // every text that has them.
-            Dictionary.Add(LocalizationKey.ConvertTo, new LocalizedString("Exchange {0} for {1}?", "{0}를 {1}로 교환하시겠습니까?", "Обменять {0} на {1}?", "Échanger{0} contre {1}?", "Tauschen {0} auf {1}?", "Convertir {0} en {1}?", "换 {0} 为 {1}?", "{0} を {1} に交換しますか？", string.Empty));
+            Dictionary.Add(LocalizationKey.ConvertTo, new LocalizedString("Exchange {0} for {1}?", "{0}를 {1}로 교환하시겠습니까?", "Обменять {0} на {1}?", "Échanger{0} contre {1}?", "Tauschen {0} auf {1}?", "Convertir {0} en {1}?", "换 {0} 为 {1}?", "{0} を {1} に交換しますか？", "{0} karşılığında {1} almak ister misiniz?"));
 
             // Заправка для одного полета/Вы хотите заправить для одного полета
             Dictionary.Add(LocalizationKey.WouldYouLikeToRefuelFor, new LocalizedString("Do you want to refuel for ", " 를 위해 재급유하시겠습니까", "Вы хотите заправиться за ", "Voulez-vous ravitailler à ", "Möchten Sie auftanken für ", "Quieres repostar por ", "你是否想补充燃料", "で燃料補給しますか", "için yakıt koymak ister misin?"));
@@ -2091,13 +2091,13 @@ Bu bölüm size helikopteri kullanmayı öğretecek.
             Dictionary.Add(LocalizationKey.RoundBonusInPercentage, new LocalizedString("+{0}%  awards in battles", "전투 에서 {0} % 상", "+{0}% награды в боях", "+{0}% awards in battles", "+{0}% Belohnungen in Kämpfen", "+{0}% de premios en batallas", "+{0}%的战斗奖励", "戦いの +{0}％ の賞", "Savaşlarda +{0}% ödülleri"));
 
             // {0}% discount on ammo
-            Dictionary.Add(LocalizationKey.DiscountOnAmmoInPercentage, new LocalizedString("{0}% discount on ammo", "탄약 에 {0}% 할인", "{0}% скидка на боеприпасы", "{0}% de réduction sur les munitions", "{0}% Rabatt auf Munition", "Descuento de {0}% en aumentos", "{0}%的弹药挂载包优惠", "弾薬の {0}％ 割引", "Cephane üzerinde {0}% indirim"));
+            Dictionary.Add(LocalizationKey.DiscountOnAmmoInPercentage, new LocalizedString("{0}% discount on ammo", "탄약 에 {0}% 할인", "{0}% скидка на боеприпасы", "{0}% de réduction sur les munitions", "{0}% Rabatt auf Munition", "Descuento de {0}% en munición", "{0}%的弹药挂载包优惠", "弾薬の {0}％ 割引", "Cephane üzerinde {0}% indirim"));
 
             // {0}% discount on boosts
-            Dictionary.Add(LocalizationKey.DiscountOnBoostsInPercentage, new LocalizedString("{0}% discount on boosts", "개선 에 {0}% 할인", "{0}% скидка на улучшения", "{0}% de réduction sur l'amélioration", "{0}% Rabatt auf Boosts", "Descuento de {0}% en munición", "{0}%的升级加速", "改善の {0}％ 割引", "Iyileştirilmesi {0}% indirim"));
+            Dictionary.Add(LocalizationKey.DiscountOnBoostsInPercentage, new LocalizedString("{0}% discount on boosts", "개선 에 {0}% 할인", "{0}% скидка на улучшения", "{0}% de réduction sur l'amélioration", "{0}% Rabatt auf Boosts", "Descuento de {0}% en aumentos", "{0}%的升级加速", "改善の {0}％ 割引", "Iyileştirilmesi {0}% indirim"));
 
             // {0}% discount on helicopters
-            Dictionary.Add(LocalizationKey.DiscountOnHelicoptersInPercentage, new LocalizedString("{0}% discount on helicopters", "헬기 에 {0}% 할인", "{0}% скидка на вертолеты", "{0}% de réduction sur les hélicoptères", "{0}% Rabatt auf Hubschraubern", "Descuento de {0}% en helicópteros", "{0}%的飞机购买优惠", "헬리콥터 {0}% 할인", "Helikopterlere {0}% indirim"));
+            Dictionary.Add(LocalizationKey.DiscountOnHelicoptersInPercentage, new LocalizedString("{0}% discount on helicopters", "헬기 에 {0}% 할인", "{0}% скидка на вертолеты", "{0}% de réduction sur les hélicoptères", "{0}% Rabatt auf Hubschraubern", "Descuento de {0}% en helicópteros", "{0}%的飞机购买优惠", "ヘリコプターの {0}％ 割引", "Helikopterlere {0}% indirim"));
 
             // Short description of the learning mission.
             Dictionary.Add(LocalizationKey.MissionDescriptionLearning, new LocalizedString("Learning.", "배우는 중.", "Обучение.", "Entrainement.", "Schulung.", "Aprendizaje.", "训练", "講習", "Öğretim"));

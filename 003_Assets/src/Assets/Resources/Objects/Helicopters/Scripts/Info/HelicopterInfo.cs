@@ -132,8 +132,8 @@ namespace Assets.Resources.Objects.Helicopters.Scripts.Info
         {
             get
             {
-                // The getter reads the GUI counter, not the secured field that the setter writes.
-                return GuiManager.Instance.AutoAimingRocketsCount;
+                // The getter reads the secured field that the setter writes.
+                return autoAimingRockets.Value;
             }
 
             set
@@ -527,7 +527,7 @@ namespace Assets.Resources.Objects.Helicopters.Scripts.Info
         {
             if (helicopter.ArmoryPassive == ArmoryItem.PassiveArmor)
             {
-                damage *= (1 - (ArmoryManager.GetValueModifier(ArmoryItem.PassiveArmor) / 100));
+                damage *= (1 - (ArmoryManager.GetValueModifier(ArmoryItem.PassiveArmor) / 100f));
             }
 
             // The boost factor applies only to your own helicopter. Other helicopters use 1, which
