@@ -197,22 +197,22 @@ public static class PriceManager
     {
         Logger.lol("********** PRICES:");
         Logger.lol("********** BASE STRING:\n");
-        string[] strArray = productString.Split(new char[] { '|' });
+        string[] entries = productString.Split(new char[] { PricesDelimiter });
 
         // Logs ten entries per call, one per line; the last group may be shorter.
-        for (int i = 0; i < strArray.Length; i += 10)
+        for (int i = 0; i < entries.Length; i += 10)
         {
-            string str = string.Empty;
+            string group = string.Empty;
 
             for (int j = 0; j < 10; j++)
             {
-                if (j + i < strArray.Length)
+                if (j + i < entries.Length)
                 {
-                    str = str + strArray[j + i] + "\n";
+                    group = group + entries[j + i] + "\n";
                 }
             }
 
-            Logger.lol(string.Empty + str);
+            Logger.lol(string.Empty + group);
         }
 
         Logger.lol("********** PRICES END");
@@ -508,23 +508,23 @@ public static class PriceManager
     {
         if (!string.IsNullOrEmpty(prices))
         {
-            string[] strArray = prices.Split(PricesDelimiter);
+            string[] entries = prices.Split(PricesDelimiter);
             int index = 0;
-            while (index < strArray.Length)
+            while (index < entries.Length)
             {
-                string item = strArray[index];
-                if (!string.IsNullOrEmpty(item))
+                string entry = entries[index];
+                if (!string.IsNullOrEmpty(entry))
                 {
-                    string[] strArray2 = item.Split(PriceDataDelimiter);
-                    if (strArray2.Length == 5)
+                    string[] fields = entry.Split(PriceDataDelimiter);
+                    if (fields.Length == 5)
                     {
                         // Convert.ToBoolean on an int gives true for any non-zero value.
-                        ChangePrice((Product)Convert.ToInt32(strArray2[0]), new Price(Convert.ToInt32(strArray2[1]), Convert.ToBoolean(Convert.ToInt32(strArray2[2])),
-                                                                                      float.Parse(strArray2[3], CultureInfo.InvariantCulture), Convert.ToInt32(strArray2[4])));
+                        ChangePrice((Product)Convert.ToInt32(fields[0]), new Price(Convert.ToInt32(fields[1]), Convert.ToBoolean(Convert.ToInt32(fields[2])),
+                                                                                      float.Parse(fields[3], CultureInfo.InvariantCulture), Convert.ToInt32(fields[4])));
                     }
-                    else if (strArray2.Length == 3)
+                    else if (fields.Length == 3)
                     {
-                        ChangePrice((Product)Convert.ToInt32(strArray2[0]), new Price(Convert.ToInt32(strArray2[1]), Convert.ToBoolean(Convert.ToInt32(strArray2[2]))));
+                        ChangePrice((Product)Convert.ToInt32(fields[0]), new Price(Convert.ToInt32(fields[1]), Convert.ToBoolean(Convert.ToInt32(fields[2]))));
                     }
                 }
                 index++;
