@@ -212,13 +212,13 @@ namespace GameCenterUtils.Models
             if (!string.IsNullOrEmpty(jsonString))
             {
                 var json = MiniJSON.jsonDecode(jsonString);
-                var ht = json as ArrayList;
-                if (ht != null)
+                var items = json as ArrayList;
+                if (items != null)
                 {
                     messages.Clear();
                     // Each array element is cast to Hashtable; a non-object element throws
                     // InvalidCastException.
-                    foreach (Hashtable item in ht)
+                    foreach (Hashtable item in items)
                     {
                         var message = new Message(item);
                         messages.Add(message);
@@ -238,8 +238,8 @@ namespace GameCenterUtils.Models
             var builder = new StringBuilder();
             for (var i = 0; i < messages.Count; i++)
             {
-                var o = messages[i];
-                builder.AppendFormat("{0}{1}", o, i != messages.Count - 1 ? Convert.ToChar(8194, CultureInfo.InvariantCulture).ToString() : "");
+                var message = messages[i];
+                builder.AppendFormat("{0}{1}", message, i != messages.Count - 1 ? Convert.ToChar(8194, CultureInfo.InvariantCulture).ToString() : "");
             }
             return builder.ToString();
         }

@@ -222,11 +222,11 @@ namespace GameCenterUtils.Models
             if (!string.IsNullOrEmpty(jsonString))
             {
                 var json = MiniJSON.jsonDecode(jsonString);
-                var ht = json as ArrayList;
-                if (ht != null)
+                var items = json as ArrayList;
+                if (items != null)
                 {
                     stickers.Clear();
-                    foreach (Hashtable item in ht)
+                    foreach (Hashtable item in items)
                     {
                         var sticker = new Sticker(item);
                         stickers.Add(sticker);

@@ -228,12 +228,12 @@ namespace GameCenterUtils.Models
             if (!string.IsNullOrEmpty(jsonString))
             {
                 var json = MiniJSON.jsonDecode(jsonString);
-                var ht = json as ArrayList;
-                if (ht != null)
+                var items = json as ArrayList;
+                if (items != null)
                 {
                     users.Clear();
                     // A non-object array element throws InvalidCastException.
-                    foreach (Hashtable item in ht)
+                    foreach (Hashtable item in items)
                     {
                         var user = new User(item);
                         users.Add(user);
