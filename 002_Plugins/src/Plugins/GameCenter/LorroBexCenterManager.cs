@@ -733,11 +733,11 @@ namespace Plugins.GameCenter
             var frendsIds = new List<string>();
             if (responseObject != null && responseObject.ContainsKey("data"))
             {
-                var arr = (List<object>)responseObject["data"];
-                foreach (var t in arr)
+                var friends = (List<object>)responseObject["data"];
+                foreach (var entry in friends)
                 {
-                    var dict = (Dictionary<string, object>)t;
-                    frendsIds.Add((dict["id"]).ToString());
+                    var friend = (Dictionary<string, object>)entry;
+                    frendsIds.Add((friend["id"]).ToString());
                 }
 
             }

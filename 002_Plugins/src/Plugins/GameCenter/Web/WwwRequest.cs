@@ -16,9 +16,9 @@ namespace Plugins.GameCenter.Web
         /// <summary>
         /// The default error subscriber stores the message in Error, so HasError reflects it.
         /// </summary>
-        public event EndWwwRequestHandler OnRequestError = delegate(WwwRequest o, string s)
+        public event EndWwwRequestHandler OnRequestError = delegate(WwwRequest sender, string error)
         {
-            o.Error = s;
+            sender.Error = error;
         };
 
         public WwwRequest(WebRequestData webRequestData)
