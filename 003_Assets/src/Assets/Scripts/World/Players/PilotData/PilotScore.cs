@@ -61,10 +61,10 @@ namespace Assets.Scripts.World.Players.PilotData
         {
             try
             {
-                var array = string.IsNullOrEmpty(json) ? null : JToken.Parse(json) as JArray;
-                if (array != null)
+                var scores = string.IsNullOrEmpty(json) ? null : JToken.Parse(json) as JArray;
+                if (scores != null)
                 {
-                    return array.ToObject<List<PilotScore>>();
+                    return scores.ToObject<List<PilotScore>>();
                 }
             }
             catch (JsonException)

@@ -52,16 +52,16 @@ namespace Assets.Scripts.World.Players.PilotData
                     {
                         if (xe != null && SystemXMLExtensions.HasAttributes(xe) && xe.HasAttribute(AttributeKey))
                         {
-                            string attribute = xe.GetAttribute(AttributeKey);
-                            int num = 0;
+                            string key = xe.GetAttribute(AttributeKey);
+                            int count = 0;
                             // A missing count attribute gives 0; a count that is not an integer
                             // makes Convert.ToInt32 throw, failing the whole read.
                             if (xe.HasAttribute(AttributeCount))
                             {
-                                num = Convert.ToInt32(xe.GetAttribute(AttributeCount));
+                                count = Convert.ToInt32(xe.GetAttribute(AttributeCount));
                             }
 
-                            list.Add(new RewardData(attribute, num));
+                            list.Add(new RewardData(key, count));
                         }
                     }
                 }

@@ -56,18 +56,18 @@ namespace Assets.Scripts.World.Players.PilotData
             {
                 IsLoading = true;
 
-                var ids = LorroBexCenterManager.Frends;
+                var friends = LorroBexCenterManager.Frends;
                 // Builds "friend1,friend2,...,self": every friend id gets a trailing comma and the
                 // player's own id goes last, so there is no dangling comma. With no friends the
                 // list is just the player's id.
-                var sb = new System.Text.StringBuilder();
-                foreach(var user in ids)
+                var ids = new System.Text.StringBuilder();
+                foreach(var user in friends)
                 {
-                    sb.Append(user.UserId).Append(",");
+                    ids.Append(user.UserId).Append(",");
                 }
-                sb.Append(Profile.UserId);
-                Logger.lol(sb.ToString());
-                global::Plugins.LorroBexCenter.Web.WebRequestManager.AddWebRequest(string.Format("http://topscores.example/GetTopScores.ashx?ids={0}&order={1}", sb, (int)OrderBy), 60, OnLoadedHandler);
+                ids.Append(Profile.UserId);
+                Logger.lol(ids.ToString());
+                global::Plugins.LorroBexCenter.Web.WebRequestManager.AddWebRequest(string.Format("http://topscores.example/GetTopScores.ashx?ids={0}&order={1}", ids, (int)OrderBy), 60, OnLoadedHandler);
             }
         }
 
