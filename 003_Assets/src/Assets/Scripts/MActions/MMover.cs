@@ -52,13 +52,13 @@ namespace Assets.Scripts.MActions
 	public float olddistance = 0.0f;
 	public float curdistance = 0.0f;
 	private Quaternion tempq;
-	private float tempa;
+	private float headingError;
 	private float tempqy;
 	private Vector3 rotationto;
 	private Vector3 temp;
 	private Vector3 temprot;
-	private Vector3 val;
-	private Vector3 add;
+	private Vector3 velocity;
+	private Vector3 slowdown;
 	private Quaternion rotation;
 	public Transform Transform;
 	private Vector3 positionOfTransform;
@@ -221,7 +221,7 @@ namespace Assets.Scripts.MActions
 		{
 			// Collects every actor whose first behaviour uses this route. The position of this
 			// actor in that list decides its spacing.
-			List<MActor> _try = new List<MActor>();
+			List<MActor> routeActors = new List<MActor>();
 			string route_name = string.Empty;
 
 			for (int i = 0; i < MMissionManager._mission.ACTORS.Count; i++)
@@ -231,17 +231,17 @@ namespace Assets.Scripts.MActions
 
 				if (string.Equals(route._name, route_name))
 				{
-					_try.Add(MMissionManager._mission.ACTORS[i]);
+					routeActors.Add(MMissionManager._mission.ACTORS[i]);
 				}
 			}
 
 			int index = 0;
 
-			for (int i = 0; i < _try.Count; i++)
+			for (int i = 0; i < routeActors.Count; i++)
 			{
-				if (_link != _try[i])
+				if (_link != routeActors[i])
 				{
-					if ((_try[i]._position - Transform.position).magnitude < accuracy)
+					if ((routeActors[i]._position - Transform.position).magnitude < accuracy)
 					{
 						if (waypoint.Next != null)
 							if (waypoint.Next.Next != null)
@@ -255,63 +255,63 @@ namespace Assets.Scripts.MActions
 					}
 				}
 
-				if (_link == _try[i])
+				if (_link == routeActors[i])
 				{
 					index = i;
 				}
 			}
 
 
-			float iaccuracy = accuracy + 20;
-			MWaypointData curwaypoint = waypoint;
-			MWaypointData nextwaypoint = waypoint.Next;
+			float spacing = accuracy + 20;
+			MWaypointData segmentStart = waypoint;
+			MWaypointData segmentEnd = waypoint.Next;
 
 
-			float damping = 0.0f;
+			float coveredLength = 0.0f;
 
-			Vector3 ab;
-			ab = new Vector3();
-			Vector3 cd;
-			cd = new Vector3();
+			Vector3 endOnPlane;
+			endOnPlane = new Vector3();
+			Vector3 startOnPlane;
+			startOnPlane = new Vector3();
 
-			cd.x = curwaypoint._position.x;
-			cd.y = 0.0f;
-			cd.z = curwaypoint._position.z;
+			startOnPlane.x = segmentStart._position.x;
+			startOnPlane.y = 0.0f;
+			startOnPlane.z = segmentStart._position.z;
 
-			ab.x = nextwaypoint._position.x;
-			ab.y = 0.0f;
-			ab.z = nextwaypoint._position.z;
+			endOnPlane.x = segmentEnd._position.x;
+			endOnPlane.y = 0.0f;
+			endOnPlane.z = segmentEnd._position.z;
 
 			// Walks the route segment by segment on the XZ plane until the accumulated length
 			// covers this actor's slot. Each actor sharing the route gets index * 60 units
 			// (accuracy 40 + 20), so index 2 starts 120 units along the path.
-			while (index * iaccuracy > (ab - cd).magnitude + damping)
+			while (index * spacing > (endOnPlane - startOnPlane).magnitude + coveredLength)
 			{
-				damping += (ab - cd).magnitude;
-				curwaypoint = nextwaypoint;
+				coveredLength += (endOnPlane - startOnPlane).magnitude;
+				segmentStart = segmentEnd;
 
-				if (nextwaypoint.Next != null)
+				if (segmentEnd.Next != null)
 				{
-					nextwaypoint = nextwaypoint.Next;
+					segmentEnd = segmentEnd.Next;
 				}
 				else
 				{
 					break;
 				}
 
-				cd.x = curwaypoint._position.x;
-				cd.y = 0.0f;
-				cd.z = curwaypoint._position.z;
+				startOnPlane.x = segmentStart._position.x;
+				startOnPlane.y = 0.0f;
+				startOnPlane.z = segmentStart._position.z;
 
-				ab.x = nextwaypoint._position.x;
-				ab.y = 0.0f;
-				ab.z = nextwaypoint._position.z;
+				endOnPlane.x = segmentEnd._position.x;
+				endOnPlane.y = 0.0f;
+				endOnPlane.z = segmentEnd._position.z;
 			}
 
 			// The leftover distance along the last segment. For example, with a 100-unit first
 			// segment and a 120-unit slot, the actor is placed 20 units into the second segment.
-			float someoff = index * iaccuracy - damping;
-			Transform.position = curwaypoint._position + (nextwaypoint._position - curwaypoint._position).normalized * someoff;
+			float leftover = index * spacing - coveredLength;
+			Transform.position = segmentStart._position + (segmentEnd._position - segmentStart._position).normalized * leftover;
 			Transform.position = MCalculator.RaycastToGround(Transform.position);
 			_link._position = Transform.position;
 
@@ -319,7 +319,7 @@ namespace Assets.Scripts.MActions
 
 			// Aims at the end of the segment the actor was placed on, so it does not turn back
 			// toward waypoints it already passed.
-			waypoint = nextwaypoint;
+			waypoint = segmentEnd;
 		}
 
 		private void AlignWithThePoint()
@@ -327,21 +327,21 @@ namespace Assets.Scripts.MActions
 			collider = null;
 			collider = gameObject.GetComponentsInChildren<BoxCollider>();
 
-			float y = 0;
-			float y_max = 0;
+			float height = 0;
+			float maxHeight = 0;
 
 			for (int i = 0; i < collider.Length; i++)
 			{
-				y = collider[i].bounds.size.y;
-				if (y_max < y)
+				height = collider[i].bounds.size.y;
+				if (maxHeight < height)
 				{
-					y_max = y;
+					maxHeight = height;
 				}
 			}
 
-			Vector3 a = Transform.position;
-			a.y = a.y + y_max;
-			Transform.position = a;
+			Vector3 position = Transform.position;
+			position.y = position.y + maxHeight;
+			Transform.position = position;
 
 
 		}
@@ -510,11 +510,11 @@ namespace Assets.Scripts.MActions
 
 				// Closes the first task whose name contains "Cinema". Other tasks are left
 				// untouched.
-				MTask _task = MMissionManager._mission.TASKS.Find(task => task._name.IndexOf("Cinema") >= 0);
+				MTask cinemaTask = MMissionManager._mission.TASKS.Find(task => task._name.IndexOf("Cinema") >= 0);
 
-				if (_task != null)
+				if (cinemaTask != null)
 				{
-					_task.Close(MReference.TaskStatus.COMPLETE, 10);
+					cinemaTask.Close(MReference.TaskStatus.COMPLETE, 10);
 				}
 			}
 
@@ -564,21 +564,21 @@ namespace Assets.Scripts.MActions
 
 			temp.y = -5.0f;
 
-			tempa = Quaternion.Angle(rotation, Transform.rotation);
+			headingError = Quaternion.Angle(rotation, Transform.rotation);
 
 			Transform.rotation = Quaternion.Slerp(Transform.rotation, rotation, Time.unscaledDeltaTime * rotationDamping);
-			val = Transform.rotation * Vector3.forward * currentSpeed;
+			velocity = Transform.rotation * Vector3.forward * currentSpeed;
 			// Cuts speed in proportion to the heading error. A 25 degree error halves the forward
 			// velocity. The clamp below stops the velocity from reversing once the error reaches
 			// 50 degrees or more.
-			add = val * (Math.Abs(tempa) > 0 ? tempa / 50 : 0);
-			if (add.magnitude > val.magnitude) add *= val.magnitude / add.magnitude;
-			val -= add;
+			slowdown = velocity * (Math.Abs(headingError) > 0 ? headingError / 50 : 0);
+			if (slowdown.magnitude > velocity.magnitude) slowdown *= velocity.magnitude / slowdown.magnitude;
+			velocity -= slowdown;
 			// Adds a constant downward push of 5 because gravity is turned off for vehicles in
 			// Update.
-			val.y += temp.y;
+			velocity.y += temp.y;
 
-			Transform.rigidbody.velocity = val;
+			Transform.rigidbody.velocity = velocity;
 			MoveToWaypoint();
 		}
 
@@ -607,18 +607,18 @@ namespace Assets.Scripts.MActions
 			rotation.z = 0;
 			rotation.x = 0;
 
-			tempa = Quaternion.Angle(rotation, Transform.rotation);
+			headingError = Quaternion.Angle(rotation, Transform.rotation);
 
 			rotation = Quaternion.LookRotation(temprot - Transform.position);
 
 			// smooth rotation
 			Transform.rotation = Quaternion.Slerp(Transform.rotation, rotation, Time.unscaledDeltaTime * rotationDamping * .5f);
-			val = Transform.rotation * Vector3.forward * currentSpeed;
-			add = val * (Math.Abs(tempa) > 0 ? tempa / 50 : 0);
-			if (add.magnitude > val.magnitude) add *= val.magnitude / add.magnitude;
-			val -= add;
+			velocity = Transform.rotation * Vector3.forward * currentSpeed;
+			slowdown = velocity * (Math.Abs(headingError) > 0 ? headingError / 50 : 0);
+			if (slowdown.magnitude > velocity.magnitude) slowdown *= velocity.magnitude / slowdown.magnitude;
+			velocity -= slowdown;
 
-			Transform.rigidbody.velocity = val;
+			Transform.rigidbody.velocity = velocity;
 
 			velocitytemp.x = Transform.rigidbody.velocity.x;
 			// Drops vertical velocity so seacraft stay on their plane.
@@ -640,20 +640,20 @@ namespace Assets.Scripts.MActions
 				rotation.z = 0;
 
 			//POSITIONING
-			tempa = Quaternion.Angle(rotation, Transform.rotation);
+			headingError = Quaternion.Angle(rotation, Transform.rotation);
 
 			rotation = Quaternion.LookRotation(temprot - Transform.position);
 
 			// smooth rotation
 			Transform.rotation = Quaternion.Slerp(Transform.rotation, rotation, Time.unscaledDeltaTime * rotationDamping * .5f);
-			val = Transform.rotation * Vector3.forward * currentSpeed;
-			add = val * (Math.Abs(tempa) > 0 ? tempa / 50 : 0);
-			if (add.magnitude > val.magnitude) add *= val.magnitude / add.magnitude;
-			val -= add;
-			val.y += temp.y;
+			velocity = Transform.rotation * Vector3.forward * currentSpeed;
+			slowdown = velocity * (Math.Abs(headingError) > 0 ? headingError / 50 : 0);
+			if (slowdown.magnitude > velocity.magnitude) slowdown *= velocity.magnitude / slowdown.magnitude;
+			velocity -= slowdown;
+			velocity.y += temp.y;
 
 
-			Transform.rigidbody.velocity = val;
+			Transform.rigidbody.velocity = velocity;
 		}
 
 		private void AccellerateSubmarine()
@@ -684,9 +684,9 @@ namespace Assets.Scripts.MActions
 		{
 			rotation = Quaternion.LookRotation(thiswaypoint._position - Transform.position);
 			dist = (thiswaypoint._position - Transform.position).magnitude;
-			tempa = Quaternion.Angle(rotation, Transform.rotation);
+			headingError = Quaternion.Angle(rotation, Transform.rotation);
 
-			vel = val.magnitude;
+			vel = velocity.magnitude;
 
 			// A floor of 1 keeps dist / vel finite when the actor is nearly stopped.
 			if (vel < 1)
@@ -755,25 +755,25 @@ namespace Assets.Scripts.MActions
 
 		private Vector3 AdditionalRotation()
 		{
-			Vector3 temp;
-			temp = new Vector3();
+			Vector3 sum;
+			sum = new Vector3();
 
-			MWaypointData score = waypoint.Next;
-			MWaypointData _score = waypoint;
+			MWaypointData next = waypoint.Next;
+			MWaypointData previous = waypoint;
 
-			float mul = 1;
+			float weight = 1;
 
 			// Sums the remaining route segments with halving weights: 0.5 for the next segment,
 			// then 0.25, and so on. Nearer turns dominate.
-			while (score != null)
+			while (next != null)
 			{
-				mul *= 0.5f;
-				temp += (score._position - _score._position) * mul;
-				_score = score;
-				score = score.Next;
+				weight *= 0.5f;
+				sum += (next._position - previous._position) * weight;
+				previous = next;
+				next = next.Next;
 			}
 
-			return temp;
+			return sum;
 		}
 
 		public void InitPowerOfWaypoints(float def)
@@ -840,11 +840,10 @@ namespace Assets.Scripts.MActions
 	public static float SmoothStep(float x, float min, float max)
 	{
 		x = Mathf.Clamp(x, min, max);
-		float v1 = (x - min) / (max - min);
-		float v2 = (x - min) / (max - min);
+		float t = (x - min) / (max - min);
 
 		// Returns 3t^2 - 2t^3 for t normalised from min..max. For example, t = 0.5 gives 0.5.
-		return -2 * v1 * v1 * v1 + 3 * v2 * v2;
+		return -2 * t * t * t + 3 * t * t;
 	}
 
 	public static float Hermite(float start, float end, float value)
@@ -855,16 +854,16 @@ namespace Assets.Scripts.MActions
 
 	public void DeleteChildren()
 	{
-		List<GameObject> circle = new List<GameObject>();
+		List<GameObject> children = new List<GameObject>();
 
 		// Children are gathered first and destroyed afterwards, so the hierarchy being iterated is
 		// not changed during the loop.
 		foreach (Transform child in Transform.Find("camera").Find("CINEMA"))
 		{
-			circle.Add(child.gameObject);
+			children.Add(child.gameObject);
 		}
 
-		foreach (GameObject child in circle)
+		foreach (GameObject child in children)
 		{
 			DestroyImmediate(child.gameObject);
 		}
@@ -1153,9 +1152,9 @@ namespace Assets.Scripts.MActions
 
 
 
-	private void ActorDissapear(string e)
+	private void ActorDissapear(string eventName)
 	{
-		if (string.Equals(e, "dissapear"))
+		if (string.Equals(eventName, "dissapear"))
 		{
 			Destroy(gameObject);
 		}
@@ -1179,8 +1178,8 @@ namespace Assets.Scripts.MActions
 
 			default:
 				currentSpeed *= inertia;
-				val = Transform.rotation * Vector3.forward * currentSpeed;
-				Transform.rigidbody.velocity = val;
+				velocity = Transform.rotation * Vector3.forward * currentSpeed;
+				Transform.rigidbody.velocity = velocity;
 				break;
 		}
 
@@ -1212,8 +1211,8 @@ namespace Assets.Scripts.MActions
 				// Decays speed geometrically each frame. With inertia 0.98, speed halves in about
 				// 34 frames.
 				currentSpeed *= inertia;
-				val = Transform.rotation * Vector3.forward * currentSpeed;
-				Transform.rigidbody.velocity = val;
+				velocity = Transform.rotation * Vector3.forward * currentSpeed;
+				Transform.rigidbody.velocity = velocity;
 				break;
 		}
 
