@@ -56,13 +56,13 @@ public class MMoverExtended : MonoBehaviour
 	private Quaternion rotation;
 	private Vector3 rotationto;
 	private Vector3 temp;
-	private float tempa;
+	private float headingError;
 
 	private float rotationDamping;
-	Vector3 val;
-	Vector3 add;
+	Vector3 velocity;
+	Vector3 slowdown;
 
-	float a, b;
+	float curveStart, curveEnd;
 	public MReference.MoveDirection _direction;
 	#endregion MOVEMENT 
 	#region MOVERMETHODS
@@ -305,23 +305,23 @@ public class MMoverExtended : MonoBehaviour
 
 			temp.y = -5.0f;
 
-			tempa = Quaternion.Angle (rotation, this.transform.rotation);
+			headingError = Quaternion.Angle (rotation, this.transform.rotation);
 
 			this.transform.rotation = Quaternion.Slerp (this.transform.rotation, rotation, Time.unscaledDeltaTime * rotationDamping);
 
-			val = this.transform.rotation * Vector3.forward * _limiter.currentSpeed;
+			velocity = this.transform.rotation * Vector3.forward * _limiter.currentSpeed;
 
 			// The forward speed is reduced in proportion to the remaining turn angle, at 1/50 per
 			// degree. A 25-degree gap removes half the speed. The clamp below caps the reduction
 			// at the full speed once the gap reaches 50 degrees or more.
-			add = val * (Math.Abs(tempa) > 0.0f ? tempa / 50.0f : 0.0f);
+			slowdown = velocity * (Math.Abs(headingError) > 0.0f ? headingError / 50.0f : 0.0f);
 
-			if (add.magnitude > val.magnitude)
-				add *= val.magnitude / add.magnitude;
+			if (slowdown.magnitude > velocity.magnitude)
+				slowdown *= velocity.magnitude / slowdown.magnitude;
 			
-			val -= add;
-			// A constant -5 is added to the vertical component of val.
-			val.y += temp.y;
+			velocity -= slowdown;
+			// A constant -5 is added to the vertical component of velocity.
+			velocity.y += temp.y;
 		}
 
 		private void Stop ()
@@ -353,8 +353,7 @@ public class MMoverExtended : MonoBehaviour
 			// reverses this order.
 			MMissionManager._camera.active = false;
 			GameContent.Cinema = true;
-			Camera temp = camera_object.GetComponent<Camera> ();
-			temp.active = true;
+			camera_object.GetComponent<Camera> ().active = true;
 
             GuiManager.Instance.CameraView = CameraState.ThirdPerson;
             GameContent.Player.GetComponent<Helicopter>().Model.Visible = false;
@@ -414,8 +413,8 @@ public class MMoverExtended : MonoBehaviour
 			{
 				// 0.9999 rather than 1 keeps the end parameter just inside the curve. The end test
 				// in AccellerateCinema compares against this exact value.
-				case MReference.MoveDirection.FORWARD: a = 0.0f; b = 0.9999f; break;
-				case MReference.MoveDirection.REVERSE: a = 0.9999f; b = 0.0f; break;
+				case MReference.MoveDirection.FORWARD: curveStart = 0.0f; curveEnd = 0.9999f; break;
+				case MReference.MoveDirection.REVERSE: curveStart = 0.9999f; curveEnd = 0.0f; break;
 			}
 		}
 		#endregion MEXPOSEDMETHODS
@@ -433,21 +432,21 @@ public class MMoverExtended : MonoBehaviour
 			// Both parameters divide by _conductor.route._time. A route time of zero yields NaN or
 			// infinity, and the camera pose becomes invalid. SetTimeToBezierRoute only overwrites
 			// the time when a matching name exists in _way.
-			this.tp = Mathf.SmoothStep (a, b, _link._time / _conductor.route._time);
+			this.tp = Mathf.SmoothStep (curveStart, curveEnd, _link._time / _conductor.route._time);
 			// Position uses SmoothStep while look-at uses Coserp, which is 1 - cos(t·π/2). The
 			// look-at target therefore moves slowly at first and catches up at the end. At t = 0.5
 			// the position parameter is 0.5, but the rotation parameter is about 0.29 for FORWARD.
-			this.tr = Coserp (a, b, _link._time / _conductor.route._time);
+			this.tr = Coserp (curveStart, curveEnd, _link._time / _conductor.route._time);
 
 			this.transform.position = _conductor.route._bezier_position.GetPointAtTime(this.tp, false);
 
 			if(_conductor.route._bezier_rotation != null)
 				this.transform.LookAt(_conductor.route._bezier_rotation.GetPointAtTime(this.tr, false));
 
-			// End detection compares b against the same constants MoveDirection assigns, 0.0f and
+			// End detection compares curveEnd against the same constants MoveDirection assigns, 0.0f and
 			// 0.9999f. Changing those constants in one place only means StopCinema is never
 			// reached.
-			if ((b == 0.0f && tp <= b) || (b == 0.9999f && tp >= b))
+			if ((curveEnd == 0.0f && tp <= curveEnd) || (curveEnd == 0.9999f && tp >= curveEnd))
 				if (GameContent.Cinema)
 					StopCinema();
 			
@@ -501,8 +500,8 @@ public class MMoverExtended : MonoBehaviour
 				toDelete.Add(child.gameObject);
 			
 			
-			foreach (GameObject unit in toDelete)
-				DestroyImmediate(unit.gameObject);
+			foreach (GameObject child in toDelete)
+				DestroyImmediate(child.gameObject);
 		}
 
 		#region STATIC
@@ -577,9 +576,9 @@ public class MMoverExtended : MonoBehaviour
         {
             if (a && b)
             {
-                Vector3 c = a.transform.position - b.transform.position;
-                c.Normalize();
-                return c;
+                Vector3 direction = a.transform.position - b.transform.position;
+                direction.Normalize();
+                return direction;
             }
             else return Vector3.forward;
         }
@@ -606,9 +605,9 @@ public class MMoverExtended : MonoBehaviour
         {
             if (a && b)
             {
-                Vector3 c = a.transform.position - b.transform.position;
-                c.Normalize();
-                return c;
+                Vector3 direction = a.transform.position - b.transform.position;
+                direction.Normalize();
+                return direction;
             }
             else return Vector3.forward;
         }
@@ -695,10 +694,10 @@ public class MMoverExtended : MonoBehaviour
                 begin._id = i++;
                 begin.transform.name = begin._id.ToString();
 
-                for (MWaypoint a = begin.Next; a != null; a = a.Next)
+                for (MWaypoint point = begin.Next; point != null; point = point.Next)
                 {
-                    a._id = i;
-                    a.transform.name = a._id.ToString();
+                    point._id = i;
+                    point.transform.name = point._id.ToString();
                     i++;
                 }
                 return true;
