@@ -20,14 +20,14 @@ namespace Assets.Scripts.MActions
 		int i;
 		
 		private float curtime = 0;
-		private Vector3 temporaryBV;
-		private Vector3 temporaryAV;
+		private Vector3 zoneOnPlane;
+		private Vector3 playerOnPlane;
 		
-		MInstance com;
-		MActor act;
-		MMover mov;
+		MInstance instance;
+		MActor actor;
+		MMover mover;
 		
-		Transform temp;
+		Transform root;
 		
 		void Start()
 		{			
@@ -92,16 +92,16 @@ namespace Assets.Scripts.MActions
 				// Walks backwards so removing a dead unit does not skip the next one.
 				for(i = Instances.Count-1;i>=0;i--)
 				{
-					mov = ((MInstance)Instances[i]).mov;					
+					mover = ((MInstance)Instances[i]).mov;					
 					
-					if(!CAPTURED&&mov)
+					if(!CAPTURED&&mover)
 					{
-						CalculateZoneSpeed(mov._link._gameobject);
+						CalculateZoneSpeed(mover._link._gameobject);
 					}
 					
-					if(CAPTURED&&mov)
+					if(CAPTURED&&mover)
 					{
-						mov.speedLimit = mov.startSpeedLimit;
+						mover.speedLimit = mover.startSpeedLimit;
 					}
 					
 					if(((MInstance)Instances[i])._link._state =="died")
@@ -116,11 +116,11 @@ namespace Assets.Scripts.MActions
 			if((transform.position-other.transform.position).magnitude<20)
 			{
 				// Within 20 units of the centre the speed eases towards 0, elsewhere towards 10.
-				mov.speedLimit = Mathf.Lerp(mov.speedLimit,0,2*Time.unscaledDeltaTime);	
+				mover.speedLimit = Mathf.Lerp(mover.speedLimit,0,2*Time.unscaledDeltaTime);	
 			}
 			else
 			{
-				mov.speedLimit = Mathf.Lerp(mov.speedLimit,10,0.5f*Time.unscaledDeltaTime);		
+				mover.speedLimit = Mathf.Lerp(mover.speedLimit,10,0.5f*Time.unscaledDeltaTime);		
 			}
 			
 		}
@@ -129,15 +129,15 @@ namespace Assets.Scripts.MActions
 		{
 			if(GameContent.Player)
 			{
-				temporaryAV.x = GameContent.Player.transform.position.x;
-				temporaryAV.y = 0;
-				temporaryAV.z = GameContent.Player.transform.position.z;
+				playerOnPlane.x = GameContent.Player.transform.position.x;
+				playerOnPlane.y = 0;
+				playerOnPlane.z = GameContent.Player.transform.position.z;
 				
-				temporaryBV.x = transform.position.x;
-				temporaryBV.y = 0;
-				temporaryBV.z = transform.position.z;
+				zoneOnPlane.x = transform.position.x;
+				zoneOnPlane.y = 0;
+				zoneOnPlane.z = transform.position.z;
 				
-				return (temporaryBV-temporaryAV).magnitude;
+				return (zoneOnPlane-playerOnPlane).magnitude;
 			}
 			// Stands for "no player", beyond the 200 threshold.
 			return 301;
@@ -156,34 +156,34 @@ namespace Assets.Scripts.MActions
 		
 		void OnTriggerEnter(Collider other) 
 		{  
-			FindParentToTemp(other.transform);
-			if(temp.gameObject.layer == LayerMask.NameToLayer("Vehicle")||temp.gameObject.layer == LayerMask.NameToLayer("Actor"))
+			FindRoot(other.transform);
+			if(root.gameObject.layer == LayerMask.NameToLayer("Vehicle")||root.gameObject.layer == LayerMask.NameToLayer("Actor"))
 			{
 				// Units of fraction 2 are ignored on entry and exit.
-				if(FindActorComponentToCom()&&com._link._fraction != 2)
+				if(FindInstance()&&instance._link._fraction != 2)
 				{
 					OnEnter();
 				}
 			}
 		}
 		void OnEnter(){
-			Instances.Add(com);
+			Instances.Add(instance);
 		}
 		void OnExit(){
-			Instances.Remove(com);
+			Instances.Remove(instance);
 		}
 		void OnTriggerExit(Collider other) 
 		{  
 			
-			FindParentToTemp(other.transform);
-			if(temp.gameObject.layer == LayerMask.NameToLayer("Vehicle")||temp.gameObject.layer == LayerMask.NameToLayer("Actor"))
+			FindRoot(other.transform);
+			if(root.gameObject.layer == LayerMask.NameToLayer("Vehicle")||root.gameObject.layer == LayerMask.NameToLayer("Actor"))
 			{
-				if(FindActorComponentToCom()&&com._link._fraction != 2)
+				if(FindInstance()&&instance._link._fraction != 2)
 				{
 					OnExit();
 					
-					if(com.mov!=null)
-						com.mov.speedLimit = com.mov.startSpeedLimit;
+					if(instance.mov!=null)
+						instance.mov.speedLimit = instance.mov.startSpeedLimit;
 				}
 
 			}
@@ -191,22 +191,22 @@ namespace Assets.Scripts.MActions
 			
 		}
 		
-		void FindParentToTemp(Transform inner)
+		void FindRoot(Transform inner)
 		{
-			temp = inner;
-			while(temp.parent!=null)
+			root = inner;
+			while(root.parent!=null)
 			{
-				temp = temp.transform.parent;
+				root = root.transform.parent;
 			}
 		}
 		
-		bool FindActorComponentToCom()
+		bool FindInstance()
 		{
-			com = temp.gameObject.GetComponent<MInstance>();
+			instance = root.gameObject.GetComponent<MInstance>();
 			
-			if(com)
+			if(instance)
 			{
-				act = com._link;
+				actor = instance._link;
 				return true;
 			}
 			return false;
