@@ -161,10 +161,10 @@ namespace Assets.Scripts.MActions
                     _actor._name = "Cinema1";
                     // The task was created above if it was missing, so this lookup finds it
                     // whenever this branch runs.
-                    var _as = _mission.TASKS.FirstOrDefault(item => string.Equals(item._name, "Cinema"));
-                    if (_as != null)
+                    var cinemaTask = _mission.TASKS.FirstOrDefault(item => string.Equals(item._name, "Cinema"));
+                    if (cinemaTask != null)
                     {
-                        _actor._current = _as;
+                        _actor._current = cinemaTask;
                     }
                     _actor._task = "Cinema";
                     _actor._behavior = _behavior;
@@ -173,10 +173,10 @@ namespace Assets.Scripts.MActions
                 {
                     _actor = new MActor();
                     _actor._name = "Cinema1";
-                    var _as = _mission.TASKS.FirstOrDefault(item => string.Equals(item._name, "Cinema"));
-                    if (_as != null)
+                    var cinemaTask = _mission.TASKS.FirstOrDefault(item => string.Equals(item._name, "Cinema"));
+                    if (cinemaTask != null)
                     {
-                        _actor._current = _as;
+                        _actor._current = cinemaTask;
                     }
                     _actor._task = "Cinema";
                     _actor._behavior = _behavior;

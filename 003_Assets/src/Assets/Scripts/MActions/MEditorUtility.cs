@@ -140,16 +140,16 @@ namespace Assets.Scripts.MActions
         /// <summary>
         /// Converts to exportstring.
         /// </summary>
-        /// <param name="beha">The beha.</param>
+        /// <param name="behavior">The behavior.</param>
         /// <returns>System.String.</returns>
-        public static string ToExportString(MActorBehavior beha)
+        public static string ToExportString(MActorBehavior behavior)
         {
             // Route names and times are written as one comma-joined string, for example times
             // {1,2.5} become "1,2.5".
-            return ToField("way", FromArrayToString(beha._way._route_names))
-                + ToField("name", beha._id)
-                + ToField("times", FromArrayToString(beha._way._times))
-                + ToField("movement", beha._way._movement != Assets.Scripts.MManager.MReference.MoveType.None ? beha._way._movement.ToString() : string.Empty);
+            return ToField("way", FromArrayToString(behavior._way._route_names))
+                + ToField("name", behavior._id)
+                + ToField("times", FromArrayToString(behavior._way._times))
+                + ToField("movement", behavior._way._movement != Assets.Scripts.MManager.MReference.MoveType.None ? behavior._way._movement.ToString() : string.Empty);
         }
 
         /// <summary>
@@ -392,7 +392,7 @@ namespace Assets.Scripts.MActions
                 return string.Empty;
             }
 
-            bool _empty = false;
+            bool _written = false;
             string _value = "[";
             for (int i = 0; i < input.Count; i++)
             {
@@ -403,9 +403,8 @@ namespace Assets.Scripts.MActions
                     continue;
                 }
 
-                // Despite its name, this flag turns true once any event is written; with none the
-                // whole field is left out.
-                _empty = true;
+                // Turns true once any event is written; with none the whole field is left out.
+                _written = true;
                 _value += "{";
                 // ToField ends each value with ",\n", so every event object holds a trailing comma
                 // before "}".
@@ -414,7 +413,7 @@ namespace Assets.Scripts.MActions
                 _value += (input.Count - 1 == i) ? "}" : "},";
             }
 
-            if (!_empty)
+            if (!_written)
             {
                 return string.Empty;
             }

@@ -41,12 +41,12 @@ namespace Assets.Scripts.MActions
         /// <summary>
         /// Initializes a new instance of the <see cref="MLine" /> class.
         /// </summary>
-        /// <param name="s">The s.</param>
-        /// <param name="e">The e.</param>
-        public MLine(MPoint s, MPoint e)
+        /// <param name="begin">The begin.</param>
+        /// <param name="end">The end.</param>
+        public MLine(MPoint begin, MPoint end)
         {
-            begin = s;
-            end = e;
+            this.begin = begin;
+            this.end = end;
         }
     }
 }
