@@ -147,10 +147,10 @@ namespace Assets.Scripts.MManager {
 				route._waypoints.Sort(delegate(MWaypointData a, MWaypointData b) { return a._id.CompareTo(b._id); });
 			}
 
-			foreach (Dictionary<string, object> e in Records(record.ContainsKey("events") ? record["events"] : null)) {
-				int id = Int(e, "id", -1);
+			foreach (Dictionary<string, object> eventRecord in Records(record.ContainsKey("events") ? record["events"] : null)) {
+				int id = Int(eventRecord, "id", -1);
 				MWaypointData waypoint = route._waypoints.Find(delegate(MWaypointData w) { return w._id == id; });
-				if (waypoint != null) waypoint._event = Get(e, "event");
+				if (waypoint != null) waypoint._event = Get(eventRecord, "event");
 			}
 
 			route._bezierp = ReadBezier(record, "bezierp");
@@ -160,11 +160,11 @@ namespace Assets.Scripts.MManager {
 
 		private static List<MBezierWaypoint> ReadBezier(Dictionary<string, object> record, string field) {
 			List<MBezierWaypoint> points = new List<MBezierWaypoint>();
-			foreach (Dictionary<string, object> p in Records(record.ContainsKey(field) ? record[field] : null)) {
+			foreach (Dictionary<string, object> pointRecord in Records(record.ContainsKey(field) ? record[field] : null)) {
 				MBezierWaypoint point = new MBezierWaypoint();
-				point.left = Vector(Get(p, "LEFT"));
-				point.right = Vector(Get(p, "RIGHT"));
-				point.current = Vector(Get(p, "CURRENT"));
+				point.left = Vector(Get(pointRecord, "LEFT"));
+				point.right = Vector(Get(pointRecord, "RIGHT"));
+				point.current = Vector(Get(pointRecord, "CURRENT"));
 				points.Add(point);
 			}
 			return points;

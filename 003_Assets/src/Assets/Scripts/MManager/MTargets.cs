@@ -15,7 +15,7 @@ namespace Assets.Scripts.MManager {
 		public static Dictionary<string, GameObject> _zones;
 
 		private static Vector3 temp;
-		private static GameObject _temp;
+		private static GameObject _zone;
 
 		//******************************** Constructor/Destructor ********************************//
 		public MTargets(GameObject link) {
@@ -28,8 +28,8 @@ namespace Assets.Scripts.MManager {
 		/// </summary>
 		public static Vector3 GetPosition(string input) {
 			temp = new Vector3();
-			_zones.TryGetValue(input, out _temp);
-			if (_temp != null) return _temp.transform.position;
+			_zones.TryGetValue(input, out _zone);
+			if (_zone != null) return _zone.transform.position;
 			return new Vector3();
 		}
 

@@ -154,14 +154,14 @@ namespace Assets.Scripts.MManager {
 		}
 
 		private void OnStart() {
-			AudioEvent m = AudioEvent.YouWin;
+			AudioEvent audioEvent = AudioEvent.YouWin;
 			// Enum.Parse throws if _sound names no AudioEvent. An empty _sound plays nothing
 			// because the name check below fails.
 			if (!string.IsNullOrEmpty(_sound)) {
-				m = (AudioEvent) Enum.Parse(typeof(AudioEvent), _sound);
+				audioEvent = (AudioEvent) Enum.Parse(typeof(AudioEvent), _sound);
 			}
-			if (String.Equals(m.ToString(), _sound)) {
-				AudioManager.Play(m, 1, 1);
+			if (String.Equals(audioEvent.ToString(), _sound)) {
+				AudioManager.Play(audioEvent, 1, 1);
 			}
 			if (_sdialog > -1) {
 				MMissionManager._viewer.StartDialog(_sdialog);

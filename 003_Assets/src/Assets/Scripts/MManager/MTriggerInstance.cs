@@ -183,12 +183,12 @@ namespace Assets.Scripts.MManager {
 		void OnDrawGizmos() {
 			if (_link == null) return;
 
-			Matrix4x4 tmp = Gizmos.matrix;
+			Matrix4x4 previousMatrix = Gizmos.matrix;
 			// Rotates the gizmo space only for drawing; the original matrix is restored afterwards
 			// so other gizmos are not affected.
 			Gizmos.matrix = Matrix4x4.TRS(transform.position, Quaternion.FromToRotation(Vector3.forward, Vector3.up), Vector3.one);
 			Gizmos.DrawSphere(Vector3.zero, _link._radius);
-			Gizmos.matrix = tmp;
+			Gizmos.matrix = previousMatrix;
 		}
 	}
 }
