@@ -75,14 +75,12 @@ namespace Assets.Scripts
 
 		public static AudioClip GetAudioClipForFireMachineGun(ArmoryItem armoryItem = ArmoryItem.GunDefault)
 		{
-			AudioClip clip = AudioSources.Instance.Sources[AudioSrc.FireMachineGun];
-			return clip;
+			return AudioSources.Instance.Sources[AudioSrc.FireMachineGun];
 		}
 
 		public static AudioClip GetAudioClipForFireRocketGun(ArmoryItem armoryItem = ArmoryItem.RocketDefault)
 		{
-			AudioClip clip = AudioSources.Instance.Sources[AudioSrc.FireRocketWithoutTargeting];
-			return clip;
+			return AudioSources.Instance.Sources[AudioSrc.FireRocketWithoutTargeting];
 		}
 
 		public static AudioClip GetHelicopterEngineSound(HelicopterModelType helicopterModelType)
@@ -595,13 +593,13 @@ namespace Assets.Scripts
 			// its object is reused.
 			if (NowPlayingTimeout.Count > 0 && NowPlayingObjects.Count > 0 && NowPlayingClips.Count > 0)
 			{
-				GameObject result = NowPlayingObjects[0];
+				GameObject oldestObject = NowPlayingObjects[0];
 				NowPlayingTimeout.RemoveAt(0);
 				NowPlayingObjects.RemoveAt(0);
 				NowPlayingClips.RemoveAt(0);
-				result.audio.Stop();
-				result.transform.position = position;
-				return result;
+				oldestObject.audio.Stop();
+				oldestObject.transform.position = position;
+				return oldestObject;
 			}
 
 

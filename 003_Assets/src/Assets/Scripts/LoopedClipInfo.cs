@@ -14,11 +14,11 @@ namespace Assets.Scripts
 		/// <summary>
 		/// Stores the event's looped source together with its fade flag and repeat count.
 		/// </summary>
-		public LoopedClipInfo(AudioSource src, bool ntf, int rt)
+		public LoopedClipInfo(AudioSource source, bool needToFade, int repeatTimes)
 		{
-			source = src;
-			needToFade = ntf;
-			repeatTimes = rt;
+			this.source = source;
+			this.needToFade = needToFade;
+			this.repeatTimes = repeatTimes;
 		}
 
 		public AudioSource Source
