@@ -159,18 +159,18 @@ namespace Assets.Scripts.GuiMenu
             {
                 if (isBeginTouch)
                 {
-                    float x = Input.mousePosition.x - touchBeginX;
+                    float deltaX = Input.mousePosition.x - touchBeginX;
 
                     touchBeginX = Input.mousePosition.x;
 
                     // Exponential smoothing of pixels per second with about a 0.2-second time
                     // constant; its sign picks the snap direction.
-                    touchSpeedX += (x / Time.unscaledDeltaTime - touchSpeedX) * Time.unscaledDeltaTime * 5;
+                    touchSpeedX += (deltaX / Time.unscaledDeltaTime - touchSpeedX) * Time.unscaledDeltaTime * 5;
 
                     float scaleReverted = 1 / DeviceMultipliers.SizeMultiplier;
-                    // A drag right (positive x) lowers the position, moving content with the
+                    // A drag right (positive deltaX) lowers the position, moving content with the
                     // pointer.
-                    int newPosition = Slider.ScrollPositionXNotScaled - (int)(x * scaleReverted);
+                    int newPosition = Slider.ScrollPositionXNotScaled - (int)(deltaX * scaleReverted);
 
                     if (newPosition < 0 || goToLastItem)
                     {
@@ -224,14 +224,14 @@ namespace Assets.Scripts.GuiMenu
 
                 if (touch.phase == TouchPhase.Moved)
                 {
-                    float x = touch.position.x - touchBeginX;
+                    float deltaX = touch.position.x - touchBeginX;
 
                     touchBeginX = touch.position.x;
 
-                    touchSpeedX += (x / Time.unscaledDeltaTime - touchSpeedX) * Time.unscaledDeltaTime * 5;
+                    touchSpeedX += (deltaX / Time.unscaledDeltaTime - touchSpeedX) * Time.unscaledDeltaTime * 5;
 
                     float scaleReverted = 1 / DeviceMultipliers.SizeMultiplier;
-                    int newPosition = Slider.ScrollPositionXNotScaled - (int)(x * scaleReverted);
+                    int newPosition = Slider.ScrollPositionXNotScaled - (int)(deltaX * scaleReverted);
 
                     if (newPosition < 0 || goToLastItem)
                     {
@@ -345,10 +345,10 @@ namespace Assets.Scripts.GuiMenu
             var texture = GuiMenuManager.Instance.MainMenuTextures["GUI/Textures/Menu3/MenuPromoPagingYes"];
             // Same layout as the standalone dot positions in DrawPagingItem. Odd counts are
             // centred; (pages-1)/2 uses integer division, so 3 and 4 pages shift alike.
-            int allPagesWidthNotScaled = 466 - ((pages - 1) / 2) * 30;
+            int pagesLeftNotScaled = 466 - ((pages - 1) / 2) * 30;
             int pagesOriginY = 563;
             Rect completedPagesWidget = RectHelper.CreateScaledRect(ScaleType.ScalePosition,
-                                                                    allPagesWidthNotScaled,
+                                                                    pagesLeftNotScaled,
                                                                     pagesOriginY,
                                                                     texture.width * 2 + (30 * pages),
                                                                     texture.height * 2,
@@ -379,7 +379,7 @@ namespace Assets.Scripts.GuiMenu
         /// </summary>
         public static void DrawPagingItem(Delegates.DelegateWithManyParameters onButtonClick, int index, int pages, int current, int leftNotScaleFrom, int topNotScaleFrom)
         {
-            int allPagesWidthNotScaled = 473 - ((pages - 1) / 2) * 30 + 30 * index;
+            int pageLeftNotScaled = 473 - ((pages - 1) / 2) * 30 + 30 * index;
             int pagesOriginY = 572;
             bool isCurrentPage = current == index;
             var texture = isCurrentPage
@@ -390,11 +390,11 @@ namespace Assets.Scripts.GuiMenu
                 // processed first for input; elsewhere it is added after the drawing.
                 if (Version.IsStandalone)
                 {
-                    allPagesWidthNotScaled = 466 - ((pages - 1) / 2) * 30 + 30 * index;
+                    pageLeftNotScaled = 466 - ((pages - 1) / 2) * 30 + 30 * index;
                     pagesOriginY = 563;
 
                     Rect buttonRectangle = RectHelper.CreateScaledRect(ScaleType.ScalePosition,
-                                   allPagesWidthNotScaled - (int)(texture.width * 0.35),
+                                   pageLeftNotScaled - (int)(texture.width * 0.35),
                                    pagesOriginY - (int)(texture.height * 0.35),
                                    (int)(texture.width * 1.8),
                                    (int)(texture.height * 2.5),
@@ -404,7 +404,7 @@ namespace Assets.Scripts.GuiMenu
                     GotoPageButton(onButtonClick, index, texture, buttonRectangle);
 
                     Rect pageTextureRectangle = RectHelper.CreateScaledRect(ScaleType.ScalePosition,
-                                       allPagesWidthNotScaled,
+                                       pageLeftNotScaled,
                                        pagesOriginY,
                                        (int)(texture.width * 1.1),
                                        (int)(texture.height * 1.1),
@@ -416,7 +416,7 @@ namespace Assets.Scripts.GuiMenu
                 else
                 {
                     Rect pageTextureRectangle = RectHelper.CreateScaledRect(ScaleType.ScalePosition,
-                                       allPagesWidthNotScaled,
+                                       pageLeftNotScaled,
                                        pagesOriginY,
                                        (int)(texture.width * 1.1),
                                        (int)(texture.height * 1.1),
@@ -426,7 +426,7 @@ namespace Assets.Scripts.GuiMenu
                     GUI.DrawTexture(pageTextureRectangle, texture);
 
                     Rect buttonRectangle = RectHelper.CreateScaledRect(ScaleType.ScalePosition,
-                                       allPagesWidthNotScaled - (int)(texture.width * 0.35),
+                                       pageLeftNotScaled - (int)(texture.width * 0.35),
                                        pagesOriginY - (int)(texture.height * 0.35),
                                        (int)(texture.width * 1.8),
                                        (int)(texture.height * 2.5),
