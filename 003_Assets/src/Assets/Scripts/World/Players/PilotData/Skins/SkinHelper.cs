@@ -862,12 +862,12 @@ namespace Assets.Scripts.World.Players.PilotData.Skins
 		/// </summary>
 		public static string GetPathForKa85Material(Skin skin)
 		{
-			const string d = "Objects/Helicopters/Models/Materials/KA-85_skin";
+			const string defaultMaterialPath = "Objects/Helicopters/Models/Materials/KA-85_skin";
 
 			switch (skin)
 			{
 				case Skin.Default:
-					return d;
+					return defaultMaterialPath;
 				case Skin.Ka85Chaos:
 					return "Objects/Helicopters/Prefabs/Materials/ka85skin1material";
 				case Skin.Ka85Individuality:
@@ -877,7 +877,7 @@ namespace Assets.Scripts.World.Players.PilotData.Skins
 				// Every other skin falls back to the stock Ka85 material, including DefaultStore
 				// and Ka85Ghost.
 				default:
-					return d;
+					return defaultMaterialPath;
 			}
 		}
 
