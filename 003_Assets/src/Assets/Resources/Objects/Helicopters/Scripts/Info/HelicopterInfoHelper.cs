@@ -32,12 +32,10 @@ namespace Assets.Resources.Objects.Helicopters.Scripts.Info
             // Auto-aiming rocket damage gets no random bonus.
             int autoAimingRocketDamage                      = helicopterModelData.AutoAimingRocketDamage;
 
-            HelicopterInfo retVal = new HelicopterInfo(helicopter, helicopterModelType, 
+            return new HelicopterInfo(helicopter, helicopterModelType, 
                                                     maxHitPoints, maxSpeed, 
                                                     bulletDamage, rocketDamage, autoAimingRocketDamage,
                                                     helicopterModelData.MaxBulletCount, helicopterModelData.MaxRocketCount, helicopterModelData.MaxAutoAimingRocketCount);
-
-            return retVal;
         }
 
         /// <summary>
@@ -90,12 +88,10 @@ namespace Assets.Resources.Objects.Helicopters.Scripts.Info
             maxHitPoints = Mathf.CeilToInt(maxHitPoints * wear);
             maxSpeed = Mathf.CeilToInt(maxSpeed * wear);
 
-            HelicopterInfo retVal = new HelicopterInfo(helicopter, helicopterModelType,
+            return new HelicopterInfo(helicopter, helicopterModelType,
                                                     maxHitPoints, maxSpeed,
                                                     bulletDamage, rocketDamage, autoAimingRocketDamage,
                                                     helicopterModelData.MaxBulletCount, helicopterModelData.MaxRocketCount, helicopterModelData.MaxAutoAimingRocketCount);
-
-            return retVal;
         }
 
         /// <summary>
@@ -204,13 +200,11 @@ namespace Assets.Resources.Objects.Helicopters.Scripts.Info
         /// </summary>
         public static bool IsHelicopterTestDrive(TournamentGame tournamentGame)
         {
-            const bool boolValue = true;
-
             return tournamentGame != null
                    && GuiTournamentUpdater.CurrentTournament != null
                    && GuiTournamentUpdater.CurrentTournament.Requirements != null
                    && GuiTournamentUpdater.CurrentTournament.Requirements.HelicopterModelType != null
-                   && GuiTournamentUpdater.CurrentTournament.Requirements.IsHelicopterTestDrive == boolValue;
+                   && GuiTournamentUpdater.CurrentTournament.Requirements.IsHelicopterTestDrive;
         }
 
 
