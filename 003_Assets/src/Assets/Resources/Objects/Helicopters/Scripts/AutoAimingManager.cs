@@ -114,22 +114,22 @@ namespace Assets.Resources.Objects.Helicopters.Scripts {
             Helicopter result = null;
             // Screen centre in pixels with z cleared, matching the flattened WorldToScreenPoint
             // result below.
-            var aimingPos = new Vector3(Screen.width / 2f, Screen.height / 2f, 0);
+            var screenCentre = new Vector3(Screen.width / 2f, Screen.height / 2f, 0);
             var mainCamera = Camera.main;
             var minDistance = float.MaxValue;
             var helicopters = PlayerFactory.GetOpponentHelicopters();
             foreach (var otherHelicopter in helicopters) {
                 if (otherHelicopter.UserId != helicopterId && otherHelicopter.Model.Body != null && mainCamera != null && otherHelicopter.Model.BodyRenderer.isVisible) {
                     if (!otherHelicopter.IsActivateActiveArmory || otherHelicopter.ArmoryActive != ArmoryItem.ActiveStealth) {
-                        var pos = otherHelicopter.Model.Body.position;
+                        var bodyPosition = otherHelicopter.Model.Body.position;
                         var transform = mainCamera.transform;
-                        var position = mainCamera.WorldToScreenPoint(pos);
-                        position.z = 0;
+                        var screenPosition = mainCamera.WorldToScreenPoint(bodyPosition);
+                        screenPosition.z = 0;
                         // AimingAngle doubles as a pixel radius scaled by the GUI scale and as a
                         // cone half-angle in degrees; both must pass, and the cone check also
                         // rejects points behind the camera that project onto the screen.
-                        if ((position - aimingPos).magnitude < AimingAngle * GuiManager.Instance.Scale && Vector3.Angle(transform.forward, pos - transform.position) < AimingAngle) {
-                            var direction = pos - transform.position;
+                        if ((screenPosition - screenCentre).magnitude < AimingAngle * GuiManager.Instance.Scale && Vector3.Angle(transform.forward, bodyPosition - transform.position) < AimingAngle) {
+                            var direction = bodyPosition - transform.position;
                             var origin = transform.position;
                             if (PlayerFactory.IsHelicopterVisible(origin, direction)) {
                                 // The current target wins over any nearer one as long as it stays
@@ -140,15 +140,15 @@ namespace Assets.Resources.Objects.Helicopters.Scripts {
                                     break;
                                 }
 
-                                var distance = (pos - transform.position).magnitude;
+                                var distance = (bodyPosition - transform.position).magnitude;
 
                                 // Only the default missile uses the base range; every other
                                 // missile scales it by the coefficient.
-                                var autoAimisngDistance = ArmoryManager.SelectedMissile == ArmoryItem.MissileDefault
+                                var autoAimingDistance = ArmoryManager.SelectedMissile == ArmoryItem.MissileDefault
                                     ? Options.MaxAutoAimingDistance
                                     : Options.MaxAutoAimingDistance * Options.MaxAutoAimingDistanceKoefficient;
 
-                                if (distance < autoAimisngDistance && distance < minDistance) {
+                                if (distance < autoAimingDistance && distance < minDistance) {
                                     minDistance = distance;
                                     result = otherHelicopter;
                                 }

@@ -13,9 +13,9 @@ namespace Assets.Resources.Objects.Helicopters.Scripts.Network
     {
         protected override void OnPhotonInstantiate(PhotonMessageInfo info)
         {
-            NetworkRigidbody force 	= GetComponent<NetworkRigidbody>();
+            NetworkRigidbody networkRigidbody 	= GetComponent<NetworkRigidbody>();
             PhotonView view = NetworkView;
-            force.enabled = view != null && !view.isMine;
+            networkRigidbody.enabled = view != null && !view.isMine;
         }
     }
 }
