@@ -30,9 +30,10 @@ namespace Assets.Resources.Objects.Helicopters.Scripts.Info
         private static readonly Queue<float> KillTimers = new Queue<float>();
 
         /// <summary>
-        /// The same value sets the level gap for prodigy kills.
+        /// A kill counts as a prodigy kill when the enemy is more than this many levels above the
+        /// player.
         /// </summary>
-        private const int MassiveKillThreshold = 3;
+        private const int ProdigyLevelGap = 3;
 
         public static void Init(int heliLevel, float heliHealth)
         {
@@ -78,7 +79,7 @@ namespace Assets.Resources.Objects.Helicopters.Scripts.Info
 
             // The enemy must be more than 3 levels above the player, e.g. level 5 against level 9
             // counts but against level 8 does not.
-            if (enemyLevel - level > MassiveKillThreshold)
+            if (enemyLevel - level > ProdigyLevelGap)
             {
                 countProdigyKill++;
             }

@@ -18,8 +18,8 @@ namespace Assets.Resources.Objects.Missions.Scripts.MissionDescriptions
 		/// <summary>
 		/// Starts as a no-op, so raising the event with no listener does nothing.
 		/// </summary>
-		private EventHandler missionLose = (o, s) => { };
-		private EventHandler missionWin = (o, s) => { };
+		private EventHandler missionLose = (sender, e) => { };
+		private EventHandler missionWin = (sender, e) => { };
 
 		public event EventHandler MissionLose
 		{

@@ -101,20 +101,20 @@ namespace Assets.Resources.Objects.Missions.Scripts.MissionDescriptions
         /// </summary>
         public override float GetMissionExperience()
         {
-            float value = 0.0f;
+            float experience = 0.0f;
             switch (ComplexityDegree)
             {
                 case Irrelevant.Assets.Scripts.Menu.ComplexityDegree.Easy:
-                    value = 30000.0f;
+                    experience = 30000.0f;
                     break;
                 case Irrelevant.Assets.Scripts.Menu.ComplexityDegree.Normal:
-                    value = 30000.0f;
+                    experience = 30000.0f;
                     break;
                 case Irrelevant.Assets.Scripts.Menu.ComplexityDegree.Hard:
-                    value = 30000.0f;
+                    experience = 30000.0f;
                     break;
             }
-            return value;
+            return experience;
         }
         #endregion
 
