@@ -15,13 +15,13 @@ namespace Assets.Scripts.Localization
         /// </summary>
         private static void Tips()
         {
-            // Each LocalizedString is built with named arguments, one per language slot (en, gb,
+            // Each LocalizedString is built with named arguments, one per language slot (en, ko,
             // ru, fr, de, es, zh, jp, tr). The order of the arguments therefore doesn't matter,
             // but all nine are passed for every key in this file. Several slots repeat the English
             // text word for word; that copy is what shows for those languages.
             Dictionary.Add(LocalizationKey.Hint1, new LocalizedString(
                                                       en: "Have you checked your statistics recently? If you're still not #1, it will help you find the way to grow!",
-                                                      gb: "Have you checked your statistics recently? If you're still not #1, it will help you find the way to grow!",
+                                                      ko: "Have you checked your statistics recently? If you're still not #1, it will help you find the way to grow!",
                                                       ru: "А вы давно проверяли свою статистику? Если вы еще не №1, статистика подскажет, над чем нужно поработать!",
                                                       fr: "Have you checked your statistics recently? If you're still not #1, it will help you find the way to grow!",
                                                       de: "Wann haben Sie Ihre Statistiken überprüfen? Wenn Sie nicht #1 sind, werden die Statistiken sagen, was Sie tun müssen!",
@@ -32,7 +32,7 @@ namespace Assets.Scripts.Localization
                                                       ));
             Dictionary.Add(LocalizationKey.Hint2, new LocalizedString(
                                                       en: "Remember! Your battle reserve is not inexhaustible! Use it wisely!",
-                                                      gb: "Remember! Your battle reserve is not inexhaustible! Use it wisely!",
+                                                      ko: "Remember! Your battle reserve is not inexhaustible! Use it wisely!",
                                                       ru: "Боец, помни! Боезапас не резиновый, стреляй с умом!",
                                                       fr: "Remember! Your battle reserve is not inexhaustible! Use it wisely!",
                                                       de: "Kämpfer, vergiss nicht! Die Munition ist nicht unerschöpflich! Nutze sie sinnvoll!",
@@ -43,7 +43,7 @@ namespace Assets.Scripts.Localization
                                                       ));
             Dictionary.Add(LocalizationKey.Hint3, new LocalizedString(
                                                       en: "Brave soldier knows he can hide behind a building in order not to get shot between the eyes!",
-                                                      gb: "Brave soldier knows he can hide behind a building in order not to get shot between the eyes!",
+                                                      ko: "Brave soldier knows he can hide behind a building in order not to get shot between the eyes!",
                                                       ru: "Бравый летчик знает, что иногда можно спрятаться за зданием и не получить пулю!",
                                                       fr: "Brave soldier knows he can hide behind a building in order not to get shot between the eyes!",
                                                       de: "Der tapfere Pilot weiß, dass manchmal kann man hinter einem Gebäude verstecken und nicht erschossen werden!",
@@ -56,7 +56,7 @@ namespace Assets.Scripts.Localization
             // effect. If the game value changes, all nine strings have to be edited by hand.
             Dictionary.Add(LocalizationKey.Hint4, new LocalizedString(
                                                       en: "SHIELD reduces the damage from all weapons by 30%. Search BOOSTS for details!",
-                                                      gb: "SHIELD reduces the damage from all weapons by 30%. Search BOOSTS for details!",
+                                                      ko: "SHIELD reduces the damage from all weapons by 30%. Search BOOSTS for details!",
                                                       ru: "БРОНЯ снижает получаемый урон на 30%! Ищи в разделе УЛУЧШЕНИЯ",
                                                       fr: "SHIELD reduces the damage from all weapons by 30%. Search BOOSTS for details!",
                                                       de: "PANZER reduziert den Schaden aus allen Waffen um 30%! Suchen Sie im Abschnitt BOOSTS",
@@ -69,7 +69,7 @@ namespace Assets.Scripts.Localization
             // differs between slots is shown exactly as written.
             Dictionary.Add(LocalizationKey.Hint5, new LocalizedString(
                                                       en: "You can change your name in the FRIENDS center by clicking on it.",
-                                                      gb: "You can change your name in the FRIENDS center by clicking on it",
+                                                      ko: "You can change your name in the FRIENDS center by clicking on it",
                                                       ru: "В разделе ДРУЗЬЯ вы можете изменить свое имя, нажав на него",
                                                       fr: "You can change your name in the FRIENDS center by clicking on it",
                                                       de: "Im Abschnitt FREUNDE können Sie Ihren Namen ändern, wenn Sie darauf klicken ",
@@ -80,7 +80,7 @@ namespace Assets.Scripts.Localization
                                                       ));
             Dictionary.Add(LocalizationKey.Hint6, new LocalizedString(
                                                       en: "There is no KA-85 helicopter in real life. You are flying on its prototype.",
-                                                      gb: "There is no KA-85 helicopter in real life. You are flying on its prototype.",
+                                                      ko: "There is no KA-85 helicopter in real life. You are flying on its prototype.",
                                                       ru: "В реальной жизни вертолета КА-85 не существует. Вы летаете на прототипе.",
                                                       fr: "There is no KA-85 helicopter in real life. You are flying on its prototype.",
                                                       de: "Im wirklichen Leben gibt es Ka-85 nicht. Sie fliegen auf dem Prototyp.",
@@ -91,7 +91,7 @@ namespace Assets.Scripts.Localization
                                                       ));
             Dictionary.Add(LocalizationKey.Hint7, new LocalizedString(
                                                       en: "Exploded barrel can destroy a helicopter. Be careful and use it for your own purposes ;",
-                                                      gb: "Exploded barrel can destroy a helicopter. Be careful and use it for your own purposes ;",
+                                                      ko: "Exploded barrel can destroy a helicopter. Be careful and use it for your own purposes ;",
                                                       ru: "Взорвавшаяся бочка способна сбить вертолет. Будьте осторожны и используйте это в борьбе с противником!",
                                                       fr: "Exploded barrel can destroy a helicopter. Be careful and use it for your own purposes ;",
                                                       de: "Gesprungenes Barrel kann einen Hubschrauber abschießen. Seien Sie vorsichtig und verwenden Sie es im Kampf mit dem Feind!",
@@ -102,7 +102,7 @@ namespace Assets.Scripts.Localization
                                                       ));
             Dictionary.Add(LocalizationKey.Hint8, new LocalizedString(
                                                       en: "Instruction of how to control a helicopter on your device is available in the OPTIONS=>Info=>Help",
-                                                      gb: "Instruction of how to control a helicopter on your device is available in the OPTIONS=>Info=>Help",
+                                                      ko: "Instruction of how to control a helicopter on your device is available in the OPTIONS=>Info=>Help",
                                                       ru: "Во вкладке ПОМОЩЬ раздела ИНФО вы найдете инструкцию по управлению вертолетом для вашего устройства",
                                                       fr: "Instruction of how to control a helicopter on your device is available in the OPTIONS=>Info=>Help",
                                                       de: "Suchen Sie Anweisungen auf die Helikopterkontrollen für Ihr Gerät im Abschnitt OPTIONEN=>Info=>Hilfe",
@@ -113,7 +113,7 @@ namespace Assets.Scripts.Localization
                                                       ));
             Dictionary.Add(LocalizationKey.Hint9, new LocalizedString(
                                                       en: "You can turn off the Chat in the OPTIONS=>Settings=>General",
-                                                      gb: "You can turn off the Chat in the OPTIONS=>Settings=>General",
+                                                      ko: "You can turn off the Chat in the OPTIONS=>Settings=>General",
                                                       ru: "Вы можете отключить игровой чат в НАСТРОЙКАХ",
                                                       fr: "You can turn off the Chat in the OPTIONS=>Settings=>General",
                                                       de: "Sie können den Game-Chat in OPTIONEN=>Einstellungen ausschalten",
@@ -127,7 +127,7 @@ namespace Assets.Scripts.Localization
             // part.
             Dictionary.Add(LocalizationKey.Hint10, new LocalizedString(
                                                        en: "You can watch the history of all tournaments and video of each fight",
-                                                       gb: "You can watch the history of all tournaments and video of each fight",
+                                                       ko: "You can watch the history of all tournaments and video of each fight",
                                                        ru: "Вы можете посмотреть историю всех турниров, в также видео боев от лица каждого пилота.",
                                                        fr: "You can watch the history of all tournaments and video of each fight",
                                                        de: "Sie können nicht nur die Geschichte aller Turniere, sondern auch alle Video-Kämpfe im Namen der einzelnen Piloten sehen.",
@@ -138,7 +138,7 @@ namespace Assets.Scripts.Localization
                                                        ));
             Dictionary.Add(LocalizationKey.Hint11, new LocalizedString(
                                                        en: "You can invite friends or play head to head by starting your own game in the FRIENDS center",
-                                                       gb: "You can invite friends or play head to head by starting your own game in the FRIENDS center",
+                                                       ko: "You can invite friends or play head to head by starting your own game in the FRIENDS center",
                                                        ru: "Вы можете пригласить друзей или играть 1 на 1, создав личную игру в разделе ДРУЗЬЯ",
                                                        fr: "You can invite friends or play head to head by starting your own game in the FRIENDS center",
                                                        de: "Bei der Schaffung eines persönlichen Spiel im Abschnitt FREUNDE, können Sie Freunde einladen oder eins zu eins spielen.",
@@ -149,7 +149,7 @@ namespace Assets.Scripts.Localization
                                                        ));
             Dictionary.Add(LocalizationKey.Hint12, new LocalizedString(
                                                        en: "Heroic ram attack will be scored as a frag. ",
-                                                       gb: "Heroic ram attack will be scored as a frag. ",
+                                                       ko: "Heroic ram attack will be scored as a frag. ",
                                                        ru: "Героический таран вражеского вертолета будет защитан как фраг.",
                                                        fr: "Heroic ram attack will be scored as a frag. ",
                                                        de: "Heroischer Rammstoß eines gegnerischen Helikopters wird als Kill gewertet werden.",
@@ -160,7 +160,7 @@ namespace Assets.Scripts.Localization
                                                        ));
             Dictionary.Add(LocalizationKey.Hint13, new LocalizedString(
                                                        en: "The main thing in the fight: do not hover at the height motionless! You'll run the risk of becoming an easy target.",
-                                                       gb: "The main thing in the fight: do not hover at the height motionless! You'll run the risk of becoming an easy target.",
+                                                       ko: "The main thing in the fight: do not hover at the height motionless! You'll run the risk of becoming an easy target.",
                                                        ru: "Главное в бою - не зависать в воздухе! Иначе вы рискуете стать легкой мишенью для соперников",
                                                        fr: "The main thing in the fight: do not hover at the height motionless! You'll run the risk of becoming an easy target.",
                                                        de: "Die Hauptsache in Aktion - nicht in der Luft hängen! Ansonsten laufen Sie Gefahr, ein leichtes Ziel für den Gegner zu sein.",
@@ -171,7 +171,7 @@ namespace Assets.Scripts.Localization
                                                        ));
             Dictionary.Add(LocalizationKey.Hint14, new LocalizedString(
                                                        en: "We recommend to adjust graphics settings on maximum for the newest devices. Then you'll get maximum pleasure from the flight. ",
-                                                       gb: "We recommend to adjust graphics settings on maximum for the newest devices. Then you'll get maximum pleasure from the flight. ",
+                                                       ko: "We recommend to adjust graphics settings on maximum for the newest devices. Then you'll get maximum pleasure from the flight. ",
                                                        ru: "Для новых устройств рекомендуем выставить настройки графики на максимум, чтобы наслаждаться полетом по максимуму!",
                                                        fr: "We recommend to adjust graphics settings on maximum for the newest devices. Then you'll get maximum pleasure from the flight. ",
                                                        de: "Für neue Geräte, empfehlen wir, die Grafikeinstellungen auf Maximum einstellen, um den Flug höchstens zu genießen!",
@@ -182,7 +182,7 @@ namespace Assets.Scripts.Localization
                                                        ));
             Dictionary.Add(LocalizationKey.Hint15, new LocalizedString(
                                                        en: "If you noticed any critical technical error, please, report it to the support. Just click OPTIONS=>INFO=>SUPPORT",
-                                                       gb: "If you noticed any critical technical error, please, report it to the support. Just click OPTIONS=>INFO=>SUPPORT",
+                                                       ko: "If you noticed any critical technical error, please, report it to the support. Just click OPTIONS=>INFO=>SUPPORT",
                                                        ru: "Если вы заметили серьезный технический сбой - сообщите о нем в техподдержку, нажав SUPPORT в разделе ИНФО",
                                                        fr: "If you noticed any critical technical error, please, report it to the support. Just click OPTIONS=>INFO=>SUPPORT",
                                                        de: "Wenn Sie ein ernstes technisches Versagen bemerken - melden Sie bitte technischen Support. Klicken Sie OPTIONEN=>Einstellungen=>SUPPORT",
@@ -193,7 +193,7 @@ namespace Assets.Scripts.Localization
                                                        ));
             Dictionary.Add(LocalizationKey.Hint16, new LocalizedString(
                                                        en: "Your daily bonus will increase day by day",
-                                                       gb: "Your daily bonus will increase day by day",
+                                                       ko: "Your daily bonus will increase day by day",
                                                        ru: "Если играть каждый день, ежедневный бонус будет расти",
                                                        fr: "Your daily bonus will increase day by day",
                                                        de: "Wenn man jeden Tag spielt, wird der tägliche Bonus wachsen",
@@ -204,7 +204,7 @@ namespace Assets.Scripts.Localization
                                                        ));
             Dictionary.Add(LocalizationKey.Hint17, new LocalizedString(
                                                        en: "If the tournament hasn't started yet, you can't always abandon it and get your gold back",
-                                                       gb: "If the tournament hasn't started yet, you can't always abandon it and get your gold back",
+                                                       ko: "If the tournament hasn't started yet, you can't always abandon it and get your gold back",
                                                        ru: "Если турнир, на который вы зарегистрировались, еще не начался, вы не можете отказаться от участия и получить свою ставку",
                                                        fr: "Si le tournoi n'a pas encore commencé, vous ne pouvez pas toujours abandonner et obtenir votre or de retour",
                                                        de: "Wenn ein Turnier, für die Sie registriert sind, noch nicht begonnen hat, nicht können Sie austreten und Gold zurück bekommen.",
@@ -215,7 +215,7 @@ namespace Assets.Scripts.Localization
                                                        ));
             Dictionary.Add(LocalizationKey.Hint18, new LocalizedString(
                                                        en: "Any gold helicopter increases your experience, received in battle, by 30%. It is worth it! ",
-                                                       gb: "Any gold helicopter increases your experience, received in battle, by 30%. It is worth it! ",
+                                                       ko: "Any gold helicopter increases your experience, received in battle, by 30%. It is worth it! ",
                                                        ru: "Золотой вертолет увеличивает получаемый в бою опыт на 30%. Это того стоит!",
                                                        fr: "Any gold helicopter increases your experience, received in battle, by 30%. It is worth it! ",
                                                        de: "Gold Hubschrauber erhöht die erhalten im Kampf Erfahrung um 30%. Es lohnt sich! ",
@@ -229,7 +229,7 @@ namespace Assets.Scripts.Localization
             // by hand.
             Dictionary.Add(LocalizationKey.Hint19, new LocalizedString(
                                                        en: "C.H.A.O.S game supports 9 languages! hola! 你好!",
-                                                       gb: "C.H.A.O.S game supports 9 languages! hola! 你好!",
+                                                       ko: "C.H.A.O.S game supports 9 languages! hola! 你好!",
                                                        ru: "Игра C.H.A.O.S  поддерживает 9 языков! hola! 你好!",
                                                        fr: "C.H.A.O.S game supports 9 languages! hola! 你好!",
                                                        de: "Spiel C.H.A.O.S unterstützt 8 Sprachen! hola! 你好!",
@@ -242,7 +242,7 @@ namespace Assets.Scripts.Localization
             // stay readable as menu paths only while they match the labels shown elsewhere.
             Dictionary.Add(LocalizationKey.Hint20, new LocalizedString(
                                                        en: "You can find some interesting info about the helicopter by clicking INFO button in the HANGAR",
-                                                       gb: "You can find some interesting info about the helicopter by clicking INFO button in the HANGAR",
+                                                       ko: "You can find some interesting info about the helicopter by clicking INFO button in the HANGAR",
                                                        ru: "Интересную информацию о каждом вертолете можно прочесть, нажав кнопку ИНФО в ангаре",
                                                        fr: "You can find some interesting info about the helicopter by clicking INFO button in the HANGAR",
                                                        de: "Durch drücken INFO im HANGAR kann man interessante Information über die einzelnen Hubschrauber lesen.",
@@ -253,7 +253,7 @@ namespace Assets.Scripts.Localization
                                                        ));
             Dictionary.Add(LocalizationKey.Hint21, new LocalizedString(
                                                        en: "When and why was C.H.A.O.S founded? Go to OPTIONS=>Info=>About to find out!",
-                                                       gb: "When and why was C.H.A.O.S founded? Go to OPTIONS=>Info=>About to find out!",
+                                                       ko: "When and why was C.H.A.O.S founded? Go to OPTIONS=>Info=>About to find out!",
                                                        ru: "Как появилась организация ХАОС и чем она занимается? Смотри вкладку Об игре раздела ИНФО.",
                                                        fr: "When and why was C.H.A.O.S founded? Go to OPTIONS=>Info=>About to find out!",
                                                        de: "Wann und warum wurde C.H.A.O.S gegründet? Gehen Sie auf OPTIONEN=> Info => Über das herauszufinden!",
@@ -264,7 +264,7 @@ namespace Assets.Scripts.Localization
                                                        ));
             Dictionary.Add(LocalizationKey.Hint22, new LocalizedString(
                                                        en: "Medals are not just honor for a soldier, but additional silver and gold reward too.",
-                                                       gb: "Medals are not just honor for a soldier, but additional silver and gold reward too.",
+                                                       ko: "Medals are not just honor for a soldier, but additional silver and gold reward too.",
                                                        ru: "Медали - это не только честь для бойца, но и дополнительная награда серебром или золотом",
                                                        fr: "Medals are not just honor for a soldier, but additional silver and gold reward too.",
                                                        de: "Medaillen - sind nicht nur Ehre für einen Kämpfer, sondern auch eine zusätzliche Auszeichnung mit Silber oder Gold",
@@ -275,7 +275,7 @@ namespace Assets.Scripts.Localization
                                                        ));
             Dictionary.Add(LocalizationKey.Hint23, new LocalizedString(
                                                        en: "Remember to use special gestures for the violent maneuvers. They will not only help you save some time, but will also surprise your opponent. ",
-                                                       gb: "Remember to use special gestures for the violent maneuvers. They will not only help you save some time, but will also surprise your opponent. ",
+                                                       ko: "Remember to use special gestures for the violent maneuvers. They will not only help you save some time, but will also surprise your opponent. ",
                                                        ru: "Не забывайте использовать специальные жесты для резких маневров, они не только сэкономят время, но и удивят вашего противника",
                                                        fr: "Remember to use special gestures for the violent maneuvers. They will not only help you save some time, but will also surprise your opponent. ",
                                                        de: "Vergiss nicht, spezielle Gesten für abrupte Manöver zu nutzen! Sie werden nicht nur Zeit sparen, sondern auch den Gegner überraschen. ",
@@ -286,7 +286,7 @@ namespace Assets.Scripts.Localization
                                                        ));
             Dictionary.Add(LocalizationKey.Hint24, new LocalizedString(
                                                        en: "It's highly recommended to repair your helicopter after the fight. Bad technical condition affects your heli's manoeuvrability and will also reduce your heli's XP amount.",
-                                                       gb: "It's highly recommended to repair your helicopter after the fight. Bad technical condition affects your heli's manoeuvrability and will also reduce your heli's XP amount.",
+                                                       ko: "It's highly recommended to repair your helicopter after the fight. Bad technical condition affects your heli's manoeuvrability and will also reduce your heli's XP amount.",
                                                        ru: "Обязательно чините вертолет после боя! Машина в плохом состоянии хуже маневрирует и обладает меньшим запасом ХР",
                                                        fr: "It's highly recommended to repair your helicopter after the fight. Bad technical condition affects your heli's manoeuvrability and will also reduce your heli's XP amount.",
                                                        de: "Achten Sie darauf, den Hubschrauber nach jedem Kampf zu reparieren! Im schlechten Zustand manövriert der Heli schlimmer und hat kleinere Dauerhaftigkeit.",
@@ -301,7 +301,7 @@ namespace Assets.Scripts.Localization
             // other by hand.
             Dictionary.Add(LocalizationKey.Hint25, new LocalizedString(
                                                        en: "EXPERIENCE - increases the resulting experience by 30%. Search BOOSTS for details!",
-                                                       gb: "EXPERIENCE - increases the resulting experience by 30%. Search BOOSTS for details!",
+                                                       ko: "EXPERIENCE - increases the resulting experience by 30%. Search BOOSTS for details!",
                                                        ru: "ОПЫТ - увеличивает получаемый в бою опыт на 30%. Ищи в разделе УЛУЧШЕНИЯ",
                                                        fr: "EXPERIENCE - increases the resulting experience by 30%. Search BOOSTS for details!",
                                                        de: "ERFAHRUNG - erhöht die erhalten im Kampf Erfahrung um 30%. Suchen Sie im Abschnitt BOOSTS",
@@ -312,7 +312,7 @@ namespace Assets.Scripts.Localization
                                                        ));
             Dictionary.Add(LocalizationKey.Hint26, new LocalizedString(
                                                        en: "Observing virulent abuse in the Chat sometimes? Just click on the icon with X near the rude pilot and his chat will be banned soon. ",
-                                                       gb: "Observing virulent abuse in the Chat sometimes? Just click on the icon with X near the rude pilot and his chat will be banned soon. ",
+                                                       ko: "Observing virulent abuse in the Chat sometimes? Just click on the icon with X near the rude pilot and his chat will be banned soon. ",
                                                        ru: "Оскорбления в чате? Нажмите на значок слева от имени грубого пилота, отправив тем самым жалобу",
                                                        fr: "Observing virulent abuse in the Chat sometimes? Just click on the icon with X near the rude pilot and his chat will be banned soon. ",
                                                        de: "Beleidigungen im Chat? Klicken Sie auf das Symbol neben dem rauhen Pilot um eine Beschwerde loszulassen.",
@@ -323,7 +323,7 @@ namespace Assets.Scripts.Localization
                                                        ));
             Dictionary.Add(LocalizationKey.Hint27, new LocalizedString(
                                                        en: "Sharpen your skills by completing missions. Missions are available offline. ",
-                                                       gb: "Sharpen your skills by completing missions. Missions are available offline. ",
+                                                       ko: "Sharpen your skills by completing missions. Missions are available offline. ",
                                                        ru: "Отточите свое мастерство, выполняя миссии. Не забывайте, что миссии доступны офлайн. ",
                                                        fr: "Sharpen your skills by completing missions. Missions are available offline. ",
                                                        de: "Verbessern Sie Ihre Fähigkeiten bei der Ausübung der Missionen. Missionen sind offline verfügbar.",
@@ -334,7 +334,7 @@ namespace Assets.Scripts.Localization
                                                        ));
             Dictionary.Add(LocalizationKey.Hint28, new LocalizedString(
                                                        en: "Your ping depends on your Internet speed. It's highly recommended to use Wi-Fi connection for the best game performance. ",
-                                                       gb: "Your ping depends on your Internet speed. It's highly recommended to use Wi-Fi connection for the best game performance. ",
+                                                       ko: "Your ping depends on your Internet speed. It's highly recommended to use Wi-Fi connection for the best game performance. ",
                                                        ru: "Пинг зависит от скорости вашего Интернет-соединения. Для оптимальной игры рекомендуется использовать Wi-Fi соединение",
                                                        fr: "Your ping depends on your Internet speed. It's highly recommended to use Wi-Fi connection for the best game performance. ",
                                                        de: "Ping ist abhängig von der Geschwindigkeit Ihrer Internetverbindung. Für ein optimales Spiel ist es empfehlenswert, eine Wi-Fi-Verbindung zu verwenden.",
@@ -345,7 +345,7 @@ namespace Assets.Scripts.Localization
                                                        ));
             Dictionary.Add(LocalizationKey.Hint29, new LocalizedString(
                                                        en: "After buying HD version of the game, each of your new pilot will have 100 gold ",
-                                                       gb: "After buying HD version of the game, each of your new pilot will have 100 gold ",
+                                                       ko: "After buying HD version of the game, each of your new pilot will have 100 gold ",
                                                        ru: "При покупке HD версии вы получаете 100 золота на счет каждого нового пилота",
                                                        fr: "After buying HD version of the game, each of your new pilot will have 100 gold ",
                                                        de: "Beim Kauf der HD-Version, erhalten Sie 100 Gold auf Kosten jedes neuen Piloten. ",
@@ -356,7 +356,7 @@ namespace Assets.Scripts.Localization
                                                        ));
             Dictionary.Add(LocalizationKey.Hint30, new LocalizedString(
                                                        en: "RADAR - shows the relative position of competitors. Search BOOSTS for details!",
-                                                       gb: "RADAR - shows the relative position of competitors. Search BOOSTS for details!",
+                                                       ko: "RADAR - shows the relative position of competitors. Search BOOSTS for details!",
                                                        ru: "РАДАР - сообщает относительное положение соперников.  Ищи в разделе УЛУЧШЕНИЯ",
                                                        fr: "RADAR - shows the relative position of competitors. Search BOOSTS for details!",
                                                        de: "RADAR - zeigt die relative Stellung der Gegner. Suchen Sie im Abschnitt BOOSTS",
@@ -367,7 +367,7 @@ namespace Assets.Scripts.Localization
                                                        ));
             Dictionary.Add(LocalizationKey.Hint31, new LocalizedString(
                                                        en: "The difference between fully upgraded helicopter and not upgraded one is that the first one wins!",
-                                                       gb: "The difference between fully upgraded helicopter and not upgraded one is that the first one wins!",
+                                                       ko: "The difference between fully upgraded helicopter and not upgraded one is that the first one wins!",
                                                        ru: "Разница в прокаченном и не прокаченном вертолете заключается в том, что первый выигрывает! ",
                                                        fr: "The difference between fully upgraded helicopter and not upgraded one is that the first one wins!",
                                                        de: "Der Unterschied in verbesserten und unverbesserten Hubschrauber ist, dass der ersten gewinnt!",
@@ -378,7 +378,7 @@ namespace Assets.Scripts.Localization
                                                        ));
             Dictionary.Add(LocalizationKey.Hint32, new LocalizedString(
                                                        en: "REPAIR KIT - automatically restores helicopter HP during the flight. Search BOOSTS for details!",
-                                                       gb: "REPAIR KIT - automatically restores helicopter HP during the flight. Search BOOSTS for details!",
+                                                       ko: "REPAIR KIT - automatically restores helicopter HP during the flight. Search BOOSTS for details!",
                                                        ru: "РЕМКОМПЛЕКТ - автоматически восстанавливает вертолет во время полета! Ищи в разделе УЛУЧШЕНИЯ!",
                                                        fr: "REPAIR KIT - automatically restores helicopter HP during the flight. Search BOOSTS for details!",
                                                        de: "FLICKZEUG - behebt automatisch den Hubschrauber während des Fluges! Suchen Sie im Abschnitt BOOSTS",
@@ -389,7 +389,7 @@ namespace Assets.Scripts.Localization
                                                        ));
             Dictionary.Add(LocalizationKey.Hint33, new LocalizedString(
                                                        en: "Shooting down the pilot who takes the first place in the game list, you'll get more experience. ",
-                                                       gb: "Shooting down the pilot who takes the first place in the game list, you'll get more experience. ",
+                                                       ko: "Shooting down the pilot who takes the first place in the game list, you'll get more experience. ",
                                                        ru: "Сбивая пилота, который занимает в игре первое место, вы получаете больше опыта",
                                                        fr: "Shooting down the pilot who takes the first place in the game list, you'll get more experience. ",
                                                        de: "Nach dem Abschießen des Piloten, der den ersten Platz im Spiel nimmt, bekommt man mehr Erfahrung",
@@ -400,7 +400,7 @@ namespace Assets.Scripts.Localization
                                                        ));
             Dictionary.Add(LocalizationKey.Hint34, new LocalizedString(
                                                        en: "SILVER - increases the gained money by 30%. Search BOOSTS for details!",
-                                                       gb: "SILVER - increases the gained money by 30%. Search BOOSTS for details!",
+                                                       ko: "SILVER - increases the gained money by 30%. Search BOOSTS for details!",
                                                        ru: "СЕРЕБРО - увеличивает количество серебра за бой на 30%. Ищи в разделе УЛУЧШЕНИЯ",
                                                        fr: "SILVER - increases the gained money by 30%. Search BOOSTS for details!",
                                                        de: "SILBER - erhöht die erhielte im Kampf Menge an Silber um 30%. Suchen Sie im Abschnitt BOOST",
@@ -411,7 +411,7 @@ namespace Assets.Scripts.Localization
                                                        ));
             Dictionary.Add(LocalizationKey.Hint35, new LocalizedString(
                                                        en: "Keep an eye on Promotion page in the SuperMarket. Each promotional helicopter is equipped with 3 golden upgrades. ",
-                                                       gb: "Keep an eye on Promotion page in the SuperMarket. Each promotional helicopter is equipped with 3 golden upgrades. ",
+                                                       ko: "Keep an eye on Promotion page in the SuperMarket. Each promotional helicopter is equipped with 3 golden upgrades. ",
                                                        ru: "Следите за разделом АКЦИЯ в Магазине. К каждому из акционных вертолетов полагается 3 золотых улучшения в комплекте! ",
                                                        fr: "Keep an eye on Promotion page in the SuperMarket. Each promotional helicopter is equipped with 3 golden upgrades.",
                                                        de: "Passen Sie auf den Aktie-Abschnitt im Laden. Jeder Aktie-Hubschrauber hat 3 goldene Verbesserungen!",
@@ -424,7 +424,7 @@ namespace Assets.Scripts.Localization
             // change of address means editing all nine strings.
             Dictionary.Add(LocalizationKey.Hint36, new LocalizedString(
                                                        en: "Check statistics and read news on our web-site helipilots.example",
-                                                       gb: "Check statistics and read news on our web-site helipilots.example",
+                                                       ko: "Check statistics and read news on our web-site helipilots.example",
                                                        ru: "Смотрите статистику и новости игры на сайте helipilots.example",
                                                        fr: "Check statistics and read news on our web-site helipilots.example",
                                                        de: "Siehe Statistik und Spielneuigkeiten auf der Website helipilots.example",
@@ -435,7 +435,7 @@ namespace Assets.Scripts.Localization
                                                        ));
             Dictionary.Add(LocalizationKey.Hint37, new LocalizedString(
                                                        en: "Try not to miss the tournament you are registered in",
-                                                       gb: "Try not to miss the tournament you are registered in",
+                                                       ko: "Try not to miss the tournament you are registered in",
                                                        ru: "Старайтесь не пропускать турнир, на который вы зарегистрировались!",
                                                        fr: "Try not to miss the tournament you are registered in",
                                                        de: "Versuchen Sie bitte das Turnier, indem Sie eingeloggt sind, nicht verpassen!",
@@ -446,7 +446,7 @@ namespace Assets.Scripts.Localization
                                                        ));
             Dictionary.Add(LocalizationKey.Hint38, new LocalizedString(
                                                        en: "C.H.A.O.S game has 2 game modes: Arcade and Simulator. Switch between them to get completely new experience",
-                                                       gb: "C.H.A.O.S game has 2 game modes: Arcade and Simulator. Switch between them to get completely new experience",
+                                                       ko: "C.H.A.O.S game has 2 game modes: Arcade and Simulator. Switch between them to get completely new experience",
                                                        ru: "У игры C.H.A.O.S 2 режима: симулятор и аркада. Переключитесь между ними и откройте новый тип управления",
                                                        fr: "C.H.A.O.S game has 2 game modes: Arcade and Simulator. Switch between them to get completely new experience",
                                                        de: "Das Spiel C.H.A.O.S hat 2 Modi: Arcade und Simulator. Wechseln Sie zwischen um eine neue Art der Steuerung zu probieren.",
@@ -457,7 +457,7 @@ namespace Assets.Scripts.Localization
                                                        ));
             Dictionary.Add(LocalizationKey.Hint39, new LocalizedString(
                                                        en: "BOOSTS can be bought both in SuperMarket and HANGAR",
-                                                       gb: "BOOSTS can be bought both in SuperMarket and HANGAR",
+                                                       ko: "BOOSTS can be bought both in SuperMarket and HANGAR",
                                                        ru: "УЛУЧШЕНИЯ можно купить как в АНГАРЕ, так и в МАГАЗИНЕ",
                                                        fr: "BOOSTS can be bought both in SuperMarket and HANGAR",
                                                        de: "Man kann BOOSTS sowohl im HANGAR als auch im LADEN kaufen.",
@@ -468,7 +468,7 @@ namespace Assets.Scripts.Localization
                                                        ));
             Dictionary.Add(LocalizationKey.Hint40, new LocalizedString(
                                                        en: "The more gold you buy, the cheaper price you'll get",
-                                                       gb: "The more gold you buy, the cheaper price you'll get",
+                                                       ko: "The more gold you buy, the cheaper price you'll get",
                                                        ru: "Чем больше золота вы покупаете, тем выгоднее его цена",
                                                        fr: "The more gold you buy, the cheaper price you'll get",
                                                        de: "Je mehr Gold Sie kaufen, desto weniger ist sein Preis.",
@@ -479,7 +479,7 @@ namespace Assets.Scripts.Localization
                                                        ));
             Dictionary.Add(LocalizationKey.Hint41, new LocalizedString(
                                                        en: "If you want your photo to be shown near your profile name, connect your Facebook profile to the game",
-                                                       gb: "If you want your photo to be shown near your profile name, connect your Facebook profile to the game",
+                                                       ko: "If you want your photo to be shown near your profile name, connect your Facebook profile to the game",
                                                        ru: "Чтобы рядом с вашим именем отображалось ваше фото, присоедините к вашему игровому профилю учетную запись Facebook",
                                                        fr: "If you want your photo to be shown near your profile name, connect your Facebook profile to the game",
                                                        de: "Um sich Ihr Foto neben Ihrem Namen zeigt, verbinden Sie Ihren Facebook-Account zu Ihrem Spielprofil.",
@@ -490,7 +490,7 @@ namespace Assets.Scripts.Localization
                                                        ));
             Dictionary.Add(LocalizationKey.Hint42, new LocalizedString(
                                                        en: "Choose OPTIONS=>Settings=>Gaming area to change your regional server. ",
-                                                       gb: "Choose OPTIONS=>Settings=>Gaming area to change your regional server. ",
+                                                       ko: "Choose OPTIONS=>Settings=>Gaming area to change your regional server. ",
                                                        ru: "Чтобы сменить игровой регион, откройте НАСТРОЙКИ",
                                                        fr: "Choose OPTIONS=>Settings=>Gaming area to change your regional server. ",
                                                        de: "Um die Spielfläche zu ändern, öffnen Sie OPTIONEN=>Einstellungen.",
@@ -503,7 +503,7 @@ namespace Assets.Scripts.Localization
             // bonus changes, this total has to be worked out and edited again in every language.
             Dictionary.Add(LocalizationKey.Hint43, new LocalizedString(
                                                        en: "Install EXPERIENCE boost and use gold helicopter, in order to increase the resulting experience by 60%",
-                                                       gb: "Install EXPERIENCE boost and use gold helicopter, in order to increase the resulting experience by 60%",
+                                                       ko: "Install EXPERIENCE boost and use gold helicopter, in order to increase the resulting experience by 60%",
                                                        ru: "Чтобы увеличить получаемый в бою опыт на 60%, установите улучшение ОПЫТ и летайте на золотом вертолете",
                                                        fr: "Install EXPERIENCE boost and use gold helicopter, in order to increase the resulting experience by 60%",
                                                        de: "Um die erhielte im Kampf ERFAHRUNG um 60% zu erhöhen, installieren Sie XP boost und fliegen Sie auf einem Gold Hubschrauber.",
@@ -514,7 +514,7 @@ namespace Assets.Scripts.Localization
                                                        ));
             Dictionary.Add(LocalizationKey.Hint44, new LocalizedString(
                                                        en: "ENERGY - accelerates energy recovery and reduces time between special gestures. Search BOOSTS for details!",
-                                                       gb: "ENERGY - accelerates energy recovery and reduces time between special gestures. Search BOOSTS for details!",
+                                                       ko: "ENERGY - accelerates energy recovery and reduces time between special gestures. Search BOOSTS for details!",
                                                        ru: "ЭНЕРГИЯ - ускоряет восстановление энергии и позволяет сократить время между использованием специальных жестов. Ищи в разделе УЛУЧШЕНИЯ",
                                                        fr: "ENERGY - accelerates energy recovery and reduces time between special gestures. Search BOOSTS for details!",
                                                        de: "ENERGIE - beschleunigt die energetische Verwertung und reduziert Zeit zwischen speziellen Gesten. Suchen Sie im Abschnitt BOOST",
@@ -528,7 +528,7 @@ namespace Assets.Scripts.Localization
             // calls behave the same as the entries above.
             Dictionary.Add(LocalizationKey.Hint45, new LocalizedString(
                en: "Never fly straight at someone! If you want to get closer to the opponent, move from side to side during the flight, so that the enemy could not use homing missiles.",
-               gb: "Never fly straight at someone! If you want to get closer to the opponent, move from side to side during the flight, so that the enemy could not use homing missiles.",
+               ko: "Never fly straight at someone! If you want to get closer to the opponent, move from side to side during the flight, so that the enemy could not use homing missiles.",
                ru: "Если хотите приблизиться к сопернику, двигайтесь из стороны в сторону во время полета, чтобы противник не смог воспользоваться самонаводящимися ракетами. ",
                fr: "Never fly straight at someone! If you want to get closer to the opponent, move from side to side during the flight, so that the enemy could not use homing missiles.",
                de: "Wenn Sie sich an den Gegner nahen wollen, bewegen Sie von Seite zu Seite während des Fluges, so dass der Gegner gelenkte Raketen nicht nutzen konnte.",
@@ -540,7 +540,7 @@ namespace Assets.Scripts.Localization
 
             Dictionary.Add(LocalizationKey.Hint46, new LocalizedString(
                en: "Stay away from the center of the map! This is where most players are and the cross fire comes from all the pilots.",
-               gb: "Stay away from the center of the map! This is where most players are and the cross fire comes from all the pilots.",
+               ko: "Stay away from the center of the map! This is where most players are and the cross fire comes from all the pilots.",
                ru: "Остерегайтесь центра карты! Именно тут сосредоточены все соперники, а риск попасть под перекрёстный огонь просто зашкаливает!",
                fr: "Stay away from the center of the map! This is where most players are and the cross fire comes from all the pilots.",
                de: "Hüte dich vor der Mitte der Karte! Es ist hier, dass alle Rivalen konzentriert, und das Risiko, im Kreuzfeuer gefangen zu sein, gerade rollt!",
@@ -552,7 +552,7 @@ namespace Assets.Scripts.Localization
 
             Dictionary.Add(LocalizationKey.Hint47, new LocalizedString(
                en: "Never underestimate your opponent! A low ranking pilot with a weak helicopter can turn out to be a highly experienced Marshal, who's just created a new pilot! ",
-               gb: "Never underestimate your opponent! A low ranking pilot with a weak helicopter can turn out to be a highly experienced Marshal, who's just created a new pilot! ",
+               ko: "Never underestimate your opponent! A low ranking pilot with a weak helicopter can turn out to be a highly experienced Marshal, who's just created a new pilot! ",
                ru: "Никогда не стоит недооценивать своего соперника! Новичок на простеньком вертолете может оказаться опытнейшим маршалом, создавшим нового пилота!",
                fr: "Never underestimate your opponent! A low ranking pilot with a weak helicopter can turn out to be a highly experienced Marshal, who's just created a new pilot! ",
                de: "Unterschätze niemals deinen Gegner! Ein Neuling auf einem einfachen Hubschrauber kann der erfahrensten Marschall werden, der einen neuen Piloten erstellte! ",
@@ -566,7 +566,7 @@ namespace Assets.Scripts.Localization
             // the controller, shop and armory texts into the same Dictionary.
             Dictionary.Add(LocalizationKey.Hint48, new LocalizedString(
                en: "Learn the map! Each map has different elevation, structure and ammo and missile tab placement. Learning a map is imperative in order to have an advantage over your opponent.",
-               gb: "Learn the map! Each map has different elevation, structure and ammo and missile tab placement. Learning a map is imperative in order to have an advantage over your opponent.",
+               ko: "Learn the map! Each map has different elevation, structure and ammo and missile tab placement. Learning a map is imperative in order to have an advantage over your opponent.",
                ru: "Изучите карту! Каждая карта обладает оригинальной высотой, структурой и расположением дополнительных патронов и ракет. Знание карты - это огромное преимущество над соперником. ",
                fr: "Learn the map! Each map has different elevation, structure and ammo and missile tab placement. Learning a map is imperative in order to have an advantage over your opponent.",
                de: "Studieren Sie die Karte! Jede Karte hat ursprüngliche Höhe, Struktur und Position der zusätzlichen Munitionen und Raketen. Die Karte zu wissen - das ist ein großer Vorteil gegenüber einem Gegner.",
@@ -586,7 +586,7 @@ namespace Assets.Scripts.Localization
 
             Dictionary.Add(LocalizationKey.LangueageName, new LocalizedString(
                                                               en: "English",
-                                                              gb: "한국어",
+                                                              ko: "한국어",
                                                               ru: "Русский",
                                                               fr: "Français",
                                                               de: "German",
@@ -600,7 +600,7 @@ namespace Assets.Scripts.Localization
             // looked up, not by the order of these Add calls.
             Dictionary.Add(LocalizationKey.PressUp, new LocalizedString(
                                                         en: "Press UP on the controller, to move up",
-                                                        gb: "이동하는 컨트롤러에 최대 누르십시오",
+                                                        ko: "이동하는 컨트롤러에 최대 누르십시오",
                                                         ru: "Нажмите клавишу вверх, расположенную на контроллере, для движения вверх",
                                                         fr: "Appuyez sur le contrôleur, pour monter",
                                                         de: "Drücken Sie UP auf dem Controller, um sich nach oben zu bewegen",
@@ -611,7 +611,7 @@ namespace Assets.Scripts.Localization
                                                         ));
             Dictionary.Add(LocalizationKey.PressDown, new LocalizedString(
                                                           en: "Press DOWN on the controller, to move down",
-                                                          gb: "아래로 이동, 컨트롤러를 아래로 눌러",
+                                                          ko: "아래로 이동, 컨트롤러를 아래로 눌러",
                                                           ru: "Нажмите клавишу вниз, расположенную на контроллере, для движения вниз",
                                                           fr: "Appuyez sur le contrôleur, pour descendre",
                                                           de: "Drücken Sie DOWN auf dem Controller, um sich nach unten zu bewegen", 
@@ -624,7 +624,7 @@ namespace Assets.Scripts.Localization
             // with no spell checking.
             Dictionary.Add(LocalizationKey.PressRight, new LocalizedString(
                                                            en: "Press RIGHT on the controller, to move righ",
-                                                           gb: "컨트롤러를 눌러 오른쪽으로, 오른쪽으로 이동합니다",
+                                                           ko: "컨트롤러를 눌러 오른쪽으로, 오른쪽으로 이동합니다",
                                                            ru: "Нажмите клавишу вправо, расположенную на контроллере, для движения вправо",
                                                            fr: "Appuyez à droite sur le contrôleur, pour aller à droite",
                                                            de: "Drücken Sie RIGHT auf dem Controller, um sich nach rechts zu bewegen", 
@@ -635,7 +635,7 @@ namespace Assets.Scripts.Localization
                                                            ));
             Dictionary.Add(LocalizationKey.PressLeft, new LocalizedString(
                                                           en: "Press LEFT on the controller, to move left",
-                                                          gb: "를 눌러 왼쪽으로 이동, 컨트롤러에 남아",
+                                                          ko: "를 눌러 왼쪽으로 이동, 컨트롤러에 남아",
                                                           ru: "Нажмите клавишу влево, расположенную на контроллере, для движения влево",
                                                           fr: "Appuyez sur la gauche sur le contrôleur, pour déplacer vers la gauche",
                                                           de: "Drücken Sie LEFT auf dem Controller, um sich nach links zu bewegen",
@@ -649,7 +649,7 @@ namespace Assets.Scripts.Localization
             // make sense shown in that order.
             Dictionary.Add(LocalizationKey.PressR1, new LocalizedString(
                                                         en: "Press R, to switch to First-Person View", 
-                                                        gb: "R 키를 눌러, 일인칭보기로 전환",
+                                                        ko: "R 키를 눌러, 일인칭보기로 전환",
                                                         ru: "Нажмите кнопку R, чтобы переключиться на вид от первого лица",
                                                         fr: "Appuyez sur R pour passer au First-Person View",
                                                         de: "Drücken Sie R, um auf der ersten Person-Ansicht zu wechseln",
@@ -660,7 +660,7 @@ namespace Assets.Scripts.Localization
                                                         ));
             Dictionary.Add(LocalizationKey.PressR2, new LocalizedString(
                                                         en: "Press R again to switch to View from Cockpit",
-                                                        gb: "R 키를 눌러 다시 조종석에서보기로 전환",
+                                                        ko: "R 키를 눌러 다시 조종석에서보기로 전환",
                                                         ru: "Нажмите кнопку R еще раз, чтобы переключиться на вид из кабины",
                                                         fr: "Appuyez à nouveau sur R pour passer en vue de cockpit",
                                                         de: "Drücken Sie R erneut, um die Sicht aus dem Cockpit zu wechseln",
@@ -671,7 +671,7 @@ namespace Assets.Scripts.Localization
                                                         ));
             Dictionary.Add(LocalizationKey.PressR3, new LocalizedString(
                                                         en: "Press R again to return to Third-person View",
-                                                        gb: "R 키를 눌러 다시 셋째 인칭 시점으로 돌아갑니다",
+                                                        ko: "R 키를 눌러 다시 셋째 인칭 시점으로 돌아갑니다",
                                                         ru: "Нажмите кнопку R еще раз, чтобы вернуть вид от третьего лица",
                                                         fr: "Appuyez à nouveau sur R pour revenir à la troisième personne Voir",
                                                         de: "Drücken Sie R erneut, um den Third-Person-Ansicht zu wechseln",
@@ -682,7 +682,7 @@ namespace Assets.Scripts.Localization
                                                         ));
             Dictionary.Add(LocalizationKey.PressL, new LocalizedString(
                                                         en: "Press L, to look back", 
-                                                        gb: "보도 L, 다시보고",
+                                                        ko: "보도 L, 다시보고",
                                                         ru: "Нажмите кнопку L, чтобы посмотреть назад",
                                                         fr: "Appuyez sur L, de regarder en arrière",
                                                         de: "Drücken Sie L, zurück zu blicken",
@@ -695,7 +695,7 @@ namespace Assets.Scripts.Localization
             // string and may affect layout or centering.
             Dictionary.Add(LocalizationKey.MissileAlarm, new LocalizedString(
                                                              en: "When a self-guided missile is launched at you, you will see a warning indicator and hear the alarm. ", 
-                                                             gb: "자기 유도 미사일이 당신에게 발사되면, 경고 표시를 보게 되고, 알람을 듣게 됩니다.",
+                                                             ko: "자기 유도 미사일이 당신에게 발사되면, 경고 표시를 보게 되고, 알람을 듣게 됩니다.",
                                                              ru: "Когда в Вас будет выпущена самонаводящаяся ракета, Вы увидите предупреждающий индикатор и услышите сигнал сирены.",
                                                              fr: "Quand un missile autoguidé est envoyé sur vous, vous verrez s'allumer un indicateur et entendrez une sirène. ",
                                                              de: "Sobald eine gelenkte Rakete auf Sie abgefeuert wurde, erscheint auf dem Bildschirm eine Warnmeldung und ein Wanrton ertönt.",
@@ -708,7 +708,7 @@ namespace Assets.Scripts.Localization
             // another button, both texts need changing together.
             Dictionary.Add(LocalizationKey.ProtectHeli, new LocalizedString(
                                                             en: "To protect your heli, use flares launched by pressing Y-button", 
-                                                            gb: "당신의 헬기를 보호하기 위해, Y 버튼을 눌러 시작 플레어를 사용",
+                                                            ko: "당신의 헬기를 보호하기 위해, Y 버튼을 눌러 시작 플레어를 사용",
                                                             ru: "Для защиты используйте тепловые ловушки, запускаемые нажатием клавиши Y",
                                                             fr: "Pour protéger votre hélico, utiliser des fusées éclairantes lancées en appuyant sur Y-bouton",
                                                             de: "Um Ihren Hubschrauber zu schützen, verwenden Flares durch Drücken der Y-Taste",
@@ -719,7 +719,7 @@ namespace Assets.Scripts.Localization
                                                             ));
             Dictionary.Add(LocalizationKey.PressY, new LocalizedString(
                                                        en: "Press Y", 
-                                                       gb: "Y 키를 눌러",
+                                                       ko: "Y 키를 눌러",
                                                        ru: "Нажмите клавишу Y",
                                                        fr: "Appuyez sur Y",
                                                        de: "Drücken Sie Y",
@@ -736,7 +736,7 @@ namespace Assets.Scripts.Localization
             Dictionary.Add(LocalizationKey.JoinCommunity, new LocalizedString(
 
                                                               en: "Join the official Fan Community!",
-                                                              gb: "공식 팬 커뮤니티에 가입하세요!",
+                                                              ko: "공식 팬 커뮤니티에 가입하세요!",
                                                               ru: "Присоединяйтесь к фан-сообществу!",
                                                               fr: "Rejoignez la communauté officielle",
                                                               de: "Begleiten Sie die Fan-Gemeinschaft!",
@@ -750,7 +750,7 @@ namespace Assets.Scripts.Localization
             Dictionary.Add(LocalizationKey.JoinCommunityDescription, new LocalizedString(
 
                                                                          en: "Join exciting tournaments in our new update that is to be released soon. Sign up for the official page and be the first to learn about our special offers, news, tournaments and super attractive deals! Contribute to developing CHAOS Combat Copters.",
-                                                                         gb: "곧 출시 될 새로운 업데이트에 흥미 진진한 대회에 참여. 공식 페이지에 가입하고 우리의 특별 제공, 뉴스, 경기 대회 및 슈퍼 매력적인 거래에 대해 배울 수있는 첫 번째 수! CHAOS Combat Copters 개발에 기여한다.",
+                                                                         ko: "곧 출시 될 새로운 업데이트에 흥미 진진한 대회에 참여. 공식 페이지에 가입하고 우리의 특별 제공, 뉴스, 경기 대회 및 슈퍼 매력적인 거래에 대해 배울 수있는 첫 번째 수! CHAOS Combat Copters 개발에 기여한다.",
                                                                          ru: "Новые турниры будут доступны в ближайшем апдейте. Подпишитесь на официальную страницу и узнавайте первыми об акциях, новостях, турнирах и супер-выгодных предложениях. Принимайте участие в развитии CHAOS Combat Copters.",
                                                                          fr: "Rejoignez tournois passionnants dans notre nouvelle mise à jour qui doit être publié prochainement. Inscrivez-vous sur la page officielle et être le premier à connaître nos offres spéciales, des nouvelles, des tournois et des offres super attractif! Contribuer au développement CHAOS Combat Copters.",
                                                                          de: "Registriert spannende Turniere in unserem neuen Update, das in Kürze veröffentlicht werden soll. Registrieren für die offizielle Seite und als erster über unsere Angebote, News, Turniere und super attraktive Angebote zu erfahren! Beitrag zur Entwicklung CHAOS Combat Copters.",
@@ -763,7 +763,7 @@ namespace Assets.Scripts.Localization
             Dictionary.Add(LocalizationKey.DownloadCombatCopters, new LocalizedString(
 
                                                                       en: "Download new consolidated version?",
-                                                                      gb: "새로운 통합 버전을 다운로드?",
+                                                                      ko: "새로운 통합 버전을 다운로드?",
                                                                       ru: "Скачать новую объединенную версию?",
                                                                       fr: "Télécharger la version consolidée?",
                                                                       de: "Laden konsolidierte Fassung?",
@@ -775,7 +775,7 @@ namespace Assets.Scripts.Localization
             Dictionary.Add(LocalizationKey.DownloadCombatCoptersDescription, new LocalizedString(
 
                                                                                  en: "Join the improved app and keep the points you've already scored. A great number of cool updates and thousands of strong enemies from all over the globe await for you!",
-                                                                                 gb: "개선 된 응용 프로그램을 가입하고 이미 획득 한 포인트를 유지합니다. 세계 각지에서 강한 원수의 멋진 업데이트 및 수천의 큰 숫자는 당신을 위해 기다리고 있습니다!",
+                                                                                 ko: "개선 된 응용 프로그램을 가입하고 이미 획득 한 포인트를 유지합니다. 세계 각지에서 강한 원수의 멋진 업데이트 및 수천의 큰 숫자는 당신을 위해 기다리고 있습니다!",
                                                                                  ru: "Присоединяйся к обновленному приложению с сохранением своего прогресса. Тебя ждет много интересных апдейтов и тысячи сильных соперников со всего мира.",
                                                                                  fr: "Joignez-vous à l'amélioration de l'application et de garder les points que vous avez déjà marqué. Un grand nombre de mises à jour fraîches et des milliers de forts ennemis de partout dans le monde attendent pour vous!",
                                                                                  de: "Schließen Sie sich der verbesserte App und halten die Punkte, die Sie bereits erzielt haben. Eine große Reihe von coolen Updates und Tausende von starken Gegnern aus der ganzen Welt warten auf Sie!",
@@ -785,14 +785,14 @@ namespace Assets.Scripts.Localization
                                                                                  tr: "Gelişmiş app katılın ve zaten attı olduğunuz noktaları tutmak. Dünyanın her yerinden gelen güçlü düşmanlarının serin güncellemeleri ve binlerce büyük bir numarası sizin için bekliyor!"
 
                                                                                  ));
-            // The word "СHAOS" in the en, gb, ru and es slots starts with a Cyrillic letter that
+            // The word "СHAOS" in the en, ko, ru and es slots starts with a Cyrillic letter that
             // looks like a Latin C. A search for the Latin spelling will not find these four
             // slots, and string comparison treats them as different from "CHAOS" in the other
             // slots.
             Dictionary.Add(LocalizationKey.DownloadCombatCoptersHD, new LocalizedString(
 
                                                                         en: "Download СHAOS Combat Copters HD",
-                                                                        gb: "СHAOS Combat Copters HD 다운로드",
+                                                                        ko: "СHAOS Combat Copters HD 다운로드",
                                                                         ru: "Скачать СHAOS Combat Copters HD",
                                                                         fr: "Télécharger CHAOS Combat Copters HD",
                                                                         de: "Laden CHAOS Combat Copters HD",
@@ -806,7 +806,7 @@ namespace Assets.Scripts.Localization
             Dictionary.Add(LocalizationKey.DownloadCombatCoptersHDDescription, new LocalizedString(
 
                                                                                    en: "Your device supports HD version. Advanced graphics: copters and maps, outstanding shooting and explosion sound effects, high-visibility attacks. Download now and get 100 GOLD for BONUS!",
-                                                                                   gb: "귀하의 장치는 HD 버전을 지원합니다. 고급 그래픽 : 헬리콥터 및지도, 뛰어난 촬영 및 폭발 사운드 효과, 높은 가시성 공격. 지금 다운로드 및 BONUS 100 골드를 얻을!",
+                                                                                   ko: "귀하의 장치는 HD 버전을 지원합니다. 고급 그래픽 : 헬리콥터 및지도, 뛰어난 촬영 및 폭발 사운드 효과, 높은 가시성 공격. 지금 다운로드 및 BONUS 100 골드를 얻을!",
                                                                                    ru: "Ваше устройство поддерживает HD версию. Прокаченная графика: вертолеты и карты, эффекты стрельбы и взрывов, улучшенная видимость противников. Скачай сейчас и получи бонус – 100 золота.",
                                                                                    fr: "Votre appareil prend en charge la version HD. Graphiques avancées: hélicoptères et des cartes, la prise de vue exceptionnelle et des effets sonores d'explosion, les attaques à haute visibilité. Télécharger maintenant et obtenez 100 pièces d'or pour BONUS!",
                                                                                    de: "Ihr Gerät unterstützt HD-Version. Erweiterte Grafiken: Helikopter und Karten, hervorragende Aufnahmen und Explosionssoundeffekte , High-Visibility-Attacken. Laden Sie jetzt und erhalten Sie 100 GOLD für BONUS!",
@@ -824,7 +824,7 @@ namespace Assets.Scripts.Localization
             // for the missing form will not find a key.
             Dictionary.Add(LocalizationKey.ArmoryItemGunDefault, new LocalizedString(
                                                                    en: "Default Machinegun",
-                                                                   gb: "기본 기관총",
+                                                                   ko: "기본 기관총",
                                                                    ru: "Обычный Пулемет",
                                                                    fr: "Par défaut Mitrailleuse",
                                                                    de: "Standardmaschinengewehr",
@@ -838,7 +838,7 @@ namespace Assets.Scripts.Localization
             // the entry by key, so renaming the text never changes which item it belongs to.
             Dictionary.Add(LocalizationKey.ArmoryItemGunTracer, new LocalizedString(
                                                               en: "Balanced PUB-3M",
-                                                              gb: "균형 잡힌 PUB-3M",
+                                                              ko: "균형 잡힌 PUB-3M",
                                                               ru: "Сбалансированные ПУБ-3М",
                                                               fr: "Équilibré PUB-3M",
                                                               de: "Verbesserte PUB-3M",
@@ -849,7 +849,7 @@ namespace Assets.Scripts.Localization
                                                               ));
             Dictionary.Add(LocalizationKey.ArmoryItemGunPiercing, new LocalizedString(
                                                                   en: "Armor-piercing APHE.9",
-                                                                  gb: "갑옷 - 피어싱 APHE.9을",
+                                                                  ko: "갑옷 - 피어싱 APHE.9을",
                                                                   ru: "Бронебойные Чекан-Кл.9",
                                                                   fr: "Anti-blindage APHE.9",
                                                                   de: "Panzerbrechende APHE.9",
@@ -863,7 +863,7 @@ namespace Assets.Scripts.Localization
             // comparisons.
             Dictionary.Add(LocalizationKey.ArmoryItemGunFire, new LocalizedString(
                                                               en: "Heavy Duтy Super-7",
-                                                              gb: "헤비 듀티 슈퍼 7",
+                                                              ko: "헤비 듀티 슈퍼 7",
                                                               ru: "Сверхмощные СУПер-7",
                                                               fr: "Heavy Duтy Super-7", 
                                                               de: "Heavy Duтy Super-7",
@@ -875,7 +875,7 @@ namespace Assets.Scripts.Localization
 
             Dictionary.Add(LocalizationKey.ArmoryItemRocketDefault, new LocalizedString(
                                                                   en: "Default Rockets",
-                                                                  gb: "기본 로켓",
+                                                                  ko: "기본 로켓",
                                                                   ru: "Обычные НУР",
                                                                   fr: "Rockets par défaut",
                                                                   de: "Standard Rockets",
@@ -886,7 +886,7 @@ namespace Assets.Scripts.Localization
                                                                   ));
             Dictionary.Add(LocalizationKey.ArmoryItemRocketFire, new LocalizedString(
                                                                  en: "Incendiary FOSfr2",
-                                                                 gb: "소이 FOSfr2",
+                                                                 ko: "소이 FOSfr2",
                                                                  ru: "Зажигательные ФОСфр2",
                                                                  fr: "Incendiaire FOSfr2",
                                                                  de: "Brandmunition FOSfr2",
@@ -897,7 +897,7 @@ namespace Assets.Scripts.Localization
                                                                  ));
             Dictionary.Add(LocalizationKey.ArmoryItemRocketExplosive, new LocalizedString(
                                                                       en: "Explosive rocket",
-                                                                      gb: "폭발 로켓",
+                                                                      ko: "폭발 로켓",
                                                                       ru: "Фугасные НУР",
                                                                       fr: "Fusée explosive",
                                                                       de: "Explosivrakete",
@@ -908,7 +908,7 @@ namespace Assets.Scripts.Localization
                                                                       ));
             Dictionary.Add(LocalizationKey.ArmoryItemRocketBlind, new LocalizedString(
                                                                   en: "Blinding rockets",
-                                                                  gb: "로켓을 실명",
+                                                                  ko: "로켓을 실명",
                                                                   ru: "Ослепляющие заряды",
                                                                   fr: "Aveuglante roquettes",
                                                                   de: "Blendraketen",
@@ -920,7 +920,7 @@ namespace Assets.Scripts.Localization
 
             Dictionary.Add(LocalizationKey.ArmoryItemMissileDefault, new LocalizedString(
                                                                       en: "Default Missiles",
-                                                                      gb: "기본 미사일",
+                                                                      ko: "기본 미사일",
                                                                       ru: "Обычные Ракеты",
                                                                       fr: "Missiles par défaut",
                                                                       de: "Standard Missiles",
@@ -931,7 +931,7 @@ namespace Assets.Scripts.Localization
                                                                       ));
             Dictionary.Add(LocalizationKey.ArmoryItemMissileFast, new LocalizedString(
                                                                   en: "Intelligent SD-2020",
-                                                                  gb: "지능형 SD 2020",
+                                                                  ko: "지능형 SD 2020",
                                                                   ru: "Интеллектуальные УР-2020",
                                                                   fr: "Intelligent SD-2020",
                                                                   de: "Intelligent SD-2020",
@@ -942,7 +942,7 @@ namespace Assets.Scripts.Localization
                                                                   ));
             Dictionary.Add(LocalizationKey.ArmoryItemMissileEM, new LocalizedString(
                                                                 en: "Electronic warfare EA +",
-                                                                gb: "전자 전쟁 EA +",
+                                                                ko: "전자 전쟁 EA +",
                                                                 ru: "Импульсные УР-ЭМИ +",
                                                                 fr: "Guerre électronique EA +",
                                                                 de: "Elektronische Kriegsführung EA +",
@@ -953,7 +953,7 @@ namespace Assets.Scripts.Localization
                                                                 ));
             Dictionary.Add(LocalizationKey.ArmoryItemMissileNuclear, new LocalizedString(
                                                                      en: "Thermonuclear XGAR-96 'Falcon-2'",
-                                                                     gb: "열핵 XGAR-96 '팔콘-2'",
+                                                                     ko: "열핵 XGAR-96 '팔콘-2'",
                                                                      ru: "Термоядерная XGAR-96 'Falcon-2'",
                                                                      fr: "Thermonucléaire XGAR-96 'Falcon-2'",
                                                                      de: "Thermo XGAR-96 'Falcon-2'",
@@ -964,7 +964,7 @@ namespace Assets.Scripts.Localization
                                                                      ));
             Dictionary.Add(LocalizationKey.ArmoryItemMissileSlow, new LocalizedString(
                                                                   en: "Suppress Missile 'Spider's web'",
-                                                                  gb: "미사일 '거미의 웹을'억제",
+                                                                  ko: "미사일 '거미의 웹을'억제",
                                                                   ru: "Подавляющие УР 'Паутина'",
                                                                   fr: "Supprimer la 'Toile d'araignée' de missiles",
                                                                   de: "Raketensystem 'Spinnennetz'",
@@ -975,7 +975,7 @@ namespace Assets.Scripts.Localization
                                                                   ));
             Dictionary.Add(LocalizationKey.ArmoryItemMissileStun, new LocalizedString(
                                                                   en: "Blocking rocket 'Whirlpool-wall'",
-                                                                  gb: "차단 로켓 '월풀 벽'",
+                                                                  ko: "차단 로켓 '월풀 벽'",
                                                                   ru: "Блокирующие ракеты 'Омут-стена'",
                                                                   fr: "Fusée blocage 'Whirlpool-mur'",
                                                                   de: "Sperrrakete 'Whirlpool-Wand'",
@@ -991,7 +991,7 @@ namespace Assets.Scripts.Localization
             // keys. Each must exist on its own for the empty active and passive slots.
             Dictionary.Add(LocalizationKey.ArmoryItemActiveNone, new LocalizedString(
                                                                  en: "None",
-                                                                 gb: "빈",
+                                                                 ko: "빈",
                                                                  ru: "Пусто",
                                                                  fr: "Vide",
                                                                  de: "Leer",
@@ -1002,7 +1002,7 @@ namespace Assets.Scripts.Localization
                                                                  ));
             Dictionary.Add(LocalizationKey.ArmoryItemActiveStealth, new LocalizedString(
                                                                     en: "Stealth generator 'Rainbow-6X'",
-                                                                    gb: "스텔스 생성기 '레인보우-6X'",
+                                                                    ko: "스텔스 생성기 '레인보우-6X'",
                                                                     ru: "Стелс-генератор 'Радуга-6X'",
                                                                     fr: "Générateur Furtif 'Rainbow-6X'",
                                                                     de: "Stealth-Generator 'Rainbow-6X'",
@@ -1013,7 +1013,7 @@ namespace Assets.Scripts.Localization
                                                                     ));
             Dictionary.Add(LocalizationKey.ArmoryItemActiveShield, new LocalizedString(
                                                                    en: "Force shield 'Hero'",
-                                                                   gb: "포스 실드 '영웅'",
+                                                                   ko: "포스 실드 '영웅'",
                                                                    ru: "Силовой щит 'Витязь'",
                                                                    fr: "Bouclier de force 'Hero'",
                                                                    de: "Schutzschild 'Hero'",
@@ -1024,7 +1024,7 @@ namespace Assets.Scripts.Localization
                                                                    ));
             Dictionary.Add(LocalizationKey.ArmoryItemActiveRepair, new LocalizedString(
                                                                    en: "Kit Double-5x10",
-                                                                   gb: "키트 두 번 5 ×",
+                                                                   ko: "키트 두 번 5 ×",
                                                                    ru: "Ремкомплект Дубль-5х10",
                                                                    fr: "Kit Double-5x10",
                                                                    de: "Kit Doppel-5x10",
@@ -1035,7 +1035,7 @@ namespace Assets.Scripts.Localization
                                                                    ));
             Dictionary.Add(LocalizationKey.ArmoryItemActiveAmmo, new LocalizedString(
                                                                  en: "Unit of ammunition 'Citadel-100'",
-                                                                 gb: "탄약의 단위 '요새-100'",
+                                                                 ko: "탄약의 단위 '요새-100'",
                                                                  ru: "Блок боеприпасов 'Цитадель-100'",
                                                                  fr: "Unité de munitions 'Citadelle-100'",
                                                                  de: "Munitionspack 'Citadel-100'",
@@ -1046,7 +1046,7 @@ namespace Assets.Scripts.Localization
                                                                  ));
             Dictionary.Add(LocalizationKey.ArmoryItemActiveIRCM, new LocalizedString(
                                                                  en: "Flares MJU",
-                                                                 gb: "플레어 MJU",
+                                                                 ko: "플레어 MJU",
                                                                  ru: "Тепловые ловушки",
                                                                  fr: "Fusées MJU", 
                                                                  de: "IR-Fakeln MJU",
@@ -1058,7 +1058,7 @@ namespace Assets.Scripts.Localization
 
             Dictionary.Add(LocalizationKey.ArmoryItemPassiveNone, new LocalizedString(
                                                                   en: "None",
-                                                                  gb: "빈",
+                                                                  ko: "빈",
                                                                   ru: "Пусто",
                                                                   fr: "Vide", 
                                                                   de: "Leer",
@@ -1069,7 +1069,7 @@ namespace Assets.Scripts.Localization
                                                                   ));
             Dictionary.Add(LocalizationKey.ArmoryItemPassiveArmor, new LocalizedString(
                                                                    en: "Keramic mail 'Mirror'",
-                                                                   gb: "Keramic 메일 '거울'",
+                                                                   ko: "Keramic 메일 '거울'",
                                                                    ru: "Керамоброня 'Зерцало'",
                                                                    fr: "Courrier Keramic 'Miroir'",
                                                                    de: "Keramikpanzerung 'Mirror'",
@@ -1080,7 +1080,7 @@ namespace Assets.Scripts.Localization
                                                                    ));
             Dictionary.Add(LocalizationKey.ArmoryItemPassiveSpeed, new LocalizedString(
                                                                    en: "'Fast and the Furious-forte'",
-                                                                   gb: "'패스트 앤 퓨리어스 포르테'",
+                                                                   ko: "'패스트 앤 퓨리어스 포르테'",
                                                                    ru: "Система 'Форсаж-форте'",
                                                                    fr: "'Fast and Furious-forte'",
                                                                    de: "'Fast and the Furious-forte'",
@@ -1091,7 +1091,7 @@ namespace Assets.Scripts.Localization
                                                                    ));
             Dictionary.Add(LocalizationKey.ArmoryItemPassiveLock, new LocalizedString(
                                                                   en: "Magnetic hook 'Kraken'",
-                                                                  gb: "자석 후크 '크라켄'",
+                                                                  ko: "자석 후크 '크라켄'",
                                                                   ru: "Магнитный захват 'Кракен'",
                                                                   fr: "Crochet magnétique 'Kraken'",
                                                                   de: "Magnethaken 'Kraken'",
@@ -1105,7 +1105,7 @@ namespace Assets.Scripts.Localization
             // languages, so a slot that fits the English can still clip in another language.
             Dictionary.Add(LocalizationKey.ArmoryItemGunDefaultShort, new LocalizedString(
                                                                    en: "Default",
-                                                                   gb: "기본",
+                                                                   ko: "기본",
                                                                    ru: "Обычный",
                                                                    fr: "Par défaut",
                                                                    de: "Default",
@@ -1117,7 +1117,7 @@ namespace Assets.Scripts.Localization
 
             Dictionary.Add(LocalizationKey.ArmoryItemGunTracerShort, new LocalizedString(
                                                               en: "PUB-3M",
-                                                              gb: "PUB-3M",
+                                                              ko: "PUB-3M",
                                                               ru: "ПУБ-3М",
                                                               fr: "PUB-3M",
                                                               de: "PUB-3M",
@@ -1128,7 +1128,7 @@ namespace Assets.Scripts.Localization
                                                               ));
             Dictionary.Add(LocalizationKey.ArmoryItemGunPiercingShort, new LocalizedString(
                                                                   en: "APHE.9",
-                                                                  gb: "APHE.9",
+                                                                  ko: "APHE.9",
                                                                   ru: "Чекан-Кл.9",
                                                                   fr: "APHE.9",
                                                                   de: "APHE.9",
@@ -1141,7 +1141,7 @@ namespace Assets.Scripts.Localization
             // shows exactly its own literal.
             Dictionary.Add(LocalizationKey.ArmoryItemGunFireShort, new LocalizedString(
                                                               en: "Super-7",
-                                                              gb: "Super-7",
+                                                              ko: "Super-7",
                                                               ru: "СУПер-7",
                                                               fr: "Super-77",
                                                               de: "Super-7",
@@ -1153,7 +1153,7 @@ namespace Assets.Scripts.Localization
 
             Dictionary.Add(LocalizationKey.ArmoryItemRocketDefaultShort, new LocalizedString(
                                                                   en: "Default",
-                                                                  gb: "기본",
+                                                                  ko: "기본",
                                                                   ru: "Обычный",
                                                                   fr: "Par défaut",
                                                                   de: "Default",
@@ -1164,7 +1164,7 @@ namespace Assets.Scripts.Localization
                                                                   ));
             Dictionary.Add(LocalizationKey.ArmoryItemRocketFireShort, new LocalizedString(
                                                                  en: "FOSfr2",
-                                                                 gb: "FOSfr2",
+                                                                 ko: "FOSfr2",
                                                                  ru: "ФОСфр2",
                                                                  fr: "FOSfr2",
                                                                  de: "FOSfr2",
@@ -1175,7 +1175,7 @@ namespace Assets.Scripts.Localization
                                                                  ));
             Dictionary.Add(LocalizationKey.ArmoryItemRocketExplosiveShort, new LocalizedString(
                                                                       en: "Explosive",
-                                                                      gb: "폭발",
+                                                                      ko: "폭발",
                                                                       ru: "Фугасные",
                                                                       fr: "Explosive",
                                                                       de: "Explosive",
@@ -1186,7 +1186,7 @@ namespace Assets.Scripts.Localization
                                                                       ));
             Dictionary.Add(LocalizationKey.ArmoryItemRocketBlindShort, new LocalizedString(
                                                                   en: "Blinding",
-                                                                  gb: "로켓을",
+                                                                  ko: "로켓을",
                                                                   ru: "Ослепляющие",
                                                                   fr: "Aveuglante",
                                                                   de: "Blendende",
@@ -1198,7 +1198,7 @@ namespace Assets.Scripts.Localization
 
             Dictionary.Add(LocalizationKey.ArmoryItemMissileDefaultShort, new LocalizedString(
                                                                       en: "Default",
-                                                                      gb: "기본",
+                                                                      ko: "기본",
                                                                       ru: "Обычный",
                                                                       fr: "Par défaut",
                                                                       de: "Default",
@@ -1209,7 +1209,7 @@ namespace Assets.Scripts.Localization
                                                                       ));
             Dictionary.Add(LocalizationKey.ArmoryItemMissileFastShort, new LocalizedString(
                                                                  en: "SD-2020",
-                                                                 gb: "SD-2020",
+                                                                 ko: "SD-2020",
                                                                  ru: "УР-2020",
                                                                  fr: "SD-2020", 
                                                                  de: "SD-2020",
@@ -1220,7 +1220,7 @@ namespace Assets.Scripts.Localization
                                                                  ));
             Dictionary.Add(LocalizationKey.ArmoryItemMissileEMShort, new LocalizedString(
                                                                 en: "EA +",
-                                                                gb: "EA +",
+                                                                ko: "EA +",
                                                                 ru: "УР-ЭМИ +",
                                                                 fr: "EA +",
                                                                 de: "EA +",
@@ -1231,7 +1231,7 @@ namespace Assets.Scripts.Localization
                                                                 ));
             Dictionary.Add(LocalizationKey.ArmoryItemMissileNuclearShort, new LocalizedString(
                                                                     en: "Falcon-2",
-                                                                    gb: "팔콘-2",
+                                                                    ko: "팔콘-2",
                                                                     ru: "Falcon-2",
                                                                     fr: "Falcon-2",
                                                                     de: "Falcon-2",
@@ -1240,11 +1240,11 @@ namespace Assets.Scripts.Localization
                                                                     jp: "ファルコン-2",
                                                                     tr: "Falcon-2"
                                                                     ));
-            // The gb short name keeps part of the long name's wording rather than matching the
+            // The ko short name keeps part of the long name's wording rather than matching the
             // other short forms; what is shown is whatever literal is stored in the slot.
             Dictionary.Add(LocalizationKey.ArmoryItemMissileSlowShort, new LocalizedString(
                                                                   en: "Spider web",
-                                                                  gb: "거미의 웹을'억제",
+                                                                  ko: "거미의 웹을'억제",
                                                                   ru: "Паутина",
                                                                   fr: "Toile d'araignée",
                                                                   de: "Spinnennetz",
@@ -1255,7 +1255,7 @@ namespace Assets.Scripts.Localization
                                                                   ));
             Dictionary.Add(LocalizationKey.ArmoryItemMissileStunShort, new LocalizedString(
                                                                   en: "Whirlpool-wall",
-                                                                  gb: "월풀 벽",
+                                                                  ko: "월풀 벽",
                                                                   ru: "Омут-стена",
                                                                   fr: "Whirlpool-mur",
                                                                   de: "Whirlpool-Wand",
@@ -1269,7 +1269,7 @@ namespace Assets.Scripts.Localization
 
             Dictionary.Add(LocalizationKey.ArmoryItemActiveNoneShort, new LocalizedString(
                                                                  en: "None",
-                                                                 gb: "빈",
+                                                                 ko: "빈",
                                                                  ru: "Пусто",
                                                                  fr: "Vide",
                                                                  de: "Leer",
@@ -1280,7 +1280,7 @@ namespace Assets.Scripts.Localization
                                                                  ));
             Dictionary.Add(LocalizationKey.ArmoryItemActiveStealthShort, new LocalizedString(
                                                                     en: "Rainbow-6X",
-                                                                    gb: "레인보우-6X",
+                                                                    ko: "레인보우-6X",
                                                                     ru: "Радуга-6X",
                                                                     fr: "Rainbow-6X",
                                                                     de: "Regenbogen-6X",
@@ -1291,7 +1291,7 @@ namespace Assets.Scripts.Localization
                                                                     ));
             Dictionary.Add(LocalizationKey.ArmoryItemActiveShieldShort, new LocalizedString(
                                                                    en: "Hero",
-                                                                   gb: "영웅",
+                                                                   ko: "영웅",
                                                                    ru: "Витязь",
                                                                    fr: "Hero",
                                                                    de: "Hero",
@@ -1304,7 +1304,7 @@ namespace Assets.Scripts.Localization
             // "×" sign. All look alike on screen but compare as different characters.
             Dictionary.Add(LocalizationKey.ArmoryItemActiveRepairShort, new LocalizedString(
                                                                    en: "Double-5x10",
-                                                                   gb: "두 번 5 ×",
+                                                                   ko: "두 번 5 ×",
                                                                    ru: "Дубль-5х10",
                                                                    fr: "Double-5x10",
                                                                    de: "Doppel-5x10",
@@ -1315,7 +1315,7 @@ namespace Assets.Scripts.Localization
                                                                    ));
             Dictionary.Add(LocalizationKey.ArmoryItemActiveAmmoShort, new LocalizedString(
                                                                  en: "Citadel-100",
-                                                                 gb: "요새-100",
+                                                                 ko: "요새-100",
                                                                  ru: "Цитадель-100",
                                                                  fr: "Citadelle-100",
                                                                  de: "Citadel-100",
@@ -1326,7 +1326,7 @@ namespace Assets.Scripts.Localization
                                                                  ));
             Dictionary.Add(LocalizationKey.ArmoryItemActiveIRCMShort, new LocalizedString(
                                                                  en: "flares MJU",
-                                                                 gb: "플레어 MJU",
+                                                                 ko: "플레어 MJU",
                                                                  ru: "Ловушки",
                                                                  fr: "Fusées MJU", 
                                                                  de: "Fackeln MJU",
@@ -1338,7 +1338,7 @@ namespace Assets.Scripts.Localization
 
             Dictionary.Add(LocalizationKey.ArmoryItemPassiveNoneShort, new LocalizedString(
                                                                   en: "None",
-                                                                  gb: "빈",
+                                                                  ko: "빈",
                                                                   ru: "Пусто",
                                                                   fr: "Vide",
                                                                   de: "Leer",
@@ -1349,7 +1349,7 @@ namespace Assets.Scripts.Localization
                                                                   ));
             Dictionary.Add(LocalizationKey.ArmoryItemPassiveArmorShort, new LocalizedString(
                                                                    en: "Mirror",
-                                                                   gb: "거울",
+                                                                   ko: "거울",
                                                                    ru: "Зерцало",
                                                                    fr: "Miroir",
                                                                    de: "Mirror",
@@ -1360,7 +1360,7 @@ namespace Assets.Scripts.Localization
                                                                    ));
             Dictionary.Add(LocalizationKey.ArmoryItemPassiveSpeedShort, new LocalizedString(
                                                                    en: "F&F-forte",
-                                                                   gb: "F&F-forte",
+                                                                   ko: "F&F-forte",
                                                                    ru: "Форсаж-форте",
                                                                    fr: "F&F-forte",
                                                                    de: "F&F-forte",
@@ -1371,7 +1371,7 @@ namespace Assets.Scripts.Localization
                                                                    ));
             Dictionary.Add(LocalizationKey.ArmoryItemPassiveLockShort, new LocalizedString(
                                                                   en: "Kraken",
-                                                                  gb: "크라켄",
+                                                                  ko: "크라켄",
                                                                   ru: "Кракен",
                                                                   fr: "Kraken",
                                                                   de: "Kraken",
@@ -1390,7 +1390,7 @@ namespace Assets.Scripts.Localization
             // must be doubled as {{ or }}, or formatting throws a FormatException.
             Dictionary.Add(LocalizationKey.ArmoryItemGunDefaultDescription, new LocalizedString(
                                                                             en: "An ordinary gun ammo",
-                                                                            gb: "일반 기관총 탄약",
+                                                                            ko: "일반 기관총 탄약",
                                                                             ru: "Обычные патроны для пулемета",
                                                                             fr: "Un munitions de mitrailleuse ordinaire",
                                                                             de: "Ein gewöhnlicher Maschinengewehr Munition",
@@ -1405,7 +1405,7 @@ namespace Assets.Scripts.Localization
             // specifier, because it sits outside the braces.
             Dictionary.Add(LocalizationKey.ArmoryItemGunTracerDescription, new LocalizedString(
                                                                        en: "High quality cartridges improved ballistics, reduce scatter when shooting at {0}%",
-                                                                       gb: "{0} %에서 촬영할 때 높은 품질의 카트리지는 산란을 줄이고 탄도를 개선",
+                                                                       ko: "{0} %에서 촬영할 때 높은 품질의 카트리지는 산란을 줄이고 탄도를 개선",
                                                                        ru: "Высококачественные патроны улучшенной баллистики, снижают разброс при стрельбе на {0}%",
                                                                        fr: "Cartouches de haute qualité avec une balistique améliorée. Elles réduisent la dispersion des tirs de {0}%",
                                                                        de: "Hochwertige Patronen mit verbesserter Ballistik, reduzieren Streuung beim feuern um {0}%",
@@ -1416,7 +1416,7 @@ namespace Assets.Scripts.Localization
                                                                        ));
             Dictionary.Add(LocalizationKey.ArmoryItemGunPiercingDescription, new LocalizedString(
                                                                          en: "Reinforced cartridges with tungsten cores high penetration capabilities, increase the damage by {0}%",
-                                                                         gb: "텅스텐 코어 높은 침투 강화 카트리지는, {0} %만큼의 손상을 증대",
+                                                                         ko: "텅스텐 코어 높은 침투 강화 카트리지는, {0} %만큼의 손상을 증대",
                                                                          ru: "Усиленные патроны с вольфрамовыми сердечниками повышенной пробиваемости, увеличивают урон на {0}%",
                                                                          fr: "Cartouches renforcées un noyau de tungstène de haute pénétration. Elles augmentent les dégâts de {0}%.",
                                                                          de: "Verbesserte Geschosse mit Wolframkern - hohe Durchschlagskraft. Schaden um {0} % erhöht.",
@@ -1426,11 +1426,11 @@ namespace Assets.Scripts.Localization
                                                                          tr: "Tungsten çekirdek yüksek penetrasyon ile takviye kartuşları,% {0} hasar artacak"
                                                                          ));
             // The en text reads "{0} units", so the argument is expected to be a count of damage
-            // points. The gb slot has no placeholder; string.Format ignores arguments whose index
+            // points. The ko slot has no placeholder; string.Format ignores arguments whose index
             // does not appear, so that text formats without error and shows no number.
             Dictionary.Add(LocalizationKey.ArmoryItemGunFireDescription, new LocalizedString(
                                                                          en: "Cartridges with a core of depleted uranium increase the damage of any gun by {0} units.",
-                                                                         gb: "열화 우라늄의 코어 카트리지는이 단위에 상관없이 총의 손상을 증가",
+                                                                         ko: "열화 우라늄의 코어 카트리지는이 단위에 상관없이 총의 손상을 증가",
                                                                          ru: "Патрон с сердечником из обедненного урана, повышает урон из пулемета на {0} единиц",
                                                                          fr: "Cartouches avec un noyau d'uranium appauvri. Elles augmentent les dégâts de toute arme de {0} unités.",
                                                                          de: "Geschosse mit einem Kern aus abgereichertem Uran erhöhen den Schaden jeder Waffe um {0} Einheiten",
@@ -1442,7 +1442,7 @@ namespace Assets.Scripts.Localization
 
             Dictionary.Add(LocalizationKey.ArmoryItemRocketDefaultDescription, new LocalizedString(
                                                                          en: "An ordinary rocket",
-                                                                         gb: "보통 로켓",
+                                                                         ko: "보통 로켓",
                                                                          ru: "Обычные НУР",
                                                                          fr: "Une fusée ordinaire",
                                                                          de: "Ein gewöhnlicher Raketen",
@@ -1454,11 +1454,11 @@ namespace Assets.Scripts.Localization
             // In this text {1} (seconds) appears before {0} (damage per second). Placeholder
             // indices refer to argument positions, not to order in the sentence, so each
             // translation may place them anywhere. For example, with arguments 20 and 5 the en
-            // text reads "burns 5 seconds ... deal 20 damage per second". The gb slot contains no
+            // text reads "burns 5 seconds ... deal 20 damage per second". The ko slot contains no
             // {1}, and string.Format then simply leaves that value out.
             Dictionary.Add(LocalizationKey.ArmoryItemRocketFireDescription, new LocalizedString(
                                                en: "High-temperature mixture burns {1} seconds after the explosion, burning through any armor and deal {0} damage per second.",
-                                               gb: "고온 혼합물 초당 어떤 갑옷과 거래 {0} 손상을 굽기, 폭발 후 오초 화상",
+                                               ko: "고온 혼합물 초당 어떤 갑옷과 거래 {0} 손상을 굽기, 폭발 후 오초 화상",
                                                ru: "Высокотемпературная смесь горит {1} секунд после подрыва, прожигая любую броню и наносит {0} урона в секунду",
                                                fr: "Mélange à haute température qui brûle {1} secondes après l'explosion. Elle pénètre toute armure et inflige {0} dégâts par seconde.",
                                                de: "Brandmunition brennt {1} Sekunden nach dem Aufschlag, brennt sich durch jede Panzerung und verursacht {0} Schaden pro Sekunde.",
@@ -1469,7 +1469,7 @@ namespace Assets.Scripts.Localization
                                                ));
             Dictionary.Add(LocalizationKey.ArmoryItemRocketExplosiveDescription, new LocalizedString(
                                                    en: "Block rockets with increased power, increases the damage done to the enemy by {0} units with each warhead.",
-                                                   gb: "블록 로켓 전원이 각각의 탄두 {0} 유닛이 적에게 공격력이 증가 증가",
+                                                   ko: "블록 로켓 전원이 각각의 탄두 {0} 유닛이 적에게 공격력이 증가 증가",
                                                    ru: "Блок неуправляемых ракет повышенной мощности увеличивающий урон по противнику на {0} единиц с каждой боеголовки",
                                                    fr: "Bloc de fusées non guidées avec une puissance accrue. Elles augmentent les dégâts infligés à l'ennemi de {0} unités par ogive.",
                                                    de: "Blockraketen mit erhöhtem Schaden - der Gegner nimmt {0} Schaden mehr pro Sprengkopf.",
@@ -1484,7 +1484,7 @@ namespace Assets.Scripts.Localization
             // only {1}.
             Dictionary.Add(LocalizationKey.ArmoryItemRocketBlindDescription, new LocalizedString(
                                                  en: "Magnesium-aluminum dust is scattered on detonation and ignited by a secondary charge, blinding the victim for {1} seconds.",
-                                                 gb: "마그네슘 - 알루미늄 먼지를 {1} 초 동안 피해자를 멀게 보조 충전 폭발에 흩어져 점화",
+                                                 ko: "마그네슘 - 알루미늄 먼지를 {1} 초 동안 피해자를 멀게 보조 충전 폭발에 흩어져 점화",
                                                  ru: "Магний-алюминиевая пыль рассеивается при подрыве и поджигается вторичным зарядом, ослепляя жертву на {1} секунд",
                                                  fr: "Poussière de magnésium-aluminium est dispersée lors de la détonation et enflammée par une charge secondaire, aveuglant la victime pendant {1} secondes.",
                                                  de: "Magnesium-Aluminium-Staub wird bei der Detonation verstreut und gezündet - der Gegner ist für {1} Sekunden blind.",
@@ -1496,7 +1496,7 @@ namespace Assets.Scripts.Localization
 
             Dictionary.Add(LocalizationKey.ArmoryItemMissileDefaultDescription, new LocalizedString(
                                                                            en: "Default Guided Missiles",
-                                                                           gb: "기본 유도 미사일",
+                                                                           ko: "기본 유도 미사일",
                                                                            ru: "Обычные Управляемые Ракеты",
                                                                            fr: "Missiles Guidés par défaut",
                                                                            de: "Standardlenkflugkörper",
@@ -1510,7 +1510,7 @@ namespace Assets.Scripts.Localization
             // changed value.
             Dictionary.Add(LocalizationKey.ArmoryItemMissileFastDescription, new LocalizedString(
                                                                        en: "Upgraded Go-Onto-Target guidance system missile can target either a moving or fixed target {0}x time faster then a ordinary one.",
-                                                                       gb: "업그레이드 된 컴퓨터 인식 부 목적 {0} 배의 목적을 위해 필요한 시간을 단축",
+                                                                       ko: "업그레이드 된 컴퓨터 인식 부 목적 {0} 배의 목적을 위해 필요한 시간을 단축",
                                                                        ru: "Модернизированный компьютерный блок распознавания целей в {0} раза сокращает время наведения на цель",
                                                                        fr: "Système numérique de détection des cibles. Il réduit le temps de pointage sur la cible de {0} fois.",
                                                                        de: "Verbesserte Zielaufschaltung - Ziele werden doppelt so schnell aufgeschaltet.",
@@ -1521,7 +1521,7 @@ namespace Assets.Scripts.Localization
                                                                        ));
             Dictionary.Add(LocalizationKey.ArmoryItemMissileEMDescription, new LocalizedString(
                                                        en: "Extremely powerful electromagnetic pulse destroys the enemy force shield and resets its missile guidance",
-                                                       gb: "매우 강력한 전자기 펄스가 적군 실드를 파괴하고 미사일 지침을 재설정",
+                                                       ko: "매우 강력한 전자기 펄스가 적군 실드를 파괴하고 미사일 지침을 재설정",
                                                        ru: "Сверхмощный электромагнитный импульс уничтожает силовой щит противника и выводит из строя все управляющие модули",
                                                        fr: "Une impulsion électromagnétique très puissante détruit le bouclier ennemi et perturbe tous les systèmes de guidage.",
                                                        de: "Extrem starker elektromagnetischer Impuls zerstört die feindlichen Schilde und setzt das feindlichen Raketenlenksystem zurück",
@@ -1534,7 +1534,7 @@ namespace Assets.Scripts.Localization
             // each language, so a change to the game value won't show here.
             Dictionary.Add(LocalizationKey.ArmoryItemMissileNuclearDescription, new LocalizedString(
                                                                              en: "Guided missile 'air-air' with a nuclear warhead. Destroys all targets within 1000 sq m and suppresses all the radars on the map.",
-                                                                             gb: "핵 탄두 미사일 '공기 공기를'가이드. 내 모든 대상을 파기 해, 맵에있는 모든 레이더를 표시하지 않습니다.",
+                                                                             ko: "핵 탄두 미사일 '공기 공기를'가이드. 내 모든 대상을 파기 해, 맵에있는 모든 레이더를 표시하지 않습니다.",
                                                                              ru: "Управляемая ракета класса 'воздух-воздух' с ядерной боеголовкой. Уничтожает все цели в радиусе и подавляет все радары на карте.",
                                                                              fr: "Missile guidé 'air-air' avec une ogive nucléaire. Détruit toutes les cibles dans un rayon de 1000 mètres et bloque tous les radars sur la carte.",
                                                                              de: "Luft-Luft Rakete mit einem Atomsprengkopf. Zerstört alle Ziele innerhalb vom 1000 m² und unterdrückt alle Radaranlagen auf der Karte.",
@@ -1547,7 +1547,7 @@ namespace Assets.Scripts.Localization
             // example, 40 and 3 give "by 40% for 3 seconds".
             Dictionary.Add(LocalizationKey.ArmoryItemMissileSlowDescription, new LocalizedString(
                                                                         en: "Effectively paralyzes the maneuvering system, reducing the current and maximum speed of the victim by {0}% for {1} seconds",
-                                                                        gb: "효율적으로 {1} 초 동안 {0} %의 환자는 현재 최대 속도를 줄여 기동 시스템을 마비",
+                                                                        ko: "효율적으로 {1} 초 동안 {0} %의 환자는 현재 최대 속도를 줄여 기동 시스템을 마비",
                                                                         ru: "Эффективно парализует системы маневрирования, снижая текущую и максимальную скорость жертвы на {0}% на {1} секунд",
                                                                         fr: "Paralyse efficacement les systèmes de manœuvre, ce qui réduit la vitesse de la victime de {0}% pendant {1} secondes.",
                                                                         de: "Lähmt die aktuelle und maximale Geschwindigkeit des Zieles für {1} Sekunden um {0}%.",
@@ -1556,11 +1556,11 @@ namespace Assets.Scripts.Localization
                                                                         jp: "効果的に{1}秒間、{0}％被害者の現在の最高速度を低減し、操縦システムを麻痺させる",
                                                                         tr: "Etkili {1} saniye boyunca% {0} mağdurun mevcut ve maksimum hızını azaltarak, manevra sistemini felç"
                                                                         ));
-            // Only {1} is used, so at least two arguments must be passed. The gb slot has no
+            // Only {1} is used, so at least two arguments must be passed. The ko slot has no
             // placeholder at all, and formatting still succeeds on it.
             Dictionary.Add(LocalizationKey.ArmoryItemMissileStunDescription, new LocalizedString(
                                                                         en: "The explosion creates a shock wave with the ongoing wave of thin air, leading to silencing turbines for {1} seconds.",
-                                                                        gb: "폭발 사초에 대한 터빈 dvinateley을 침묵으로 이어지는 그녀의 얇은 공기의 지속적인 파도와 충격파를 만듭니다.",
+                                                                        ko: "폭발 사초에 대한 터빈 dvinateley을 침묵으로 이어지는 그녀의 얇은 공기의 지속적인 파도와 충격파를 만듭니다.",
                                                                         ru: "Взрыв создает ударную волну с идущей за ней волной разреженного воздуха, приводя к заглушению турбин двигателей на {1} секунды.",
                                                                         fr: "L'explosion crée une onde de choc suivie d'une dépression ce qui arrête les turbines des moteurs pendant {1} secondes.",
                                                                         de: "Die Explosion erzeugt eine Druckwelle, gefolgt von einem Vakuum wodurch die feindlichen Triebwerke für {1} Sekunde aussetzen.",
@@ -1573,7 +1573,7 @@ namespace Assets.Scripts.Localization
 
             Dictionary.Add(LocalizationKey.ArmoryItemActiveNoneDescription, new LocalizedString(
                                                                       en: "No Active item installed",
-                                                                      gb: "비 활동 항목이 설치되지",
+                                                                      ko: "비 활동 항목이 설치되지",
                                                                       ru: "Не установлено активное оборудование",
                                                                       fr: "Aucun actif installé",
                                                                       de: "Keine aktive Element installiert",
@@ -1586,7 +1586,7 @@ namespace Assets.Scripts.Localization
             // even though this text shows no other value.
             Dictionary.Add(LocalizationKey.ArmoryItemActiveStealthDescription, new LocalizedString(
                                                          en: "Generates a stable disturbance over a wide field of radio frequency hiding helicopter for {1} seconds on all modern radars.",
-                                                         gb: "모든 현대적인 레이더에서 {1} 초 동안 헬기를 숨기고 무선 주파수의 넓은 필드 위에 안정적으로 생성합니다.",
+                                                         ko: "모든 현대적인 레이더에서 {1} 초 동안 헬기를 숨기고 무선 주파수의 넓은 필드 위에 안정적으로 생성합니다.",
                                                          ru: "Генерирует устойчивое поле в широком радиодиапазоне, скрывая вертолет в течении {1} секунд на всех современных радарах.",
                                                          fr: "Génère une perturbation stable à large bande de fréquences qui cache l'hélicoptère pendant {1} secondes sur tous les radars.",
                                                          de: "Erzeugt eine elektronische Tarnkappe, wodurch der Hubschrauber  für {1} Sekunden von den Radarsystemen verschwindet.",
@@ -1598,7 +1598,7 @@ namespace Assets.Scripts.Localization
             // {0} is a number of strength points added, for example 50 gives "adds 50 strength."
             Dictionary.Add(LocalizationKey.ArmoryItemActiveShieldDescription, new LocalizedString(
                                                        en: "Additional reinforcement of the outer skin of the helicopter made out of nanomaterials plates - adds {0} strength.",
-                                                       gb: "나노 플레이트에서 만든 헬기의 외피를 추가 보강 - {0} 강도를 추가합니다.",
+                                                       ko: "나노 플레이트에서 만든 헬기의 외피를 추가 보강 - {0} 강도를 추가합니다.",
                                                        ru: "Дополнительное укрепление внешнего корпуса вертолета плитами композитных наноматериалов добавляет {0} прочности.",
                                                        fr: "Renforcement supplémentaire de la peau extérieure de l'hélicoptère fait de plaques composites en nanomatériaux - ajoute {0} points de force.",
                                                        de: "Die Außenhaut des Hubschraubers wird durch eine komplexe Nanohaut um {0} Einheiten Stärke verbessert.",
@@ -1611,7 +1611,7 @@ namespace Assets.Scripts.Localization
             // "regain of 10 units of strength for 5 seconds".
             Dictionary.Add(LocalizationKey.ArmoryItemActiveRepairDescription, new LocalizedString(
                                                      en: "Block backup equipment allows the regain of {0} units of strength for {1} seconds.",
-                                                     gb: "블록 백업 장비는 강도의 {0} 단위로 {1} 초 동안 회복 할 수 있습니다.",
+                                                     ko: "블록 백업 장비는 강도의 {0} 단위로 {1} 초 동안 회복 할 수 있습니다.",
                                                      ru: "Блок дублирующего оборудования позволяет восстановливать в течении {1} секунд по {0} единиц прочности.",
                                                      fr: "Bloc d'équipements de secours qui permet un regain de {0} unités de force en {1} secondes.",
                                                      de: "Der Rüstsatz erzeugt für {1} Sekunden {0} zustätzliche Einheiten Stärke.",
@@ -1622,7 +1622,7 @@ namespace Assets.Scripts.Localization
                                                      ));
             Dictionary.Add(LocalizationKey.ArmoryItemActiveAmmoDescription, new LocalizedString(
                                                          en: "Universal hinged container contains a full set of ammunition for machine guns and rockets.",
-                                                         gb: "유니버설 컨테이너가 기관총과 로켓 탄약의 전체 집합을 포함 힌지.",
+                                                         ko: "유니버설 컨테이너가 기관총과 로켓 탄약의 전체 집합을 포함 힌지.",
                                                          ru: "Универсальный навесной контейнер содержит полный боекомплект для бортового вооружения пулеметов и ракет.",
                                                          fr: "Un conteneur universel articulé qui contient un ensemble complet de munitions pour mitrailleuses et roquettes.",
                                                          de: "Universal Munitionsbehälter mit einer vollen Ladung MG-Munition und Raketen.",
@@ -1635,7 +1635,7 @@ namespace Assets.Scripts.Localization
             // it is ever passed through string.Format.
             Dictionary.Add(LocalizationKey.ArmoryItemActiveIRCMDescription, new LocalizedString(
                                      en: "Shoot packs (Magnesium / Teflon/ Viton) of infrared flares that effectively make the infrared-guided missile seek out the heat signature from the flare rather than the helicopter.",
-                                     gb: "팩을 다시 촬영 (마그네슘 / 테프론 / 바이 톤)을 효과적으로 플레어 적외선 유도 미사일을 스펙트럼은 플레어보다는 헬리콥터에서 열 서명을 추구합니다.",
+                                     ko: "팩을 다시 촬영 (마그네슘 / 테프론 / 바이 톤)을 효과적으로 플레어 적외선 유도 미사일을 스펙트럼은 플레어보다는 헬리콥터에서 열 서명을 추구합니다.",
                                      ru: "Отстреливаемые пакеты (Магнезий/ Тефлон/ Витон) тепловых ловушек эффективно сбивают наведение запущенных управляемых ракет.",
                                      fr: "Les paquets de fusées (magnésium / Teflon / Viton) qui perturbent complètement le le guidage infrarouge des missiles qui suivent la signature thermique des leurres qu lieu de celle de l'hélicoptère.",
                                      de: "Infrarot-Fakeln die beim ausstoßen gegnerische Luft-Luft Raketen vom Ziel abbringen.",
@@ -1648,7 +1648,7 @@ namespace Assets.Scripts.Localization
 
             Dictionary.Add(LocalizationKey.ArmoryItemPassiveNoneDescription, new LocalizedString(
                                                                         en: "No Passive item installed",
-                                                                        gb: "아니 수동 항목이 설치되지",
+                                                                        ko: "아니 수동 항목이 설치되지",
                                                                         ru: "Не установлено Пассивное оборудование",
                                                                         fr: "Aucun passif installé",
                                                                         de: "Kein Passive Artikel installiert",
@@ -1660,7 +1660,7 @@ namespace Assets.Scripts.Localization
             // {0} is the percent of damage blocked; 25 gives "blocks 25% of the damage."
             Dictionary.Add(LocalizationKey.ArmoryItemPassiveArmorDescription, new LocalizedString(
                                                       en: "Unique nanomaterial volatile molecular layers upon detonation, blocks {0}% of the damage.",
-                                                      gb: "폭발시 고유 나노 물질의 층 휘발성 분자 층, 블록 손상의 {0} %.",
+                                                      ko: "폭발시 고유 나노 물질의 층 휘발성 분자 층, 블록 손상의 {0} %.",
                                                       ru: "Уникальный наноматериал испаряющихся молекулярых слоев, при детонации блокирует {0}% урона.",
                                                       fr: "C'est un nanomatériau unique composé de couches moléculaires qui se volatilisent lors de la détonation et bloquent {0}% des dommages.",
                                                       de: "Eine einzigartige Keramikpanzerung aus Nanotechnologie die {0}% Schaden beim Aufschlag blockt.",
@@ -1673,7 +1673,7 @@ namespace Assets.Scripts.Localization
             // shows as "10 %" in English and "10%" elsewhere.
             Dictionary.Add(LocalizationKey.ArmoryItemPassiveSpeedDescription, new LocalizedString(
                                         en: "A set of technical features allows the engine to generate additional {0} % of power.",
-                                        gb: "기술적 특징들의 세트는 엔진 파워의 추가 {0} %를 생성 할 수있다.",
+                                        ko: "기술적 특징들의 세트는 엔진 파워의 추가 {0} %를 생성 할 수있다.",
                                         ru: "Комплекс действий на создание внештатного режима работы двигателей, увеличивающий на время боя скорость вертолета на {0}%.",
                                         fr: "Un ensemble de caractéristiques techniques permet au moteur de produire {0}% de puissance en plus.",
                                         de: "Eine Leistungssteigerung Ihrer Triebwerke die {0}% Geschwindigkeitszuwachs bietet.",
@@ -1686,7 +1686,7 @@ namespace Assets.Scripts.Localization
             // distance".
             Dictionary.Add(LocalizationKey.ArmoryItemPassiveLockDescription, new LocalizedString(
                                         en: "Innovative solenoid cybernetic arm 'Kraken' captures bonus ammo on the map with {0}% greater distance.",
-                                        gb: "혁신적인 솔레노이드 진화 된 인공 두뇌 팔 '크라켄은'{0} % 더 먼 거리와지도를 보너스 탄약을 캡처합니다.",
+                                        ko: "혁신적인 솔레노이드 진화 된 인공 두뇌 팔 '크라켄은'{0} % 더 먼 거리와지도를 보너스 탄약을 캡처합니다.",
                                         ru: "Новейший электромагнитный кибернетический манипулятор 'Кракен' подхватыват боеприпасы с расстояния увеличенного на {0}%.",
                                         fr: "Bras cybernétique solénoïde 'Kraken' qui capture les munitions se trouvant sur la carte à une distance {0}% plus grande.",
                                         de: "Eine cybernetischer Arm 'Kraken' hebt Munitionkisten aus einer {0}% größeren Entfernung auf.",
@@ -1703,7 +1703,7 @@ namespace Assets.Scripts.Localization
             // translation may overflow its bounds.
             Dictionary.Add(LocalizationKey.ArmoryItemInstall, new LocalizedString(
                                                               en: "Install",
-                                                              gb: "설치",
+                                                              ko: "설치",
                                                               ru: "Установить",
                                                               fr: "Installer",
                                                               de: "Installieren",
@@ -1714,7 +1714,7 @@ namespace Assets.Scripts.Localization
                                                               ));
             Dictionary.Add(LocalizationKey.ArmoryItemResupply, new LocalizedString(
                                                               en: "Resupply",
-                                                              gb: "재 보급",
+                                                              ko: "재 보급",
                                                               ru: "Перезарядить",
                                                               fr: "Resupply",
                                                               de: "Nachschub",
@@ -1730,7 +1730,7 @@ namespace Assets.Scripts.Localization
             // percentages in the texts are literal and not read from the upgrade values.
             Dictionary.Add(LocalizationKey.HangarUpgradeGun1, new LocalizedString(
                                                               en: "Enhance rate of fire",
-                                                              gb: "발사 속도 향상",
+                                                              ko: "발사 속도 향상",
                                                               ru: "Увеличение выст/мин темпа стрельбы и повышение живучести пулемета",
                                                               fr: "Augmenter la cadence des tirs",
                                                               de: "Verbesserte Feuergeschwindighkeit",
@@ -1741,7 +1741,7 @@ namespace Assets.Scripts.Localization
                                                               ));
             Dictionary.Add(LocalizationKey.HangarUpgradeGun2, new LocalizedString(
                                                               en: "Decrease of the spread of bullets by 5%",
-                                                              gb: "5 %만큼 총알의 확산의 감소",
+                                                              ko: "5 %만큼 총알의 확산의 감소",
                                                               ru: "Уменьшение разброса пуль на 5%",
                                                               fr: "Réduire la dispersion des balles de 5%",
                                                               de: "Geschossstreuung um 5% verringert",
@@ -1752,7 +1752,7 @@ namespace Assets.Scripts.Localization
                                                               ));
             Dictionary.Add(LocalizationKey.HangarUpgradeGun3, new LocalizedString(
                                                               en: "Increase the Accurate firing range of 5%",
-                                                              gb: "5 %의 정확도 소성 범위를 증가",
+                                                              ko: "5 %의 정확도 소성 범위를 증가",
                                                               ru: "Увеличение прицельной дальности стрельбы на 5%",
                                                               fr: "Augmenter la portée des tirs de 5%",
                                                               de: "Zielgenauigkeit auf Entfernung um 5% erhöht",
@@ -1766,7 +1766,7 @@ namespace Assets.Scripts.Localization
             // running total, and must be edited on its own if the values change.
             Dictionary.Add(LocalizationKey.HangarUpgradeRocket1, new LocalizedString(
                                                               en: "Increase warhead charge by 3%",
-                                                              gb: "3 % 탄두 비용을 증가",
+                                                              ko: "3 % 탄두 비용을 증가",
                                                               ru: "Увеличение боевой части заряда (БЧ) на 3%",
                                                               fr: "Augmenter la puissance de la charge de 3%",
                                                               de: "Sprengkopfstärke um 3% erhöht",
@@ -1777,7 +1777,7 @@ namespace Assets.Scripts.Localization
                                                               ));
             Dictionary.Add(LocalizationKey.HangarUpgradeRocket2, new LocalizedString(
                                                               en: "Increase warhead charge by 4%",
-                                                              gb: "4 % 탄두 비용을 증가",
+                                                              ko: "4 % 탄두 비용을 증가",
                                                               ru: "Увеличение боевой части заряда (БЧ) на 4%",
                                                               fr: "Augmenter la puissance de la charge de 4%",
                                                               de: "Sprengkopfstärke um 4% erhöht",
@@ -1788,7 +1788,7 @@ namespace Assets.Scripts.Localization
                                                               ));
             Dictionary.Add(LocalizationKey.HangarUpgradeRocket3, new LocalizedString(
                                                               en: "Increase warhead charge by 5%",
-                                                              gb: "5 % 탄두 비용을 증가",
+                                                              ko: "5 % 탄두 비용을 증가",
                                                               ru: "Увеличение боевой части заряда (БЧ) на 5%",
                                                               fr: "Augmenter la puissance de la charge de 5%",
                                                               de: "Sprengkopfstärke um 5% erhöht",
@@ -1802,7 +1802,7 @@ namespace Assets.Scripts.Localization
             // under their own keys, so editing one does not change the other.
             Dictionary.Add(LocalizationKey.HangarUpgradeMissile1, new LocalizedString(
                                                               en: "Increase warhead charge by 5%",
-                                                              gb: "5 % 탄두 비용을 증가",
+                                                              ko: "5 % 탄두 비용을 증가",
                                                               ru: "Увеличение боевой части заряда (БЧ) на 5%",
                                                               fr: "Augmenter la puissance de la charge de 5%",
                                                               de: "Sprengkopfstärke um 5% erhöht",
@@ -1813,7 +1813,7 @@ namespace Assets.Scripts.Localization
                                                               ));
             Dictionary.Add(LocalizationKey.HangarUpgradeMissile2, new LocalizedString(
                                                               en: "Increased range of target lock by 4%",
-                                                              gb: "4 %의 로크 대상 범위를 증대",
+                                                              ko: "4 %의 로크 대상 범위를 증대",
                                                               ru: "Увеличение дальности захвата цели на 4%",
                                                               fr: "Augmenter la portée du repérage de 4%",
                                                               de: "Verbesserte Zielerfassung",
@@ -1824,7 +1824,7 @@ namespace Assets.Scripts.Localization
                                                               ));
             Dictionary.Add(LocalizationKey.HangarUpgradeMissile3, new LocalizedString(
                                                               en: "Improved system of Target on the Air (TOA)",
-                                                              gb: "공기에 대상의 향상된 시스템",
+                                                              ko: "공기에 대상의 향상된 시스템",
                                                               ru: "Улучшение блока распознавания целей - помех на 5%",
                                                               fr: "Système amélioré de la Cible sur l' Air (TOA)",
                                                               de: "Verbesserte Zielerfassung",
@@ -1838,7 +1838,7 @@ namespace Assets.Scripts.Localization
             // keys showing the same English words is what this data holds.
             Dictionary.Add(LocalizationKey.HangarUpgradeActive1, new LocalizedString(
                                                               en: "New efficient allocation of gas turbine system",
-                                                              gb: "가스 터빈 시스템의 새로운 효과적인 할당",
+                                                              ko: "가스 터빈 시스템의 새로운 효과적인 할당",
                                                               ru: "Использование композитных материалов несущего винта ",
                                                               fr: "Rotor amélioré - l'utilisation de matériaux composites",
                                                               de: "Verbesserter Rotor - Es werden Verbundwerkstoffe eingesetzt",
@@ -1849,7 +1849,7 @@ namespace Assets.Scripts.Localization
                                                               ));
             Dictionary.Add(LocalizationKey.HangarUpgradeActive2, new LocalizedString(
                                                               en: "New efficient allocation of gas turbine system",
-                                                              gb: "가스 터빈 시스템의 새로운 효과적인 할당",
+                                                              ko: "가스 터빈 시스템의 새로운 효과적인 할당",
                                                               ru: "Cистема эффективного распределения газа из турбины",
                                                               fr: "Nouveau système d' allocation efficace de turbine à gaz",
                                                               de: "Erhöhte Antriebsleistung - verbesserte Gasturbine",
@@ -1860,7 +1860,7 @@ namespace Assets.Scripts.Localization
                                                               ));
             Dictionary.Add(LocalizationKey.HangarUpgradeActive3, new LocalizedString(
                                                               en: "Upgrade of Air stability system ",
-                                                              gb: "에어 안정성 시스템의 업그레이드",
+                                                              ko: "에어 안정성 시스템의 업그레이드",
                                                               ru: "Cистема стабилизации взлета-посадки",
                                                               fr: "Mise à niveau du système de stabilité de l'air", 
                                                               de: "Verbesserte Steuerungsstabilisierung",
@@ -1872,7 +1872,7 @@ namespace Assets.Scripts.Localization
 
             Dictionary.Add(LocalizationKey.HangarUpgradePassive1, new LocalizedString(
                                                               en: "Armoring of the cockpit",
-                                                              gb: "조종석의 무장화",
+                                                              ko: "조종석의 무장화",
                                                               ru: "Бронирование остекленения кабины пилота",
                                                               fr: "Blindage de l'habitacle",
                                                               de: "Gepanzertes Cockpit",
@@ -1883,7 +1883,7 @@ namespace Assets.Scripts.Localization
                                                               ));
             Dictionary.Add(LocalizationKey.HangarUpgradePassive2, new LocalizedString(
                                                               en: "Titanium plates on the vital nodes",
-                                                              gb: "중요한 노드에서 티타늄 판",
+                                                              ko: "중요한 노드에서 티타늄 판",
                                                               ru: "Титановые пластины на жизненноважных узлах",
                                                               fr: "Plaques de titane sur les nœuds vitaux",
                                                               de: "Titanpanzer an kritischen Punkten",
@@ -1894,7 +1894,7 @@ namespace Assets.Scripts.Localization
                                                               ));
             Dictionary.Add(LocalizationKey.HangarUpgradePassive3, new LocalizedString(
                                                               en: "Armored capsule of Pilot's survival ",
-                                                              gb: "파일럿 생존의 기갑 캡슐",
+                                                              ko: "파일럿 생존의 기갑 캡슐",
                                                               ru: "Капсула выживания пилота",
                                                               fr: "Capsule blindée de la survie de pilote",
                                                               de: "Verstärkte Panzerung um den Piloten",
@@ -1908,7 +1908,7 @@ namespace Assets.Scripts.Localization
             // must be used exactly like that wherever it is looked up.
             Dictionary.Add(LocalizationKey.ParashuteSpawnMessage, new LocalizedString(
                                                                   en: "New ammo's dropped on the map. Hurry up to get it first",
-                                                                  gb: "새로운 탄약지도에 떨어졌다. 먼저 얻기 위해 서둘러",
+                                                                  ko: "새로운 탄약지도에 떨어졌다. 먼저 얻기 위해 서둘러",
                                                                   ru: "На карту сбросили бонус. Поторопитесь собрать его первыми",
                                                                   fr: "Nouvelle récompense, sont devenus les premières personnes qui ont à la fois.",
                                                                   de: "Neue Munition wurde auf der Karte gelöscht. Beeilen Sie sich, es zuerst zu bekommen",
@@ -1919,7 +1919,7 @@ namespace Assets.Scripts.Localization
                                                                   ));
             Dictionary.Add(LocalizationKey.ParashuteAquiredMessage, new LocalizedString(
                                                                     en: "Congratulations, you get a package of ammo",
-                                                                    gb: "축하합니다, 당신은 탄약의 패키지를 얻을",
+                                                                    ko: "축하합니다, 당신은 탄약의 패키지를 얻을",
                                                                     ru: "Поздравляю, вы получаете пакет боеприпасов",
                                                                     fr: "Félicitations, vous obtenez un paquet de munitions",
                                                                     de: "Herzlichen Glückwunsch, Sie erhalten ein Paket von Munition",
@@ -1933,7 +1933,7 @@ namespace Assets.Scripts.Localization
             // The key names one service, but the text speaks only of social networks in general.
             Dictionary.Add(LocalizationKey.Connect2Google, new LocalizedString(
                                                            en: "Share your achievements with friends on social networks!",
-                                                           gb: "소셜 네트워크에 친구들과 성과를 공유!",
+                                                           ko: "소셜 네트워크에 친구들과 성과를 공유!",
                                                            ru: "Делись своими достижения с друзьями в социальных сетях!",
                                                            fr: "Partagez vos réalisations avec vos amis sur les réseaux sociaux!",
                                                            de: "Teile deine Erfolge mit Freunden in sozialen Netzwerken!",
@@ -1946,7 +1946,7 @@ namespace Assets.Scripts.Localization
             // holds a full-width comma ("，"), which needs a font with that character to render.
             Dictionary.Add(LocalizationKey.YouWinPaidGame, new LocalizedString(
                                                                en: "You are winner， get the all bets {0} gold.",
-                                                               gb: "당신은 모든 베팅 {0} 금을 얻을 승자 입니다.",
+                                                               ko: "당신은 모든 베팅 {0} 금을 얻을 승자 입니다.",
                                                                ru: "Вы выиграли банк {0} золота.",
                                                                fr: "Us êtes gagnant, obtenir le tous les paris {0} or.",
                                                                de: "Sie sind Gewinner , bekommen die alle Wetten {0} Gold.",
@@ -1960,7 +1960,7 @@ namespace Assets.Scripts.Localization
             // describes another project. Each language shows only its own literal.
             Dictionary.Add(LocalizationKey.MessagePrePurchaseZ10, new LocalizedString(
                 en: "Newest model of Chinese attack helicopter WZ10 Haitun relies on grants and donations from people like you. If everyone reading this donates some money, we can insert this model in one of future updates.In case we'll not collect enough to finish construction, all the participants will get compensation in gold.",
-                gb: "중국어 공격 헬기 WZ10 Haitun의 최신 모델은 당신 같은 사람에서 보조금과 기부금에 의존한다. 모든 사람이 약간의 돈을 기부 읽는 경우에, 우리는 향후 업데이트 중 하나에이 모델을 삽입 할 수 있습니다. 경우에 우리가 건축을 완료하기에 충분히 수집 할 것, 모든 참가자들은 골드 보상을 얻을 것이다.",
+                ko: "중국어 공격 헬기 WZ10 Haitun의 최신 모델은 당신 같은 사람에서 보조금과 기부금에 의존한다. 모든 사람이 약간의 돈을 기부 읽는 경우에, 우리는 향후 업데이트 중 하나에이 모델을 삽입 할 수 있습니다. 경우에 우리가 건축을 완료하기에 충분히 수집 할 것, 모든 참가자들은 골드 보상을 얻을 것이다.",
                 ru: "Секретный проект КБ Камова - 941 , готовится вступить в бой! Когда пользователи подтвердят свое желание получить новую боевую единицу, внеся свой вклад в общий банк, уникальный летательный аппарат займет свое место в вашем ангаре. За сбором средств можно следить в группах в соц.сетях. Если нужная сумма не наберется, все , принявшие участие в конструировании модели, получат компенсацию.",
                 fr: "Nouveau modèle d'hélicoptère d'attaque chinois WZ10 Haitun se appuie sur des subventions et des dons de gens comme vous. Si tout le monde la lecture de ce don de l'argent, nous pouvons insérer ce modèle dans l'un des cas, l'avenir de updates.In nous recueillons pas assez pour finir la construction, tous les participants recevront une indemnité en or.",
                 de: "Neuestes Modell der chinesischen Kampfhubschrauber WZ10 Haitun setzt auf Zuschüsse und Spenden von Menschen wie Sie. Wenn jeder Lektüre dieses spendet etwas Geld, können wir dieses Modell in einer der künftigen updates.In Fall werden wir nicht aus, um den Bau zu beenden sammeln einfügen, werden alle Teilnehmer Entschädigung in Gold zu bekommen.",
@@ -1974,7 +1974,7 @@ namespace Assets.Scripts.Localization
             // of their own, since the method runs all of its Add calls in the order written.
             Dictionary.Add(LocalizationKey.ButtonPrePurchase, new LocalizedString(
                 en: "PRESELLING",
-                gb: "PRE 팔려고",
+                ko: "PRE 팔려고",
                 ru: "ПРЕДЗАКАЗАТЬ",
                 fr: "PRESELLING",
                 de: "VORVERKAUFLICHE",

@@ -16,7 +16,7 @@ namespace Assets.Scripts.Localization
         /// Argument order differs from the field order, English then Korean then Russian; callers
         /// must pass values in this order.
         /// </summary>
-        public LocalizedString(string en, string gb, string ru, string fr, string de, string es, string zh, string jp, string tr)
+        public LocalizedString(string en, string ko, string ru, string fr, string de, string es, string zh, string jp, string tr)
         {
             EnValue = en;
             RuValue = ru;
@@ -24,7 +24,7 @@ namespace Assets.Scripts.Localization
             DeValue = de;
             SpValue = es;
             ChValue = zh;
-            KrValue = gb;
+            KrValue = ko;
             JpnValue = jp;
             TurValue = tr;
         }
