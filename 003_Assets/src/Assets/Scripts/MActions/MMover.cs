@@ -506,7 +506,7 @@ namespace Assets.Scripts.MActions
 
 
 			if (MMissionManager._mission != null)
-			{//BUG with wrong start GUI and Counters
+			{
 
 				// Closes the first task whose name contains "Cinema". Other tasks are left
 				// untouched.
