@@ -30,7 +30,7 @@ public class ChaosParticleSystemControl : MonoBehaviour
     public float Count = 1f;
 
     int maxParticles = 0;
-    float maxValue = 0.1f;
+    float idCurveShare = 0.1f;
 
     public bool Side;
     public float AnglesCount;
@@ -48,7 +48,7 @@ public class ChaosParticleSystemControl : MonoBehaviour
 
     #region particle circle Move method parameters
     public float Radius;
-    float v;
+    float circleRadius;
     #endregion
 
     #region Particle curve move parameters
@@ -94,7 +94,7 @@ public class ChaosParticleSystemControl : MonoBehaviour
         ThisParticleSystem = particleSystem;
 
         // Width of one id's share of the curve: 100 max particles gives 0.01.
-        maxValue = 1f / maxParticles;
+        idCurveShare = 1f / maxParticles;
     }
 
     void InitCache()
@@ -172,26 +172,26 @@ public class ChaosParticleSystemControl : MonoBehaviour
             Particles[i].ParticleId = -1;
         }
 
-        int tmp;
+        int particleId;
         for (int i = 0; i < count; i++)
         {
-            tmp = ToId(cachedParticles[i].velocity.x);
+            particleId = ToId(cachedParticles[i].velocity.x);
 
-            if (tmp >= 0)
+            if (particleId >= 0)
             {
-                Particles[tmp].Particle = cachedParticles[i];
-                Particles[tmp].ParticleId = tmp;
+                Particles[particleId].Particle = cachedParticles[i];
+                Particles[particleId].ParticleId = particleId;
                 // velocity carries nothing but the id, so y and z are zeroed; motion comes only
                 // from the position the effect sets.
-                Particles[tmp].Particle.velocity = new Vector3(ToValue(tmp), 0, 0);
+                Particles[particleId].Particle.velocity = new Vector3(ToValue(particleId), 0, 0);
             }
         }
 
         for (int i = 0; i < count; i++)
         {
-            tmp = ToId(cachedParticles[i].velocity.x);
+            particleId = ToId(cachedParticles[i].velocity.x);
 
-            if (tmp < 0)
+            if (particleId < 0)
             {
                 // Gets the lowest id no slot holds yet; its encoded value goes into velocity.x so
                 // the particle keeps that id next frame.
@@ -207,12 +207,12 @@ public class ChaosParticleSystemControl : MonoBehaviour
 
         for (int i = 0; i < count; i++)
         {
-            // Every particle has an id by now, so tmp is never negative here.
-            tmp = ToId(cachedParticles[i].velocity.x);
+            // Every particle has an id by now, so particleId is never negative here.
+            particleId = ToId(cachedParticles[i].velocity.x);
 
-            particleUpdate[EffectType](Particles[tmp]);
+            particleUpdate[EffectType](Particles[particleId]);
 
-            cachedParticles[i] = Particles[tmp].Particle;
+            cachedParticles[i] = Particles[particleId].Particle;
         }
 
         particleSystem.SetParticles(cachedParticles, count);
@@ -221,13 +221,13 @@ public class ChaosParticleSystemControl : MonoBehaviour
 
     private void ParticleCircleMove(ChaosParticleData data)
     {
-        v = Radius;
+        circleRadius = Radius;
 
         // Spreads ids evenly when Count equals the number of particles: Count 8, id 2 gives π/2.
         data.Buffer = (float)data.ParticleId * 1f / Count * Mathf.PI * 2;
 
-        float px = v * Mathf.Cos(data.Buffer) + Transform.position.x;
-        float pz = v * Mathf.Sin(data.Buffer) + Transform.position.z;
+        float px = circleRadius * Mathf.Cos(data.Buffer) + Transform.position.x;
+        float pz = circleRadius * Mathf.Sin(data.Buffer) + Transform.position.z;
 
         data.Particle.position = new Vector3(px, data.Particle.position.y, pz);
     }
@@ -276,13 +276,13 @@ public class ChaosParticleSystemControl : MonoBehaviour
         if (Curves.Length > 0)
         {
             // Normalized age from 0 at birth to 1 at death: lifetime 1.5 of 2 gives 0.25.
-            float value = 1 - data.Particle.lifetime / data.Particle.startLifetime;
+            float normalizedAge = 1 - data.Particle.lifetime / data.Particle.startLifetime;
 
             // y is negated, then mirrored across the plane normal to Transform.up.
             data.Particle.position = Vector3.Reflect(new Vector3(
-                Size.x * Curves[0].Evaluate(value),
-                -(Size.y * Curves[1].Evaluate(value)),
-                Size.z * Curves[2].Evaluate(value)
+                Size.x * Curves[0].Evaluate(normalizedAge),
+                -(Size.y * Curves[1].Evaluate(normalizedAge)),
+                Size.z * Curves[2].Evaluate(normalizedAge)
                 ), Transform.up);
 
             if (Side && data.ParticleId % 2 == 0)
@@ -297,15 +297,15 @@ public class ChaosParticleSystemControl : MonoBehaviour
     {
         if (Curves.Length > 0)
         {
-            float value = 1 - data.Particle.lifetime / data.Particle.startLifetime;
+            float normalizedAge = 1 - data.Particle.lifetime / data.Particle.startLifetime;
 
             // Each id reads its own stretch of curves 1 and 2, starting at id/max and spanning two
             // shares over its life: max 50, id 10, halfway gives 0.22.
-            float num = data.ParticleId * maxValue;
+            float curveOffset = data.ParticleId * idCurveShare;
             data.Particle.position = Vector3.Reflect(new Vector3(
-                Size.x * Curves[0].Evaluate(value),
-                -(Size.y * Curves[1].Evaluate(num + (value * maxValue * 2))),
-                Size.z * Curves[2].Evaluate(num + (value * maxValue * 2))
+                Size.x * Curves[0].Evaluate(normalizedAge),
+                -(Size.y * Curves[1].Evaluate(curveOffset + (normalizedAge * idCurveShare * 2))),
+                Size.z * Curves[2].Evaluate(curveOffset + (normalizedAge * idCurveShare * 2))
                 ), Transform.up);
 
             if (Side && data.ParticleId % 2 == 0)
