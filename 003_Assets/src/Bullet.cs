@@ -43,8 +43,8 @@ public class Bullet : ClientProjectileBase
 		float sqrMagnitude = (base.CameraTransform.position - this.Transform.position).sqrMagnitude;
 		// Uses squared distance to avoid a square root, so the width reaches MaxWidth at a real
 		// distance of 200 units (200² = 40000); closer bullets shrink towards MinWidth.
-		float num = Bullet.MinWidth + Mathf.Clamp01(sqrMagnitude / Bullet.MaxDistance) * (Bullet.MaxWidth - Bullet.MinWidth);
-		this.BodyTransform.localScale = this.bodyScale * num;
+		float width = Bullet.MinWidth + Mathf.Clamp01(sqrMagnitude / Bullet.MaxDistance) * (Bullet.MaxWidth - Bullet.MinWidth);
+		this.BodyTransform.localScale = this.bodyScale * width;
 		base.Update();
 	}
 

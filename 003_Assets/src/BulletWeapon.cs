@@ -28,10 +28,10 @@ public class BulletWeapon : Weapon
         {
             PrevPosition = transform.position;
         }
-        Vector3 vector = transform.position - PrevPosition;
-        Ray ray = new Ray(transform.position, vector);
+        Vector3 step = transform.position - PrevPosition;
+        Ray ray = new Ray(transform.position, step);
         // Twice the last frame's step reaches ahead of the next movement; 2832 is the layer mask.
-        if (Physics.Raycast(ray, out var hitInfo, vector.magnitude * 2f, 2832))
+        if (Physics.Raycast(ray, out var hitInfo, step.magnitude * 2f, 2832))
         {
             ProjectileFactory.InstantiateBulletHitEffect(hitInfo.point);
             // Bots are checked before players; a collider with neither component only shows the

@@ -59,31 +59,31 @@ public class ExplosionNew : UnityBehaviour
     {
         explosionTime += Time.unscaledDeltaTime;
         // Normalized life: 2.5 s in gives 0.25, matched against the keyframe times.
-        float num = explosionTime / 10f;
+        float normalizedTime = explosionTime / 10f;
         // Needs at least two keyframes; once the last segment is passed the radius stays where it
         // was.
         if (curColliderSizeOverLife + 1 < colliderSizeOverLife.Length && sphereCollider != null)
         {
-            float value = colliderSizeOverLife[curColliderSizeOverLife].value;
-            float time = colliderSizeOverLife[curColliderSizeOverLife].time;
-            float value2 = colliderSizeOverLife[curColliderSizeOverLife + 1].value;
-            float time2 = colliderSizeOverLife[curColliderSizeOverLife + 1].time;
+            float startValue = colliderSizeOverLife[curColliderSizeOverLife].value;
+            float startTime = colliderSizeOverLife[curColliderSizeOverLife].time;
+            float endValue = colliderSizeOverLife[curColliderSizeOverLife + 1].value;
+            float endTime = colliderSizeOverLife[curColliderSizeOverLife + 1].time;
             // Advances at most one keyframe per frame, so a long frame can skip briefly past a
             // short segment.
-            if (num > time2)
+            if (normalizedTime > endTime)
             {
                 curColliderSizeOverLife++;
                 if (curColliderSizeOverLife + 1 < colliderSizeOverLife.Length)
                 {
-                    value = value2;
-                    time = time2;
-                    value2 = colliderSizeOverLife[curColliderSizeOverLife + 1].value;
-                    time2 = colliderSizeOverLife[curColliderSizeOverLife + 1].time;
+                    startValue = endValue;
+                    startTime = endTime;
+                    endValue = colliderSizeOverLife[curColliderSizeOverLife + 1].value;
+                    endTime = colliderSizeOverLife[curColliderSizeOverLife + 1].time;
                 }
             }
-            // Example: keys (0,1) and (0.5,3), radius 2, num 0.25 gives radius 4. Equal keyframe
+            // Example: keys (0,1) and (0.5,3), radius 2, normalizedTime 0.25 gives radius 4. Equal keyframe
             // times divide by zero.
-            sphereCollider.radius = Mathf.Lerp(initialColliderRadius * value, initialColliderRadius * value2, (num - time) / (time2 - time));
+            sphereCollider.radius = Mathf.Lerp(initialColliderRadius * startValue, initialColliderRadius * endValue, (normalizedTime - startTime) / (endTime - startTime));
         }
     }
 }
