@@ -190,10 +190,10 @@ public class CommonGameObject : UnityBehaviour
 		if (!GuiMenuLoadingLevel.IsLoading)
 		{
 			GuiMenuLoadingLevel.IsLoading = true;
-			CommonGuiObject component = GetComponent<CommonGuiObject>();
-			if (component != null)
+			CommonGuiObject guiObject = GetComponent<CommonGuiObject>();
+			if (guiObject != null)
 			{
-				component.enabled = true;
+				guiObject.enabled = true;
 			}
 			GuiMenuCursor.ShowCursor = true;
 			startLoadingScreenTime = DateTime.Now;
@@ -205,10 +205,10 @@ public class CommonGameObject : UnityBehaviour
 		if (GuiMenuLoadingLevel.IsLoading)
 		{
 			GuiMenuLoadingLevel.IsLoading = false;
-			CommonGuiObject component = GetComponent<CommonGuiObject>();
-			if (component != null)
+			CommonGuiObject guiObject = GetComponent<CommonGuiObject>();
+			if (guiObject != null)
 			{
-				component.enabled = false;
+				guiObject.enabled = false;
 			}
 			GuiMenuCursor.ShowCursor = false;
 		}
@@ -353,7 +353,7 @@ public class CommonGameObject : UnityBehaviour
 		{
 			AlertHelper.AddNotification(NetworkManager.LastErrors.Pop(), true);
 		}
-		var isButtonRepitition = false;
+		var isBackKeyConsumed = false;
 		// Must run before the key checks below, which read the joystick's pressed state.
 		JoystickGameController.Update();
 		// An auto-loaded server skips all platform key handling.
@@ -380,11 +380,11 @@ public class CommonGameObject : UnityBehaviour
 		}
 		else if (!Version.IsMobileOs && PcLoader.CanLoadGame && !AlertHelper.IsActive)
 		{
-			isButtonRepitition = CheckPcKeyboard();
+			isBackKeyConsumed = CheckPcKeyboard();
 		}
 		// When the PC handler consumed Escape or Backspace this frame, alerts are not updated, so
 		// the same press is not handled twice.
-		if (!isButtonRepitition)
+		if (!isBackKeyConsumed)
 		{
 			AlertHelper.Update();
 		}
