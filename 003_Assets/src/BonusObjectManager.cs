@@ -18,7 +18,7 @@ public partial class BonusObjectManager : UnityBehaviour
     public const string ParashuteObject = "Objects/BonusObjects/Prefabs/bonus parashute";
     public const float ParashuteSpawnLeftTimeFrom = 90; //1 min30 sec left
     public const float ParashuteSpawnLeftTimeTo = 60;  //1 min left 
-    private const float coef = 0.3f;
+    private const float spawnEdgeMargin = 0.3f;
     public static bool SpawnParashute = true;
 
     public float timerDelay = 0;
@@ -72,9 +72,9 @@ public partial class BonusObjectManager : UnityBehaviour
 
     public static void DestroyAllObjects()
     {
-        var allBonusObjects = FindObjectsOfType(typeof (BonusObjectBase));
+        var bonusObjectsInScene = FindObjectsOfType(typeof (BonusObjectBase));
 
-        foreach (var bonusObject in allBonusObjects)
+        foreach (var bonusObject in bonusObjectsInScene)
         {
             var bonus = (BonusObjectBase) bonusObject;
             UnityEngine.Object.Destroy(bonus.gameObject);
@@ -293,25 +293,25 @@ public partial class BonusObjectManager : UnityBehaviour
         float maxBoundX = GameContent.Instance.MapLimitMax.x;
         // This trims 30% of the width from each side, leaving the middle 40%. For example, map X
         // from 0 to 1000 gives a drop X between 300 and 700.
-        float Delta_X = (maxBoundX - minBoundX)*coef;
+        float marginX = (maxBoundX - minBoundX)*spawnEdgeMargin;
 
 
-        minBoundX = minBoundX + Delta_X;
-        maxBoundX = maxBoundX - Delta_X;
+        minBoundX = minBoundX + marginX;
+        maxBoundX = maxBoundX - marginX;
  
         float minBoundZ = GameContent.Instance.MapLimitMin.z;
         float maxBoundZ = GameContent.Instance.MapLimitMax.z;
-        float Delta_Z = (maxBoundZ - minBoundZ)*coef;
+        float marginZ = (maxBoundZ - minBoundZ)*spawnEdgeMargin;
 
-        minBoundZ = minBoundZ + Delta_Z;
-        maxBoundZ = maxBoundZ - Delta_Z;
+        minBoundZ = minBoundZ + marginZ;
+        maxBoundZ = maxBoundZ - marginZ;
 
-        float X = UnityEngine.Random.Range(minBoundX, maxBoundX);
+        float x = UnityEngine.Random.Range(minBoundX, maxBoundX);
         // The drop starts at the map's upper height limit.
-        float Y = GameContent.Instance.MapLimitMax.y;
-        float Z = UnityEngine.Random.Range(minBoundZ, maxBoundZ);
+        float y = GameContent.Instance.MapLimitMax.y;
+        float z = UnityEngine.Random.Range(minBoundZ, maxBoundZ);
 
-        Vector3 spawnPosition = new Vector3(X, Y, Z);
+        Vector3 spawnPosition = new Vector3(x, y, z);
         PhotonRpcFunctions.ParashuteBonusSpawn(spawnPosition);
         // This is set before the RPC comes back so the master does not call again on the next
         // frame.
@@ -388,13 +388,13 @@ public partial class BonusObjectManager : UnityBehaviour
         }
     }
 
-    public bool AnimateGUIMessageSlide(ref Rect labelRect, ref GUIContent labeContent, ref float ForceMessageHeight)
+    public bool AnimateGUIMessageSlide(ref Rect labelRect, ref GUIContent messageContent, ref float forceMessageHeight)
     {
         var sliding = true;
 
         // The box grows toward whichever is taller, the default height or the measured text
         // height.
-        var messageHeight = MessageHeight > ForceMessageHeight ? MessageHeight : ForceMessageHeight; //if animate window is higher the the height calculated by characters
+        var messageHeight = MessageHeight > forceMessageHeight ? MessageHeight : forceMessageHeight; //if animate window is higher the the height calculated by characters
         if (labelRect.height < messageHeight)
         {
             // The box grows by 100 pixels per second.
@@ -405,10 +405,10 @@ public partial class BonusObjectManager : UnityBehaviour
             sliding = false;
             // The text height is measured only once. If it is taller than the default, sliding
             // continues up to it. Otherwise the box snaps to the default height.
-            if (ForceMessageHeight == 0)
+            if (forceMessageHeight == 0)
             {
-                ForceMessageHeight = GUI.skin.textArea.CalcHeight(labeContent, MessageWidth);
-                if (ForceMessageHeight > MessageHeight)
+                forceMessageHeight = GUI.skin.textArea.CalcHeight(messageContent, MessageWidth);
+                if (forceMessageHeight > MessageHeight)
                 {
                     sliding = true;
                 }
