@@ -100,8 +100,7 @@ public class ArmoryData
         // order.
         foreach (ArmoryItem item in Enum.GetValues(typeof(ArmoryItem)))
         {
-            var defItem = this.createItem(item);
-            defaultItems.Add(defItem);
+            defaultItems.Add(this.createItem(item));
         }
 
         this.Items = defaultItems;

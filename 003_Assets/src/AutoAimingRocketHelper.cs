@@ -22,13 +22,13 @@ public static class AutoAimingRocketHelper
         {
             if (maxValue.Value == 0)
             {
-                foreach (Assets.Resources.Objects.Helicopters.Scripts.HelicopterModelType heli in Enum.GetValues(typeof(Assets.Resources.Objects.Helicopters.Scripts.HelicopterModelType)))
+                foreach (Assets.Resources.Objects.Helicopters.Scripts.HelicopterModelType modelType in Enum.GetValues(typeof(Assets.Resources.Objects.Helicopters.Scripts.HelicopterModelType)))
                 {
-                    HelicopterModelTypeDataBase hdb = HelicopterModelTypeDataFactory.GetHelicopterModelTypeData(heli);
-                    int upDamage = hdb.AutoAimingRocketDamage + hdb.UpgradeAutoAimingRocketDamageLevel1 + hdb.UpgradeAutoAimingRocketDamageLevel2 + hdb.UpgradeAutoAimingRocketDamageLevel3;
-                    if (upDamage > maxValue.Value)
+                    HelicopterModelTypeDataBase modelData = HelicopterModelTypeDataFactory.GetHelicopterModelTypeData(modelType);
+                    int fullyUpgradedDamage = modelData.AutoAimingRocketDamage + modelData.UpgradeAutoAimingRocketDamageLevel1 + modelData.UpgradeAutoAimingRocketDamageLevel2 + modelData.UpgradeAutoAimingRocketDamageLevel3;
+                    if (fullyUpgradedDamage > maxValue.Value)
                     {
-                        maxValue.Value = upDamage;
+                        maxValue.Value = fullyUpgradedDamage;
                     }
                 }
             }
@@ -64,7 +64,7 @@ public static class AutoAimingRocketHelper
 
     public static int GetFullAutoAimingRocketDamageForHelicopterModelAndHelicopterUpgradeLevel(Assets.Resources.Objects.Helicopters.Scripts.HelicopterModelType helicopterModelType, HelicopterUpgradeLevel helicopterUpgradeLevel)
     {
-        HelicopterModelTypeDataBase hdb = HelicopterModelTypeDataFactory.GetHelicopterModelTypeData(helicopterModelType);
-        return hdb.AutoAimingRocketDamage + GetAdditionalValueForHelicopterUpgradeLevel(helicopterModelType, helicopterUpgradeLevel);
+        HelicopterModelTypeDataBase modelData = HelicopterModelTypeDataFactory.GetHelicopterModelTypeData(helicopterModelType);
+        return modelData.AutoAimingRocketDamage + GetAdditionalValueForHelicopterUpgradeLevel(helicopterModelType, helicopterUpgradeLevel);
     }
 }

@@ -41,11 +41,11 @@ public static class BulletHelper {
 		// The loop only ever raises maxValue, so the result is the maximum over every enum value.
 		// The factory must return data for each of them.
 		foreach (HelicopterModelType helicopterModelType in Enum.GetValues(typeof(HelicopterModelType))) {
-			HelicopterModelTypeDataBase heli = HelicopterModelTypeDataFactory.GetHelicopterModelTypeData(helicopterModelType);
-			int value = heli.BulletDamage + heli.UpgradeBulletDamageLevel1 + heli.UpgradeBulletDamageLevel2 + heli.UpgradeBulletDamageLevel3;
-			if (value > maxValue)
+			HelicopterModelTypeDataBase modelData = HelicopterModelTypeDataFactory.GetHelicopterModelTypeData(helicopterModelType);
+			int fullyUpgradedDamage = modelData.BulletDamage + modelData.UpgradeBulletDamageLevel1 + modelData.UpgradeBulletDamageLevel2 + modelData.UpgradeBulletDamageLevel3;
+			if (fullyUpgradedDamage > maxValue)
 			{
-				maxValue = value;
+				maxValue = fullyUpgradedDamage;
 			}
 		}
 	}
