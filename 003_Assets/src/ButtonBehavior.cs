@@ -10,12 +10,12 @@ public class ButtonBehavior : MonoBehaviour {
 
   public event ButtonClickEventHandler ButtonClickEvent;
 
-  public void InvokeButtonClickEvent(System.EventArgs eventargs) {
+  public void InvokeButtonClickEvent(System.EventArgs eventArgs) {
     // Copied to a local first so a handler removed between the check and the call does not raise a
     // null reference.
     ButtonClickEventHandler buttonClickEventHandler = ButtonClickEvent;
     if (buttonClickEventHandler != null)
-      buttonClickEventHandler(this, eventargs);
+      buttonClickEventHandler(this, eventArgs);
   }
 
   /// <summary>

@@ -22,7 +22,7 @@ public class ChaosHitEffect : MonoBehaviour
 
     public float currentTime;
 
-    private ChaosHitEffectAnimation cache;
+    private ChaosHitEffectAnimation currentAnimation;
 
     void Awake()
     {
@@ -53,13 +53,13 @@ public class ChaosHitEffect : MonoBehaviour
 
         for (int i = 0; i < Animations.Count; i++)
         {
-            cache = Animations[i];
+            currentAnimation = Animations[i];
 
             // Time keeps growing after MaxTime, so the normalized time exceeds 1 and the curve's
             // wrap mode decides the result.
-            material.SetVector(cache.VectorName, Vector4.Lerp(cache.StartAnimation, cache.TargetAnimation, cache.Curve.Evaluate(cache.Time / cache.MaxTime)));
+            material.SetVector(currentAnimation.VectorName, Vector4.Lerp(currentAnimation.StartAnimation, currentAnimation.TargetAnimation, currentAnimation.Curve.Evaluate(currentAnimation.Time / currentAnimation.MaxTime)));
 
-            cache.Time += Time.deltaTime;
+            currentAnimation.Time += Time.deltaTime;
         }
 
         currentTime += Time.deltaTime;
