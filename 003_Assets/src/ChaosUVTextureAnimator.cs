@@ -20,7 +20,7 @@ public class ChaosUVTextureAnimator : MonoBehaviour {
     public List<ChaosUVTextureAnimation> Textures;
     private Material Material;
 
-    private ChaosUVTextureAnimation cache;
+    private ChaosUVTextureAnimation currentAnimation;
     void Awake()
     {
         Material = renderer.material;
@@ -29,25 +29,25 @@ public class ChaosUVTextureAnimator : MonoBehaviour {
     void Update() {
         for (int i = 0; i < Textures.Count; i++)
         {
-            cache = Textures[i];
+            currentAnimation = Textures[i];
 
-            cache.Index += Time.deltaTime * cache.Speed;
-            float total = cache.Columns*cache.Rows;
+            currentAnimation.Index += Time.deltaTime * currentAnimation.Speed;
+            float total = currentAnimation.Columns*currentAnimation.Rows;
             // Index loops back toward the start after the last frame.
-            if (cache.Index >= total)
+            if (currentAnimation.Index >= total)
             {
-                cache.Index -= total;
+                currentAnimation.Index -= total;
             }
 
-            // With 4 columns, 2 rows and Index 5, abs is 1.25 and frac is 1, giving offset (0.25,
-            // 0.5).
-            float abs = cache.Index / cache.Columns;
-            float frac = Mathf.Floor((abs - Mathf.Floor(abs)) * cache.Columns);
+            // With 4 columns, 2 rows and Index 5, rowPosition is 1.25 and column is 1, giving
+            // offset (0.25, 0.5).
+            float rowPosition = currentAnimation.Index / currentAnimation.Columns;
+            float column = Mathf.Floor((rowPosition - Mathf.Floor(rowPosition)) * currentAnimation.Columns);
 
-            cache.Offset = new Vector2(frac / cache.Columns, 1 - (Mathf.Floor(abs) / cache.Rows));
+            currentAnimation.Offset = new Vector2(column / currentAnimation.Columns, 1 - (Mathf.Floor(rowPosition) / currentAnimation.Rows));
 
-            Material.SetTextureScale(cache.TextureName, new Vector2(1.0f / cache.Columns, 1.0f / cache.Rows));
-            Material.SetTextureOffset(cache.TextureName, cache.Offset);
+            Material.SetTextureScale(currentAnimation.TextureName, new Vector2(1.0f / currentAnimation.Columns, 1.0f / currentAnimation.Rows));
+            Material.SetTextureOffset(currentAnimation.TextureName, currentAnimation.Offset);
         }
     }
 }
