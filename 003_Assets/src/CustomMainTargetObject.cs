@@ -15,8 +15,8 @@ public class CustomMainTargetObject : MissionObject {
 	/// Damage from a same-team helicopter or mission object is ignored; other hits subtract it.
 	/// </summary>
 	public override void Hit(int playerId, int damage) {
-		Helicopter heli = PlayerFactory.GetHelicopter(playerId);
-		if (heli != null && heli.PlayerTeam == this.PlayerTeam)
+		Helicopter helicopter = PlayerFactory.GetHelicopter(playerId);
+		if (helicopter != null && helicopter.PlayerTeam == this.PlayerTeam)
 			return;
 
 		if (MissionManager.Instance != null) {

@@ -58,15 +58,15 @@ public static class DeviceMultipliers
         {
             // The shorter side is used whichever way the device is held. For example, 1280x800 and
             // 800x1280 both give 800, or 796 on Device.AmazonFire.
-            int min = Screen.height < Screen.width ? Screen.height : Screen.width;
+            int shorterSide = Screen.height < Screen.width ? Screen.height : Screen.width;
 
             // Handling height issue for Amazon.
             if (Version.Device == Device.AmazonFire)
             {
-                min -= AmazonFirePanelHeight;
+                shorterSide -= AmazonFirePanelHeight;
             }
 
-            return min;
+            return shorterSide;
         }
     }
 

@@ -69,8 +69,8 @@ public static class DialogsHelper
 		// Popping an empty stack does nothing, so no analytics event is sent.
 		if(dialogs.Count>0)
 		{
-			var out_dialog = dialogs.Pop();
-			Assets.Plugins.Analytics.Analytics.LogScreen(out_dialog.ToString() + "_out");
+			var closedDialog = dialogs.Pop();
+			Assets.Plugins.Analytics.Analytics.LogScreen(closedDialog.ToString() + "_out");
 			Assets.Plugins.Analytics.Analytics.LogScreen(CurrentDialog.ToString() + "_in");
 		}
 	}
