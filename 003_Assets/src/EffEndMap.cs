@@ -26,7 +26,7 @@ public class EffEndMap : UnityBehaviour
 		wallTransform.forward = forward;
 		// The wall is moved only when first shown or when the new point is more than 100 units
 		// away, so small position changes do not make it jitter.
-		if (!isShowed || Vector3.Distance(wallTransform.position, position) > 100f)
+		if (!isShowed || Vector3.Distance(wallTransform.position, position) > WallRadius)
 		{
 			wallTransform.position = position;
 		}
@@ -36,7 +36,7 @@ public class EffEndMap : UnityBehaviour
 			isShowed = true;
 		}
 		// Each call keeps the wall visible for another 0.1 s; it hides once calls stop.
-		timer = 0.1f;
+		timer = WallLifeTime;
 	}
 
 	protected override void Update()
