@@ -95,7 +95,7 @@ namespace Irrelevant.Assets.Scripts.GuiMenu
                 // The 10 extra pixels keep the coin icon from touching the reward label; the coin
                 // and the amount are placed after this width.
                 int stringWidth = StyleHelper.GetStringWidth(label, style) + 10;
-                string text = RankHelper.GetGoldRewardForRank(newRank).ToString();
+                string goldReward = RankHelper.GetGoldRewardForRank(newRank).ToString();
 
                 rect = RectHelper.CreateScaledRect(
                     ScaleType.ScalePosition,
@@ -129,7 +129,7 @@ namespace Irrelevant.Assets.Scripts.GuiMenu
                 // The reward amount switches the shared style to orange; it is reset to the light
                 // color before the next label.
                 style.normal.textColor = ColorHelper.OrangeColor;
-                LabelHelper.GuiLabel(rect, text, style);
+                LabelHelper.GuiLabel(rect, goldReward, style);
 
                 label = LocalizationManager.ToLocalizedString(LocalizationKey.NewItemsAvailable) + ":";
                 FontHelper.SetFontSize(FontSize.Pt30);
@@ -150,7 +150,7 @@ namespace Irrelevant.Assets.Scripts.GuiMenu
 
 
                 Texture corners = CommonGameObject.Instance.MenuAndGameTextures["GUI/Textures/Menu3/MenuCorners"];
-                int cornersWidht = corners.width;
+                int cornersWidth = corners.width;
                 int cornersHeight = corners.height;
 
                 // Centers the row of helicopter cards in a 764-wide area starting at 120. Each
@@ -172,13 +172,13 @@ namespace Irrelevant.Assets.Scripts.GuiMenu
                         ScaleType.ScalePosition,
                         leftOffset + i * overlap,
                         firstTextHeight + 370,
-                        cornersWidht,
+                        cornersWidth,
                         30,
                         Consts.MainWindowLeftNotScaleFrom,
                         Consts.MainWindowTopNotScaleFrom);
                     LabelHelper.GuiLabel(rect, data.ShortName, style);
 
-                    int offsetLeftForHelicopter = (cornersWidht - helicopterTexture.width) / 2;
+                    int offsetLeftForHelicopter = (cornersWidth - helicopterTexture.width) / 2;
                     int offsetTopForHelicopter = (cornersHeight - helicopterTexture.height) / 2;
                     // A texture taller than the corner frame would give a negative top offset and
                     // rise above the frame, so it is pinned 5 below the frame top instead of being
@@ -210,14 +210,14 @@ namespace Irrelevant.Assets.Scripts.GuiMenu
                 }
 
                 // Filters only the helicopters unlocked by this promotion (the old-to-new rank
-                // set) that are gold and not yet owned; despite the variable name, owned ones are
-                // excluded, so the offer never proposes a helicopter the pilot already has.
-                var goldHelicopterIfExistsEvenNotNew =
+                // set) that are gold and not yet owned, so the offer never proposes a helicopter
+                // the pilot already has.
+                var unownedNewGoldHelicopters =
                     helicopterTypesForNewRank.Where(
                         helicopterModelType => HelicopterModelTypeDataFactory.GetHelicopterModelTypeData(helicopterModelType).IsGold
                             && !ProfileHelicopterHelper.HasHelicopter(helicopterModelType)).
                                               ToArray();
-                bool isCongradulationMessageNeeded = goldHelicopterIfExistsEvenNotNew.Length > 0;
+                bool isCongradulationMessageNeeded = unownedNewGoldHelicopters.Length > 0;
 
                 if (isCongradulationMessageNeeded)
                 {
@@ -249,7 +249,7 @@ namespace Irrelevant.Assets.Scripts.GuiMenu
                     // Only the first matching gold helicopter is offered, even when the promotion
                     // unlocks several; the array is non-empty here because the block runs only
                     // when its length is above zero.
-                    var helicopterType = goldHelicopterIfExistsEvenNotNew[0];
+                    var helicopterType = unownedNewGoldHelicopters[0];
                     var data = HelicopterModelTypeDataFactory.GetHelicopterModelTypeData(helicopterType);
 
                     Texture helicopterTexture = HelicopterInfoHelper.GetTextureForHelicopter(helicopterType);
@@ -407,7 +407,7 @@ namespace Irrelevant.Assets.Scripts.GuiMenu
                     style.normal.textColor = ColorHelper.AlmostWhiteColor;
                     int stringWidth = StyleHelper.GetStringWidth(message, style);
                     // Extra 8 pixels of spacing after the "and get" text before the coin.
-                    int stringWidth1 = StyleHelper.GetStringWidth(getMessage, style) + 8;
+                    int getMessageWidth = StyleHelper.GetStringWidth(getMessage, style) + 8;
 
 
                     Texture goldSmallTexture = CommonGameObject.Instance.MenuAndGameTextures["GUI/Textures/Menu3/MenuGoldSmall"];
@@ -426,7 +426,7 @@ namespace Irrelevant.Assets.Scripts.GuiMenu
                     if (!freeBonus.IsTaken)
                     {
                         left = 120 + (700 - stringWidth - facebookTexture.width -
-                            stringWidth1 - goldSmallTexture.width - 15) / 2;
+                            getMessageWidth - goldSmallTexture.width - 15) / 2;
                     }
                     else
                     {
@@ -488,7 +488,7 @@ namespace Irrelevant.Assets.Scripts.GuiMenu
                            ScaleType.ScalePosition,
                            left + stringWidth + facebookTexture.width + 10,
                            top + 433,
-                           stringWidth1,
+                           getMessageWidth,
                            30,
                            Consts.MainWindowLeftNotScaleFrom,
                            Consts.MainWindowTopNotScaleFrom);
@@ -496,7 +496,7 @@ namespace Irrelevant.Assets.Scripts.GuiMenu
 
                         rect = RectHelper.CreateScaledRect(
                        ScaleType.ScalePosition,
-                       left + stringWidth + facebookTexture.width + stringWidth1 + 10,
+                       left + stringWidth + facebookTexture.width + getMessageWidth + 10,
                        top + 433,
                        goldSmallTexture.width,
                        goldSmallTexture.height,
@@ -507,7 +507,7 @@ namespace Irrelevant.Assets.Scripts.GuiMenu
                         style.normal.textColor = ColorHelper.OrangeColor;
                         rect = RectHelper.CreateScaledRect(
                             ScaleType.ScalePosition,
-                            left + stringWidth + facebookTexture.width + stringWidth1 + 10 + goldSmallTexture.width,
+                            left + stringWidth + facebookTexture.width + getMessageWidth + 10 + goldSmallTexture.width,
                             top + 433,
                             30,
                             30,

@@ -143,8 +143,8 @@ namespace Irrelevant.Assets.Scripts.GuiMenu
 				// be a string or null, or the cast throws.
 				if (pageUrl != null && pageUrl.Length == 1)
 				{
-					var dialogToLoad = (string)pageUrl[0];
-					NetworkManager.OpenUrl(dialogToLoad);
+					var url = (string)pageUrl[0];
+					NetworkManager.OpenUrl(url);
 				}
 			}
 
@@ -396,12 +396,12 @@ namespace Irrelevant.Assets.Scripts.GuiMenu
 				return isUnderFocus;
 			}
 
-			public static void DrawBorderLine(bool IsDrawingTopLine = true)
+			public static void DrawBorderLine(bool isDrawingTopLine = true)
 			{
 				Texture borderTexture = CommonGameObject.Instance.MenuAndGameTextures["GUI/Textures/Menu3/MenuBorder"];
 				Rect borderRect;
 
-				if (IsDrawingTopLine)
+				if (isDrawingTopLine)
 				{
 					borderRect = RectHelper.CreateScaledRect(ScaleType.ScalePositionAndWidth, 0, 0, borderTexture.width, borderTexture.height, -1, -1);
 					GUI.DrawTexture(borderRect, borderTexture);
