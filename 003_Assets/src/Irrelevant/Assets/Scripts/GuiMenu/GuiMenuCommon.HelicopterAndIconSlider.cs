@@ -45,20 +45,20 @@ namespace Irrelevant.Assets.Scripts.GuiMenu
                 rendererMainMaterial.material.mainTexture =
                     (Texture)Resources.Load(SkinHelper.GetSkinTexturePath(skin, helicopterModelType));
 
-                Transform myWheel = body.FindChild("Wheel");
-                Transform myWheelClosed = body.FindChild("wheel closed");
+                Transform wheel = body.FindChild("Wheel");
+                Transform closedWheel = body.FindChild("wheel closed");
 
-                if (myWheel != null)
+                if (wheel != null)
                 {
                     // Wheel parts share the body's material instance so they show the same skin.
-                    myWheel.renderer.material = rendererMainMaterial.material;
+                    wheel.renderer.material = rendererMainMaterial.material;
                 }
-                if (myWheelClosed != null)
+                if (closedWheel != null)
                 {
-                    myWheelClosed.renderer.material = rendererMainMaterial.material;
+                    closedWheel.renderer.material = rendererMainMaterial.material;
                     // The closed-wheel mesh is hidden so only the extended gear shows in the
                     // hangar.
-                    myWheelClosed.renderer.enabled = false;
+                    closedWheel.renderer.enabled = false;
                 }
             }
 
@@ -274,8 +274,7 @@ namespace Irrelevant.Assets.Scripts.GuiMenu
                     640 - ScreenMarginTopInBaseCoordinates - ScreenMarginBottomInBaseCoordinates,
                     -1,
                     -1);
-                bool isSuitableTouch = RectHelper.IsTouchInRect(touch, rectContainsSuitableTouches);
-                return isSuitableTouch;
+                return RectHelper.IsTouchInRect(touch, rectContainsSuitableTouches);
             }
 
             public static void UpdateMouseForRotation()
@@ -285,8 +284,8 @@ namespace Irrelevant.Assets.Scripts.GuiMenu
                     // изменение угла обзора вертолёта
                     float rotationX = Input.GetAxis("Rotation");
                     float moveHigher = Input.GetAxis("VerticalCamera");
-                    const float RatationMultipler = 0.2f;
-                    rotationX = rotationX * RatationMultipler;
+                    const float RotationMultiplier = 0.2f;
+                    rotationX = rotationX * RotationMultiplier;
 
                     GuiMenuCameraHelper.RotateCamera(rotationX);
                     GuiMenuCameraHelper.MoveCameraHigher(-moveHigher * 20.0f);
@@ -315,8 +314,8 @@ namespace Irrelevant.Assets.Scripts.GuiMenu
                 {
                     // Mac input gives larger scroll values, so it uses a third of the zoom factor
                     // used elsewhere.
-                    float multipler = (Version.IsMac) ? 0.1f : 0.3f;
-                    GuiMenuCameraHelper.MoveCameraCloser(moveValue * multipler);
+                    float zoomMultiplier = (Version.IsMac) ? 0.1f : 0.3f;
+                    GuiMenuCameraHelper.MoveCameraCloser(moveValue * zoomMultiplier);
                 }
             }
 
@@ -338,27 +337,27 @@ namespace Irrelevant.Assets.Scripts.GuiMenu
                 int touchCount = Input.touchCount;
                 if (touchCount > 0)
                 {
-                    Touch firsTouch = Input.GetTouch(0);
+                    Touch firstTouch = Input.GetTouch(0);
 
                     // если касание приходится на слайдер иконок или окно деталей иконы вне боя, то обработка
                     // вращения не происходит
-                    if ((GuiMenuCommon.SliderForIcons.IsTouchInSlider(firsTouch) == false)
+                    if ((GuiMenuCommon.SliderForIcons.IsTouchInSlider(firstTouch) == false)
                         && (GuiMenuShop.IsShowingAdditionalInfo == false))
                     {
                         if (touchCount == 1)
                         {
-                            if (firsTouch.phase == TouchPhase.Began)
+                            if (firstTouch.phase == TouchPhase.Began)
                             {
-                                scrollPositionTouchStart = firsTouch.position;
+                                scrollPositionTouchStart = firstTouch.position;
                                 scrollSpeed = Vector2.zero;
                             }
-                            if (firsTouch.phase == TouchPhase.Moved)
+                            if (firstTouch.phase == TouchPhase.Moved)
                             {
                                 // The start point is reset to the current position after each
                                 // move, so the delta is per frame and not measured from where the
                                 // touch began.
-                                Vector2 deltaPosition = firsTouch.position - scrollPositionTouchStart;
-                                scrollPositionTouchStart = firsTouch.position;
+                                Vector2 deltaPosition = firstTouch.position - scrollPositionTouchStart;
+                                scrollPositionTouchStart = firstTouch.position;
 
                                 // A move goes to one axis only, whichever is dominant, so diagonal
                                 // drags do not rotate and tilt at once.
@@ -483,7 +482,7 @@ namespace Irrelevant.Assets.Scripts.GuiMenu
             {
                 // These layout numbers are in base-resolution units. Scaling happens in
                 // RectHelper.CreateScaledRect.
-                int SliderScaledTop = 514 - Consts.CornersTopTouchSliderOffset;
+                int sliderScaledTop = 514 - Consts.CornersTopTouchSliderOffset;
 
                 int sliderScaledLeft = GuiMenuCommon.Draw.GetLeftForIcon(0, 5, 0, false);
                 const int HorizontalAdjust = 6;
@@ -495,30 +494,28 @@ namespace Irrelevant.Assets.Scripts.GuiMenu
                     (162 * numberOfIcons)
                     - (int)(HorizontalAdjust * DeviceMultipliers.HorizontalMultiplier);
 
-                var allIconsIcontainerRect =
+                var cornersTexture =
                     CommonGameObject.Instance.MenuAndGameTextures["GUI/Textures/Menu3/MenuCorners"];
-                int sliderHeight = (int)allIconsIcontainerRect.height;
+                int sliderHeight = cornersTexture.height;
 
-                const int IconsIcontainerRectLeft = 0;
-                const int IconsIcontainerRectTop = 0;
-                int iconsIcontainerRectWidth = 810
+                const int IconsContainerRectLeft = 0;
+                const int IconsContainerRectTop = 0;
+                int iconsContainerRectWidth = 810
                                                -
                                                (int)(HorizontalAdjust * DeviceMultipliers.HorizontalMultiplier);
-                const int IconsIcontainerRectHeight = 500;
+                const int IconsContainerRectHeight = 500;
 
-                Vector2 position = BeginHorizontalSlider(
+                return BeginHorizontalSlider(
                     sliderScaledLeft,
-                    SliderScaledTop,
+                    sliderScaledTop,
                     sliderWidth,
                     sliderHeight,
-                    IconsIcontainerRectLeft,
-                    IconsIcontainerRectTop,
-                    iconsIcontainerRectWidth,
-                    IconsIcontainerRectHeight,
+                    IconsContainerRectLeft,
+                    IconsContainerRectTop,
+                    iconsContainerRectWidth,
+                    IconsContainerRectHeight,
                     sliderScaledLeft,
-                    SliderScaledTop);
-
-                return position;
+                    sliderScaledTop);
             }
 
             public static void EndHorizontalSlider()
