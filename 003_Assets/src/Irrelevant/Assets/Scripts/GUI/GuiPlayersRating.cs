@@ -271,15 +271,15 @@ namespace Irrelevant.Assets.Scripts.GUI
                 Vector3 right = mine.Transform.right;
                 forward.y = 0;
                 right.y = 0;
-                Vector3 offset3 = target.position - mine.Transform.position;
-                offset3.y = 0;
-                float angle = Vector3.Angle(forward, offset3);
-                if (Vector3.Angle(right, offset3) < 90.0f)
+                Vector3 targetOffset = target.position - mine.Transform.position;
+                targetOffset.y = 0;
+                float angle = Vector3.Angle(forward, targetOffset);
+                if (Vector3.Angle(right, targetOffset) < 90.0f)
                 {
                     angle = -angle;
                 }
 
-                Vector2 offset = Quaternion.Euler(0f, 0f, angle) * Vector2.up * (Mathf.Clamp01(offset3.magnitude / RadarRange) * RadarRadius);
+                Vector2 offset = Quaternion.Euler(0f, 0f, angle) * Vector2.up * (Mathf.Clamp01(targetOffset.magnitude / RadarRange) * RadarRadius);
                 point.SetElementPosition(RadarPosition + offset, new Vector2(1f, 1f), scale);
             }
 

@@ -43,19 +43,19 @@ namespace Irrelevant.Assets.Scripts.GUI
             return CreateText(text, position, color, TextAlignment.Center, TextAnchor.MiddleCenter, font, lifeTime, isShadowed);
         }
 
-        public static GuiText CreateText(string text, Vector2 position, TextAlignment aligment, TextAnchor anchor,
+        public static GuiText CreateText(string text, Vector2 position, TextAlignment alignment, TextAnchor anchor,
                                          float lifetime, bool isShadowed = false)
         {
-            return CreateText(text, position, DefaultColor, aligment, anchor, lifetime, isShadowed);
+            return CreateText(text, position, DefaultColor, alignment, anchor, lifetime, isShadowed);
         }
 
-        public static GuiText CreateText(string text, Vector2 position, Color color, TextAlignment aligment,
+        public static GuiText CreateText(string text, Vector2 position, Color color, TextAlignment alignment,
                                          TextAnchor anchor, float lifetime = 0, bool isShadowed = false)
         {
-            return CreateText(text, position, color, aligment, anchor, null, lifetime, isShadowed);
+            return CreateText(text, position, color, alignment, anchor, null, lifetime, isShadowed);
         }
 
-        public static GuiText CreateText(string text, Vector2 position, Color color, TextAlignment aligment,
+        public static GuiText CreateText(string text, Vector2 position, Color color, TextAlignment alignment,
                                          TextAnchor anchor, UnityEngine.Font font, float lifetime = 0, bool isShadowed = false)
         {
             // Reloads all four assets if any one is missing, so a single unloaded asset makes
@@ -80,7 +80,7 @@ namespace Irrelevant.Assets.Scripts.GUI
 
             // Init is handed the shadow flag as well, so the created text is told which prefab it
             // came from.
-            textBox.Init(text, aligment, anchor, position, color, isShadowed, font, lifetime);
+            textBox.Init(text, alignment, anchor, position, color, isShadowed, font, lifetime);
             return textBox;
         }
 
