@@ -21,7 +21,7 @@ namespace Irrelevant.Assets.Scripts.GUI {
         private Dictionary<int, int> playersSliders = null;
         private Dictionary<int, Color> playersColors = null;
 
-        private GuiImage radarBackround;
+        private GuiImage radarBackground;
         private GuiImage[] radarPoints;
 
         private float scale = 1;
@@ -81,7 +81,7 @@ namespace Irrelevant.Assets.Scripts.GUI {
             i = 0;
 
             foreach(var player in players) {
-                int number = Parser.To<int>(player.Key, 0);
+                int userId = Parser.To<int>(player.Key, 0);
                 string name = player.Value;
 
                 Color color = Color.gray;
@@ -114,7 +114,7 @@ namespace Irrelevant.Assets.Scripts.GUI {
                 this.sliders[i] = slider;
                 this.names[i] = label;
 
-                this.playersSliders.Add(number, i);
+                this.playersSliders.Add(userId, i);
 
                 float x = 0f;
 
@@ -165,8 +165,8 @@ namespace Irrelevant.Assets.Scripts.GUI {
                 }
 
                 if (this.indicatorsArrow != null) {
-                    foreach (var i in this.indicatorsArrow) {
-                        Object.DestroyObject(i);
+                    foreach (var oldIndicator in this.indicatorsArrow) {
+                        Object.DestroyObject(oldIndicator);
                     }
                 }
                 this.indicatorsArrow = new GuiImage[this.helicopters.Count];
@@ -243,8 +243,8 @@ namespace Irrelevant.Assets.Scripts.GUI {
             if (!updatePoints) return;
 
             if (this.radarPoints != null) {
-                foreach (var i in this.radarPoints) {
-                    Object.DestroyObject(i);
+                foreach (var oldPoint in this.radarPoints) {
+                    Object.DestroyObject(oldPoint);
                 }
             }
 
@@ -267,14 +267,14 @@ namespace Irrelevant.Assets.Scripts.GUI {
                 this.radarPoints[i] = point;
             }
 
-            if (this.radarBackround == null) {
+            if (this.radarBackground == null) {
                 Irrelevant.Assets.Scripts.GUI.Elements.GuiElementInitParameters backParameters =
                     new Irrelevant.Assets.Scripts.GUI.Elements.GuiElementInitParameters() {
                         TexturePath = "Textures/ggui radar",
                         Align = new Vector2(1f, 1f),
                         Position = new Vector2(-90f, -165f)
                     };
-                GuiManager.Instance.InitGuiElement<GuiImage>(out this.radarBackround, backParameters);
+                GuiManager.Instance.InitGuiElement<GuiImage>(out this.radarBackground, backParameters);
             }
 
             this.ShowOrHideGuiElements(this.Visible);
@@ -282,7 +282,7 @@ namespace Irrelevant.Assets.Scripts.GUI {
         public void UpdateRadarPosition(Transform mineTransform) {
             // Positions are only refreshed while the radar background is visible, which is tied to
             // the overlay's Visible flag.
-            if (this.radarHelicopters != null && this.radarPoints != null && this.radarBackround != null && this.radarBackround.Visible) {
+            if (this.radarHelicopters != null && this.radarPoints != null && this.radarBackground != null && this.radarBackground.Visible) {
                 Vector3 forward = mineTransform.forward;
                 Vector3 right = mineTransform.right;
                 // Flattening both axes and the offset keeps pitch and roll from skewing the radar;
@@ -368,15 +368,15 @@ namespace Irrelevant.Assets.Scripts.GUI {
                     label.SetLabelPosition(new Vector2(x + offsetSliderText.x + 38, -126 + offsetSliderText.y - 38 * i),
                         new Vector2(0.0f, 1.0f), this.scale);
 
-                    float value = playersRating[key];
-                    if (value > 0) {
+                    float rating = playersRating[key];
+                    if (rating > 0) {
                         // Maps any rating onto the slider range (0, 1), with 0 at the midpoint.
                         // Positive values approach 1 and negative values approach 0. Both branches
-                        // give 0.5 at zero, so the bar never jumps. For example, v = 1 gives (2 -
-                        // 0.833) * 0.5 ≈ 0.583, and v = -1 gives 0.833 * 0.5 ≈ 0.417.
-                        slider.Slider = (2 - Mathf.Pow(1.2f, -value)) * 0.5f;
+                        // give 0.5 at zero, so the bar never jumps. For example, rating 1 gives (2 -
+                        // 0.833) * 0.5 ≈ 0.583, and rating -1 gives 0.833 * 0.5 ≈ 0.417.
+                        slider.Slider = (2 - Mathf.Pow(1.2f, -rating)) * 0.5f;
                     } else {
-                        slider.Slider = Mathf.Pow(1.2f, value) * 0.5f;
+                        slider.Slider = Mathf.Pow(1.2f, rating) * 0.5f;
                     }
 
                     ++i;
@@ -409,8 +409,8 @@ namespace Irrelevant.Assets.Scripts.GUI {
                 }
             }
 
-            if(this.radarBackround != null) {
-                this.radarBackround.Visible = isShow;
+            if(this.radarBackground != null) {
+                this.radarBackground.Visible = isShow;
             }
         }
     }
