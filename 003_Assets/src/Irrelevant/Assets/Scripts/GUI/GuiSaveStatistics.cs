@@ -42,17 +42,17 @@ namespace Irrelevant.Assets.Scripts.GUI
         public void DisableSaveStatistics()
         {
             if (names != null)
-                foreach (var el in names)
-                    UnityEngine.Object.Destroy(el.gameObject);
+                foreach (var nameLabel in names)
+                    UnityEngine.Object.Destroy(nameLabel.gameObject);
 
             if (points != null)
-                foreach (var el in points)
-                    UnityEngine.Object.Destroy(el.gameObject);
+                foreach (var pointLabel in points)
+                    UnityEngine.Object.Destroy(pointLabel.gameObject);
         }
 
         public void Init(float guiScale)
         {
-            var slideerInitParams = new GuiElementInitParameters
+            var sliderInitParams = new GuiElementInitParameters
             {
                 TexturePath = "Textures/ggui rating slider",
                 Align = new Vector2(.5f, 0),
@@ -61,7 +61,7 @@ namespace Irrelevant.Assets.Scripts.GUI
                 Height = 15,
                 TextuteColor = new Color(.2f, 1, .2f, .5f)
             };
-            GuiManager.Instance.InitGuiElement(out slider, slideerInitParams);
+            GuiManager.Instance.InitGuiElement(out slider, sliderInitParams);
             // The slider stays hidden until ShowSaveSlider(true).
             slider.Visible = false;
         }
