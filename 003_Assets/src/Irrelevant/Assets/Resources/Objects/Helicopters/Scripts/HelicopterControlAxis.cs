@@ -361,9 +361,9 @@ namespace Irrelevant.Assets.Resources.Objects.Helicopters.Scripts
                 isFireRocket = false;
             }
 
-            foreach (AxisLock value in Enum.GetValues(typeof(AxisLock)))
+            foreach (AxisLock axis in Enum.GetValues(typeof(AxisLock)))
             {
-                LockAxis(value);
+                LockAxis(axis);
             }
         }
 
