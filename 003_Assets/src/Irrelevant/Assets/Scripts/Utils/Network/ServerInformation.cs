@@ -46,12 +46,12 @@ namespace Irrelevant.Assets.Scripts.Utils.Network {
 		public Int32 RoundStake {get;set;}
 
 		public Boolean IsGameAvailableForPlayer(Int32 experience) {
-			var masterRank = (int)RankHelper.GetRankByExperience(this.OwnerExperience);
+			var ownerRank = (int)RankHelper.GetRankByExperience(this.OwnerExperience);
 			var playerRank = (int)RankHelper.GetRankByExperience(experience);
 
 			// A player may join when their rank is at most one below the owner's rank, e.g. rank 2
 			// may join a rank 3 owner but not a rank 4 owner.
-			return playerRank + 1 >= masterRank
+			return playerRank + 1 >= ownerRank
 				&& this.Map != Level.NotImplemented
 				&& this.GameType != GameType.NotImplemented;
 		}
