@@ -4,14 +4,14 @@ namespace Fenlezo.Effects.Scripts
 {
     public class EffectStateBase : MonoBehaviour
     {
-        protected Transform t;
+        protected Transform cachedTransform;
 
         public bool IsDestroy { get; set; }
         public bool Stop { get; set; }
 
         public void Awake()
         {
-            this.t = transform;
+            this.cachedTransform = transform;
         }
     }
 
@@ -49,7 +49,7 @@ namespace Fenlezo.Effects.Scripts
         {
             TotalTime += Time.deltaTime;
             
-            Velocity = t.forward;
+            Velocity = cachedTransform.forward;
 
             UpdateParticles();
         }
@@ -62,7 +62,7 @@ namespace Fenlezo.Effects.Scripts
                 particles[index].velocity = Velocity*Scale*GetTimeToScale();
                 particles[index].size = StartSize * GetTimeToScale();
                 // Every particle is pinned to the object's current position.
-                particles[index].position = t.position;
+                particles[index].position = cachedTransform.position;
 
                 // IsDestroy turns true only once Stop is set and a particle's lifetime reaches
                 // zero. While not stopped, it is cleared again.
