@@ -23,9 +23,9 @@ namespace RenleRa.Json.Examples
             byte[] data = new byte[] { };
 
             // Writes the model as BSON, logs it as Base64, then reads it back.
-            using (MemoryStream ms = new MemoryStream())
+            using (MemoryStream stream = new MemoryStream())
             {
-                using (BsonWriter writer = new BsonWriter(ms))
+                using (BsonWriter writer = new BsonWriter(stream))
                 {
 
                     JsonSerializer serializer = new JsonSerializer();
@@ -34,27 +34,26 @@ namespace RenleRa.Json.Examples
 
                 // Called only after the writer is disposed, so the whole document is in the
                 // stream; MemoryStream.ToArray also works on a closed stream.
-                data = ms.ToArray();
+                data = stream.ToArray();
                 // Base64 lets the binary BSON appear as text in the log.
-                string binaryData = Convert.ToBase64String(data);
-                Debug.Log(binaryData);
+                Debug.Log(Convert.ToBase64String(data));
             }
 
-            JNSimpleObjectModel m;
+            JNSimpleObjectModel copy;
 
-            using (MemoryStream ms = new MemoryStream(data))
+            using (MemoryStream stream = new MemoryStream(data))
             {
-                using (BsonReader reader = new BsonReader(ms))
+                using (BsonReader reader = new BsonReader(stream))
                 {
                     JsonSerializer serializer = new JsonSerializer();
-                    m = serializer.Deserialize<JNSimpleObjectModel>(reader);
+                    copy = serializer.Deserialize<JNSimpleObjectModel>(reader);
                 }
             }
 
             // Deserialize can return null, so the value is checked before logging.
-            if (m != null)
+            if (copy != null)
             {
-                Debug.Log(m.StringValue);
+                Debug.Log(copy.StringValue);
             }
         }
     }

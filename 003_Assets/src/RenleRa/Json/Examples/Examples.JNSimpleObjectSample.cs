@@ -23,9 +23,9 @@ namespace RenleRa.Json.Examples
 
             string json = Newtonsoft.Json.JsonConvert.SerializeObject(model);
             // Json.NET matches properties by name, so this yields a new, equal object.
-            JNSimpleObjectModel obj = Newtonsoft.Json.JsonConvert.DeserializeObject<JNSimpleObjectModel>(json);
+            JNSimpleObjectModel copy = Newtonsoft.Json.JsonConvert.DeserializeObject<JNSimpleObjectModel>(json);
 
-            Debug.Log(obj.IntList.Count);
+            Debug.Log(copy.IntList.Count);
 		}
 	}
 }
