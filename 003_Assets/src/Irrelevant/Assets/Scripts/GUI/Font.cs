@@ -120,16 +120,16 @@ namespace Irrelevant.Assets.Scripts.GUI
         /// Uses the longer side, so orientation does not matter. Up to 480 gives path1, 481-1023
         /// path2, 1024-2047 path3, and 2048 or more path4. For example, 1136x640 gives path3.
         /// </summary>
-        private static string SwitchFonts(string path1, string path2, string path3, string path4)
+        private static string SwitchFonts(string pathUpTo480, string pathBelow1024, string pathBelow2048, string pathFrom2048)
         {
             var screenSize = Mathf.Max(Screen.width, Screen.height);
             if (screenSize <= 480) // iPhone 480 x 320
-                return path1;
+                return pathUpTo480;
             if (screenSize < 1024)
-                return path2;
+                return pathBelow1024;
             if (screenSize < 2048)
-                return path3;
-            return path4; // iPad3 2048 x 1536
+                return pathBelow2048;
+            return pathFrom2048; // iPad3 2048 x 1536
         }
     }
 }
