@@ -217,10 +217,10 @@ namespace Irrelevant.Assets.Scripts.GuiMenu
 				{
 					// A null friend list counts as under the cap, so the add goes ahead; at 500 or
 					// more only a notice is shown.
-					if (LorroBexCenterManager.Frends != null && LorroBexCenterManager.Frends.Count >= 500)
+					if (LorroBexCenterManager.Frends != null && LorroBexCenterManager.Frends.Count >= LorroBexCenterManager.MaxFriendsCount)
 					{
 						AlertHelper.AddNotification(string.Format("Max {0} {1}",
-							500, LocalizationKey.Friends.ToLocalizedString().ToLower()));
+							LorroBexCenterManager.MaxFriendsCount, LocalizationKey.Friends.ToLocalizedString().ToLower()));
 					}
 					else
 					{
