@@ -131,7 +131,7 @@ public static class GuiMenuPurchase
     /// </summary>
     public static void DrawBackground()
     {
-        Texture texture = (Texture) CommonGameObject.Instance.MenuAndGameTextures["GUI/Textures/Menu3/MenuUpgradeLineBack"];
+        Texture texture = CommonGameObject.Instance.MenuAndGameTextures["GUI/Textures/Menu3/MenuUpgradeLineBack"];
         Rect altNotScale = RectHelper.CreateScaledRect(ScaleType.ScalePositionAndSize, 0, 0, 960, 640, -1, -1);
         ColorHelper.SetOpacity(0.8f);
         GUI.DrawTexture(altNotScale, texture);
@@ -418,12 +418,12 @@ public static class GuiMenuPurchase
     private static void DrawInAppAndDownloadButtons()
     {
         int left = 303;
-        int num1 = 160;
+        int buttonSpacing = 160;
         int width = 130;
-        string localizedString1 = LocalizationManager.ToLocalizedString(LocalizationKey.BuyGold);
-        string localizedString2 = LocalizationManager.ToLocalizedString(LocalizationKey.GetGold);
-        GuiMenuCommon.Draw.DrawRightButtonsOnAnyWindow(new Delegates.DelegateWithManyParameters(GuiMenuPurchase.OnBuyGoldClick), (object[]) null, localizedString1, left, width, GuiMenuPurchase.LeftNotScaleFrom, GuiMenuPurchase.TopNotScaleFrom, 0, 0, false, TextAnchor.UpperCenter, false, false, GuiMenuPurchase.inBankAndroidTabs != GuiMenuPurchase.InBankAndroidTabs.BuyGoldAndSilver, false, GuiMenuPurchase.inBankAndroidTabs == GuiMenuPurchase.InBankAndroidTabs.BuyGoldAndSilver, true, false, false);
-        GuiMenuCommon.Draw.DrawRightButtonsOnAnyWindow(new Delegates.DelegateWithManyParameters(GuiMenuPurchase.OnGetGoldClick), (object[]) null, localizedString2, left, width, GuiMenuPurchase.LeftNotScaleFrom, GuiMenuPurchase.TopNotScaleFrom, num1, 0, true, TextAnchor.UpperCenter, false, false, GuiMenuPurchase.inBankAndroidTabs == GuiMenuPurchase.InBankAndroidTabs.BuyGoldAndSilver, false, GuiMenuPurchase.inBankAndroidTabs != GuiMenuPurchase.InBankAndroidTabs.BuyGoldAndSilver, true, false, false);
+        string buyGoldLabel = LocalizationManager.ToLocalizedString(LocalizationKey.BuyGold);
+        string getGoldLabel = LocalizationManager.ToLocalizedString(LocalizationKey.GetGold);
+        GuiMenuCommon.Draw.DrawRightButtonsOnAnyWindow(new Delegates.DelegateWithManyParameters(GuiMenuPurchase.OnBuyGoldClick), (object[]) null, buyGoldLabel, left, width, GuiMenuPurchase.LeftNotScaleFrom, GuiMenuPurchase.TopNotScaleFrom, 0, 0, false, TextAnchor.UpperCenter, false, false, GuiMenuPurchase.inBankAndroidTabs != GuiMenuPurchase.InBankAndroidTabs.BuyGoldAndSilver, false, GuiMenuPurchase.inBankAndroidTabs == GuiMenuPurchase.InBankAndroidTabs.BuyGoldAndSilver, true, false, false);
+        GuiMenuCommon.Draw.DrawRightButtonsOnAnyWindow(new Delegates.DelegateWithManyParameters(GuiMenuPurchase.OnGetGoldClick), (object[]) null, getGoldLabel, left, width, GuiMenuPurchase.LeftNotScaleFrom, GuiMenuPurchase.TopNotScaleFrom, buttonSpacing, 0, true, TextAnchor.UpperCenter, false, false, GuiMenuPurchase.inBankAndroidTabs == GuiMenuPurchase.InBankAndroidTabs.BuyGoldAndSilver, false, GuiMenuPurchase.inBankAndroidTabs != GuiMenuPurchase.InBankAndroidTabs.BuyGoldAndSilver, true, false, false);
     }
 
     /// <summary>
@@ -445,13 +445,13 @@ public static class GuiMenuPurchase
 
     private static void DrawFuelService()
     {
-        int num1 = 90;
+        int rowHeight = 90;
         int width = 960;
         int left = 110;
         int top = 119;
         // Six rows of 90 give a 540-unit slider.
-        int num2 = num1 * 6;
-        GuiMenuPurchase.Slider.BeginSlider(left, top, width, num2, Consts.MainWindowLeftNotScaleFrom, Consts.MainWindowTopNotScaleFrom, 0, 0, width, num2, GuiMenuSliderType.Vertical, ScaleType.ScalePosition, ScaleType.ScalePosition, 1, GuiMenuPurchase.ItemFullWidth);
+        int height = rowHeight * 6;
+        GuiMenuPurchase.Slider.BeginSlider(left, top, width, height, Consts.MainWindowLeftNotScaleFrom, Consts.MainWindowTopNotScaleFrom, 0, 0, width, height, GuiMenuSliderType.Vertical, ScaleType.ScalePosition, ScaleType.ScalePosition, 1, GuiMenuPurchase.ItemFullWidth);
         GuiMenuPurchase.DrawGasService();
         GuiMenuPurchase.DrawFuelBuyButtons();
         GuiMenuPurchase.Slider.EndSlider();
@@ -461,13 +461,13 @@ public static class GuiMenuPurchase
     private static void DrawFuelBuyButtons()
     {
         FontHelper.SetFontSize(FontSize.Pt30);
-        int left1 = 25;
-        int num1 = 331;
-        Texture texture = (Texture) GuiMenuManager.Instance.MainMenuTextures["GUI/Textures/Menu3/MenuPromoBoxHeigth"];
-        Rect altNotScale = RectHelper.CreateScaledRect(ScaleType.ScalePosition, left1 + 376 - 25, 0, num1, 464, 0, 0);
+        int left = 25;
+        int width = 331;
+        Texture texture = GuiMenuManager.Instance.MainMenuTextures["GUI/Textures/Menu3/MenuPromoBoxHeigth"];
+        Rect altNotScale = RectHelper.CreateScaledRect(ScaleType.ScalePosition, left + 376 - 25, 0, width, 464, 0, 0);
         GUI.DrawTexture(altNotScale, texture);
         // Only fuel products with ids 400 to 404 are listed, at most five rows.
-        List<StoreKitProduct> list = FuelManager.GetFuelProducts().Where<StoreKitProduct>((Func<StoreKitProduct, bool>) (product =>
+        List<StoreKitProduct> fuelProducts = FuelManager.GetFuelProducts().Where<StoreKitProduct>((Func<StoreKitProduct, bool>) (product =>
         {
             if (product.ProductId >= 400)
                 return product.ProductId < 405;
@@ -477,9 +477,9 @@ public static class GuiMenuPurchase
         int index = 0;
         // With no fuel products loaded, a price reload is queued; this repeats every frame until
         // products arrive.
-        if (!((IEnumerable<StoreKitProduct>) list).Any<StoreKitProduct>())
+        if (!((IEnumerable<StoreKitProduct>) fuelProducts).Any<StoreKitProduct>())
             PriceManager.QueuePricesReloading();
-        foreach (StoreKitProduct product in list)
+        foreach (StoreKitProduct product in fuelProducts)
         {
             GuiMenuPurchase.DrawFuelButton(product, index);
             ++index;
@@ -488,26 +488,26 @@ public static class GuiMenuPurchase
 
     private static void DrawFuelButton(StoreKitProduct product, int index)
     {
-        int num1 = 91;
-        int left1 = 378;
+        int rowHeight = 91;
+        int left = 378;
         int width = 327;
         // Rows are 91 high plus a 1-unit gap, shifted up 3. Example: index 2 gives 2 * 91 + 2 - 3
         // = 181.
-        int num2 = index * num1 + index * 1 - 3;
-        Texture texture = (Texture) GuiMenuManager.Instance.MainMenuTextures["GUI/Textures/Menu3/MenuPromoBoxSmall"];
-        Rect altNotScale = RectHelper.CreateScaledRect(ScaleType.ScalePosition, left1, num2 + 5, width, num1, 0, 0);
+        int top = index * rowHeight + index * 1 - 3;
+        Texture texture = GuiMenuManager.Instance.MainMenuTextures["GUI/Textures/Menu3/MenuPromoBoxSmall"];
+        Rect altNotScale = RectHelper.CreateScaledRect(ScaleType.ScalePosition, left, top + 5, width, rowHeight, 0, 0);
         GUI.DrawTexture(altNotScale, texture);
-        GuiMenuPurchase.DrowFuelDescription(left1, width, num2, MoneyHelper.GetFormattedTimeHourMinutesString(FuelManager.GetValueToBuyByProduct(product), true, false, false), num1);
-        GuiMenuPurchase.DrawFuelBuyButton(left1, width, num2, num1, product);
+        GuiMenuPurchase.DrawFuelDescription(left, width, top, MoneyHelper.GetFormattedTimeHourMinutesString(FuelManager.GetValueToBuyByProduct(product), true, false, false), rowHeight);
+        GuiMenuPurchase.DrawFuelBuyButton(left, width, top, rowHeight, product);
     }
 
-    private static void DrawFuelBuyButton(int left, int width, int top, int itemHeigth, StoreKitProduct product)
+    private static void DrawFuelBuyButton(int left, int width, int top, int itemHeight, StoreKitProduct product)
     {
-        Texture texture1 = (Texture) GuiMenuManager.Instance.MainMenuTextures["GUI/Textures/Menu3/MenuPromoButton"];
-        int left1 = left + width - texture1.width - 2;
-        int top1 = top + 7;
-        Rect altNotScale = RectHelper.CreateScaledRect(ScaleType.ScalePosition, left1, top1, texture1.width, itemHeigth - 4, 0, 0);
-        GUI.DrawTexture(altNotScale, texture1);
+        Texture buttonTexture = GuiMenuManager.Instance.MainMenuTextures["GUI/Textures/Menu3/MenuPromoButton"];
+        int buttonLeft = left + width - buttonTexture.width - 2;
+        int buttonTop = top + 7;
+        Rect altNotScale = RectHelper.CreateScaledRect(ScaleType.ScalePosition, buttonLeft, buttonTop, buttonTexture.width, itemHeight - 4, 0, 0);
+        GUI.DrawTexture(altNotScale, buttonTexture);
         ButtonHelper.Button(altNotScale, new Delegates.DelegateWithManyParameters(FuelManager.OnBuyFuelClick), new object[2]
     {
       (object) (int) product.Price,
@@ -518,55 +518,55 @@ public static class GuiMenuPurchase
         guiStyle.normal.textColor = ColorHelper.OrangeColor;
         guiStyle.alignment = TextAnchor.MiddleLeft;
         int stringWidth = StyleHelper.GetStringWidth(product.Price.ToString(), guiStyle);
-        int width1 = 42;
-        Texture texture = (Texture) CommonGameObject.Instance.MenuAndGameTextures["GUI/Textures/Menu3/MenuGoldBig"];
+        int goldIconWidth = 42;
+        Texture goldIcon = CommonGameObject.Instance.MenuAndGameTextures["GUI/Textures/Menu3/MenuGoldBig"];
         // The 42-wide gold icon and the price text are centred together on the button: offset
         // (buttonWidth - 42 - textWidth) / 2, text starting 42 after the icon.
-        altNotScale = RectHelper.CreateScaledRect(ScaleType.ScalePosition, left1 + (texture1.width - width1 - stringWidth) / 2, top1 + 8, texture.width, texture.height, 0, 0);
-        GUI.DrawTexture(altNotScale, texture);
+        altNotScale = RectHelper.CreateScaledRect(ScaleType.ScalePosition, buttonLeft + (buttonTexture.width - goldIconWidth - stringWidth) / 2, buttonTop + 8, goldIcon.width, goldIcon.height, 0, 0);
+        GUI.DrawTexture(altNotScale, goldIcon);
         // GoldStep (50) doubles as the label height here and in other layout code, so changing it
         // moves the layout as well.
-        altNotScale = RectHelper.CreateScaledRect(ScaleType.ScalePosition, left1 + (texture1.width - width1 - stringWidth) / 2 + width1, top1, texture1.width, GuiMenuPurchase.GoldStep, 0, 0);
+        altNotScale = RectHelper.CreateScaledRect(ScaleType.ScalePosition, buttonLeft + (buttonTexture.width - goldIconWidth - stringWidth) / 2 + goldIconWidth, buttonTop, buttonTexture.width, GuiMenuPurchase.GoldStep, 0, 0);
         LabelHelper.GuiLabel(altNotScale, product.Price.ToString(), guiStyle);
         FontHelper.SetFontSize(FontSize.Pt24);
         guiStyle.normal.textColor = Color.white;
         guiStyle.alignment = TextAnchor.MiddleCenter;
-        altNotScale = RectHelper.CreateScaledRect(ScaleType.ScalePosition, left1, top1 + 42, texture1.width + 10, GuiMenuPurchase.GoldStep, 0, 0);
+        altNotScale = RectHelper.CreateScaledRect(ScaleType.ScalePosition, buttonLeft, buttonTop + 42, buttonTexture.width + 10, GuiMenuPurchase.GoldStep, 0, 0);
         LabelHelper.GuiLabel(altNotScale, LocalizationManager.ToLocalizedString(LocalizationKey.Buy).ToUpper(), guiStyle);
         ColorHelper.ResetColor();
     }
 
-    private static void DrowFuelDescription(int left, int width, int top, string description, int itemHeigth)
+    private static void DrawFuelDescription(int left, int width, int top, string description, int itemHeight)
     {
         FontHelper.SetFontSize(FontSize.Pt36);
-        Texture texture = (Texture) GuiMenuManager.Instance.MainMenuTextures["GUI/Textures/Menu3/MenuPromoButton"];
+        Texture texture = GuiMenuManager.Instance.MainMenuTextures["GUI/Textures/Menu3/MenuPromoButton"];
         GUIStyle guiStyle = StyleHelper.LabelStyle;
         guiStyle.normal.textColor = ColorHelper.AlmostWhiteColor;
         guiStyle.alignment = TextAnchor.MiddleCenter;
-        Rect altNotScale = RectHelper.CreateScaledRect(ScaleType.ScalePosition, left + 2, top, width - texture.width - 5, itemHeigth, 0, 0);
+        Rect altNotScale = RectHelper.CreateScaledRect(ScaleType.ScalePosition, left + 2, top, width - texture.width - 5, itemHeight, 0, 0);
         LabelHelper.GuiLabel(altNotScale, description, guiStyle);
     }
 
     private static void DrawGasService()
     {
         FontHelper.SetFontSize(FontSize.Pt30);
-        int left1 = 25;
-        Texture texture1 = (Texture) GuiMenuManager.Instance.MainMenuTextures["GUI/Textures/Menu3/MenuGasService"];
-        Texture texture2 = (Texture) GuiMenuManager.Instance.MainMenuTextures["GUI/Textures/Menu3/MenuPromoBoxHeigth"];
-        int num = 331;
-        Rect altNotScale1 = RectHelper.CreateScaledRect(ScaleType.ScalePosition, left1, 0, num, 464, 0, 0);
-        GUI.DrawTexture(altNotScale1, texture2);
-        Rect altNotScale2 = RectHelper.CreateScaledRect(ScaleType.ScalePosition, left1 + 10, 10, num - 20, 464 - 20, 0, 0);
-        GUI.DrawTexture(altNotScale2, texture1);
-        Rect altNotScale3 = RectHelper.CreateScaledRect(ScaleType.ScalePosition, left1 + GuiMenuPurchase.GoldStep, 78, 145, GuiMenuPurchase.GoldStep + 30, 0, 0);
+        int left = 25;
+        Texture gasServiceTexture = GuiMenuManager.Instance.MainMenuTextures["GUI/Textures/Menu3/MenuGasService"];
+        Texture boxTexture = GuiMenuManager.Instance.MainMenuTextures["GUI/Textures/Menu3/MenuPromoBoxHeigth"];
+        int width = 331;
+        Rect boxRect = RectHelper.CreateScaledRect(ScaleType.ScalePosition, left, 0, width, 464, 0, 0);
+        GUI.DrawTexture(boxRect, boxTexture);
+        Rect imageRect = RectHelper.CreateScaledRect(ScaleType.ScalePosition, left + 10, 10, width - 20, 464 - 20, 0, 0);
+        GUI.DrawTexture(imageRect, gasServiceTexture);
+        Rect fuelTimeRect = RectHelper.CreateScaledRect(ScaleType.ScalePosition, left + GuiMenuPurchase.GoldStep, 78, 145, GuiMenuPurchase.GoldStep + 30, 0, 0);
         GUIStyle guiStyle = StyleHelper.LabelStyle;
         guiStyle.normal.textColor = ColorHelper.OrangeColor;
         guiStyle.alignment = TextAnchor.MiddleCenter;
-        string localizedString = LocalizationManager.ToLocalizedString(LocalizationKey.NoFuel);
+        string fuelTimeText = LocalizationManager.ToLocalizedString(LocalizationKey.NoFuel);
         // Shows the remaining service fuel time when above zero, otherwise the "no fuel" text.
         if (Profile.Pilot.FuelLevelInService > 0)
-            localizedString = MoneyHelper.GetFormattedTimeHourMinutesSecondsString(Profile.Pilot.FuelLevelInService);
-        LabelHelper.GuiLabel(altNotScale3, localizedString, guiStyle);
+            fuelTimeText = MoneyHelper.GetFormattedTimeHourMinutesSecondsString(Profile.Pilot.FuelLevelInService);
+        LabelHelper.GuiLabel(fuelTimeRect, fuelTimeText, guiStyle);
     }
 
     private static void DrawDownloadItems()
@@ -616,15 +616,15 @@ public static class GuiMenuPurchase
         if (GuiMenuPurchase.upgrade == null || GuiMenuPurchase.upgrade.Length == 0)
         {
             GuiMenuPurchase.upgrade = new UpgradeBonus[18];
-            int index1 = 0;
-            foreach (UpgradeBonus fakeBonus in Enum.GetValues(typeof (UpgradeBonus)))
+            int daySlot = 0;
+            foreach (UpgradeBonus bonus in Enum.GetValues(typeof (UpgradeBonus)))
             {
-                GuiMenuPurchase.upgrade[index1] = fakeBonus;
-                int index2 = index1 + 1;
-                GuiMenuPurchase.upgrade[index2] = fakeBonus;
-                int index3 = index2 + 1;
-                GuiMenuPurchase.upgrade[index3] = fakeBonus;
-                index1 = index3 + 1;
+                GuiMenuPurchase.upgrade[daySlot] = bonus;
+                int weekSlot = daySlot + 1;
+                GuiMenuPurchase.upgrade[weekSlot] = bonus;
+                int monthSlot = weekSlot + 1;
+                GuiMenuPurchase.upgrade[monthSlot] = bonus;
+                daySlot = monthSlot + 1;
             }
         }
         return GuiMenuPurchase.upgrade;
@@ -638,7 +638,7 @@ public static class GuiMenuPurchase
         UpgradeBonus upgradeBonus = GuiMenuPurchase.GetUpgradeBonus()[GuiMenuPurchase.GetAbsoluteIndex(horizontalIndex, verticalIndex)];
         int left = horizontalIndex * GuiMenuPurchase.ItemFullWidth;
         int top = verticalIndex * GuiMenuPurchase.ItemFullHeight;
-        Texture texture = (Texture) GuiMenuManager.Instance.MainMenuTextures["GUI/Textures/Menu3/MenuPromoBoxSmall"];
+        Texture texture = GuiMenuManager.Instance.MainMenuTextures["GUI/Textures/Menu3/MenuPromoBoxSmall"];
         Rect location = RectHelper.CreateScaledRect(ScaleType.ScalePosition, left, top, texture.width, texture.height, notScaledFromX, notScaledFromY);
         GUI.DrawTexture(location, texture);
         string kindOfTime = GuiMenuPurchase.GetKindOfTime(GuiMenuPurchase.GetAbsoluteIndex(horizontalIndex, verticalIndex));
@@ -654,13 +654,13 @@ public static class GuiMenuPurchase
     /// </summary>
     private static string GetBoostPrice(UpgradeBonus upgradeBonusItem, int absoluteIndex)
     {
-        string str = UpgradeBonusHelper.GetPriceInGoldForUpgradeBonusForOneDay(upgradeBonusItem, 0).ToString();
+        string price = UpgradeBonusHelper.GetPriceInGoldForUpgradeBonusForOneDay(upgradeBonusItem, 0).ToString();
         string kindOfTime = GuiMenuPurchase.GetKindOfTime(absoluteIndex);
         if (kindOfTime == "month")
-            str = UpgradeBonusHelper.GetPriceInGoldForUpgradeBonusForOneMonth(upgradeBonusItem, 0).ToString();
+            price = UpgradeBonusHelper.GetPriceInGoldForUpgradeBonusForOneMonth(upgradeBonusItem, 0).ToString();
         else if (kindOfTime == "week")
-            str = UpgradeBonusHelper.GetPriceInGoldForUpgradeBonusForOneWeek(upgradeBonusItem, 0).ToString();
-        return str;
+            price = UpgradeBonusHelper.GetPriceInGoldForUpgradeBonusForOneWeek(upgradeBonusItem, 0).ToString();
+        return price;
     }
 
     /// <summary>
@@ -682,11 +682,11 @@ public static class GuiMenuPurchase
 
     private static void DrawBuyButton(int left, int top, string price, UpgradeBonus upgradeBonus, string kindOfTime)
     {
-        int left1 = left + 577;
-        int top1 = top + 2;
-        Texture texture = (Texture) GuiMenuManager.Instance.MainMenuTextures["GUI/Textures/Menu3/MenuPromoButton"];
-        Rect altNotScale = RectHelper.CreateScaledRect(ScaleType.ScalePosition, left1, top1, texture.width + 10, texture.height, 0, 0);
-        GUI.DrawTexture(altNotScale, texture);
+        int buttonLeft = left + 577;
+        int buttonTop = top + 2;
+        Texture buttonTexture = GuiMenuManager.Instance.MainMenuTextures["GUI/Textures/Menu3/MenuPromoButton"];
+        Rect altNotScale = RectHelper.CreateScaledRect(ScaleType.ScalePosition, buttonLeft, buttonTop, buttonTexture.width + 10, buttonTexture.height, 0, 0);
+        GUI.DrawTexture(altNotScale, buttonTexture);
         switch (kindOfTime)
         {
             case "day":
@@ -713,19 +713,19 @@ public static class GuiMenuPurchase
         guiStyle.normal.textColor = ColorHelper.OrangeColor;
         guiStyle.alignment = TextAnchor.MiddleLeft;
         int stringWidth = StyleHelper.GetStringWidth(price, guiStyle);
-        int width1 = 42;
-        Texture texture1 = (Texture) CommonGameObject.Instance.MenuAndGameTextures["GUI/Textures/Menu3/MenuGoldBig"];
-        altNotScale = RectHelper.CreateScaledRect(ScaleType.ScalePosition, left1 + (texture.width - width1 - stringWidth) / 2, top1 + 8, texture1.width, texture1.height, 0, 0);
-        GUI.DrawTexture(altNotScale, texture1);
-        altNotScale = RectHelper.CreateScaledRect(ScaleType.ScalePosition, left1 + (texture.width - width1 - stringWidth) / 2 + width1, top1, texture.width, GuiMenuPurchase.GoldStep, 0, 0);
+        int goldIconWidth = 42;
+        Texture goldIcon = CommonGameObject.Instance.MenuAndGameTextures["GUI/Textures/Menu3/MenuGoldBig"];
+        altNotScale = RectHelper.CreateScaledRect(ScaleType.ScalePosition, buttonLeft + (buttonTexture.width - goldIconWidth - stringWidth) / 2, buttonTop + 8, goldIcon.width, goldIcon.height, 0, 0);
+        GUI.DrawTexture(altNotScale, goldIcon);
+        altNotScale = RectHelper.CreateScaledRect(ScaleType.ScalePosition, buttonLeft + (buttonTexture.width - goldIconWidth - stringWidth) / 2 + goldIconWidth, buttonTop, buttonTexture.width, GuiMenuPurchase.GoldStep, 0, 0);
         LabelHelper.GuiLabel(altNotScale, price, guiStyle);
         FontHelper.SetFontSize(FontSize.Pt24);
         guiStyle.normal.textColor = Color.white;
         guiStyle.alignment = TextAnchor.MiddleCenter;
-        altNotScale = RectHelper.CreateScaledRect(ScaleType.ScalePosition, left1, top1 + 42, texture.width + 10, GuiMenuPurchase.GoldStep, 0, 0);
+        altNotScale = RectHelper.CreateScaledRect(ScaleType.ScalePosition, buttonLeft, buttonTop + 42, buttonTexture.width + 10, GuiMenuPurchase.GoldStep, 0, 0);
         // VIP players see their boost discount appended, e.g. "BUY -10%".
-        string str = LocalizationManager.ToLocalizedString(LocalizationKey.Buy).ToUpper() + (Profile.Pilot.HasVipStatus ? string.Format(" -{0}%", (object)Profile.Pilot.VipStatus.BoostDiscountInPercentages) : string.Empty);
-        LabelHelper.GuiLabel(altNotScale, str, guiStyle);
+        string label = LocalizationManager.ToLocalizedString(LocalizationKey.Buy).ToUpper() + (Profile.Pilot.HasVipStatus ? string.Format(" -{0}%", (object)Profile.Pilot.VipStatus.BoostDiscountInPercentages) : string.Empty);
+        LabelHelper.GuiLabel(altNotScale, label, guiStyle);
         ColorHelper.ResetColor();
     }
 
@@ -752,7 +752,7 @@ public static class GuiMenuPurchase
             }
             else
             {
-                GuiMenuCommon.Draw.ShowNotEnoughMoneyMessage((object[]) new object[2] { (object)true, (object)forOneDay });
+                GuiMenuCommon.Draw.ShowNotEnoughMoneyMessage(new object[2] { (object)true, (object)forOneDay });
             }
         }
     }
@@ -777,7 +777,7 @@ public static class GuiMenuPurchase
             }
             else
             {
-                GuiMenuCommon.Draw.ShowNotEnoughMoneyMessage((object[]) new object[2] { (object)true, (object)forOneMonth });
+                GuiMenuCommon.Draw.ShowNotEnoughMoneyMessage(new object[2] { (object)true, (object)forOneMonth });
             }
         }
     }
@@ -811,7 +811,7 @@ public static class GuiMenuPurchase
             }
             else
             {
-                GuiMenuCommon.Draw.ShowNotEnoughMoneyMessage((object[]) new object[2] { (object)true, (object)forOneWeek });
+                GuiMenuCommon.Draw.ShowNotEnoughMoneyMessage(new object[2] { (object)true, (object)forOneWeek });
             }
         }
     }
@@ -821,59 +821,58 @@ public static class GuiMenuPurchase
     /// 25 smaller in each direction. Example: a 164 x 164 icon gives ratio 2, width 82, offset (121
     /// - 82) / 2 = 19, and is drawn 57 x 57 at left + 21.
     /// </summary>
-    private static void DrawBoostImage(int left, int top, UpgradeBonus upgradeBonus, string getKindOfTime)
+    private static void DrawBoostImage(int left, int top, UpgradeBonus upgradeBonus, string kindOfTime)
     {
-        Texture texture1 = (Texture) UpgradeBonusHelper.GetIconForUpgradeBonus(upgradeBonus);
-        int num1 = 82;
-        float num2 = (float) texture1.height / (float) num1;
-        int height = num1;
-        int num3 = (int) ((double) texture1.width / (double) num2);
-        int num4 = (121 - num3) / 2;
-        Rect altNotScale1 = RectHelper.CreateScaledRect(ScaleType.ScalePosition, left + 2 + num4, top + 2, num3 - 25, height - 25, 0, 0);
-        GUI.DrawTexture(altNotScale1, texture1);
+        Texture icon = UpgradeBonusHelper.GetIconForUpgradeBonus(upgradeBonus);
+        int iconHeight = 82;
+        float scale = (float) icon.height / (float) iconHeight;
+        int iconWidth = (int) ((double) icon.width / (double) scale);
+        int iconOffset = (121 - iconWidth) / 2;
+        Rect iconRect = RectHelper.CreateScaledRect(ScaleType.ScalePosition, left + 2 + iconOffset, top + 2, iconWidth - 25, iconHeight - 25, 0, 0);
+        GUI.DrawTexture(iconRect, icon);
         bool isUpgradeBonusInstalled = UpgradeBonusHelper.IsUpgradeBonusInstalled(upgradeBonus);
         // An installed boost shows its remaining time; otherwise the "not installed" text in grey.
-        string str = isUpgradeBonusInstalled ? MoneyHelper.GetFormattedTimeHourMinutesString((int) UpgradeBonusHelper.GetSecondsLeftForUpgradeBonusInstalled(upgradeBonus), true, true, false) : LocalizationManager.ToLocalizedString(LocalizationKey.NotInstalled);
-        GUIStyle guiStyle1 = StyleHelper.LabelStyle;
-        guiStyle1.normal.textColor = ColorHelper.OrangeColor;
-        guiStyle1.alignment = TextAnchor.LowerLeft;
+        string timeLeftText = isUpgradeBonusInstalled ? MoneyHelper.GetFormattedTimeHourMinutesString((int) UpgradeBonusHelper.GetSecondsLeftForUpgradeBonusInstalled(upgradeBonus), true, true, false) : LocalizationManager.ToLocalizedString(LocalizationKey.NotInstalled);
+        GUIStyle durationStyle = StyleHelper.LabelStyle;
+        durationStyle.normal.textColor = ColorHelper.OrangeColor;
+        durationStyle.alignment = TextAnchor.LowerLeft;
         FontHelper.SetFontSize(FontSize.Pt18);
-        Rect altNotScale2 = RectHelper.CreateScaledRect(ScaleType.ScalePosition, left + 2, top + height - 25, 96, 25, 0, 0);
-        LabelHelper.GuiLabel(altNotScale2, GuiMenuPurchase.GetDurationText(getKindOfTime), guiStyle1);
+        Rect durationRect = RectHelper.CreateScaledRect(ScaleType.ScalePosition, left + 2, top + iconHeight - 25, 96, 25, 0, 0);
+        LabelHelper.GuiLabel(durationRect, GuiMenuPurchase.GetDurationText(kindOfTime), durationStyle);
         FontHelper.SetFontSize(FontSize.Pt24);
-        GUIStyle guiStyle2 = StyleHelper.LabelStyle;
+        GUIStyle timeLeftStyle = StyleHelper.LabelStyle;
         if (isUpgradeBonusInstalled)
-            guiStyle2.normal.textColor = ColorHelper.OrangeColor;
+            timeLeftStyle.normal.textColor = ColorHelper.OrangeColor;
         else
-            guiStyle2.normal.textColor = ColorHelper.GreyColor;
-        guiStyle2.alignment = TextAnchor.MiddleCenter;
-        Rect altNotScale3 = RectHelper.CreateScaledRect(ScaleType.ScalePosition, left + 455, top + 2, 115, height, 0, 0);
-        LabelHelper.GuiLabel(altNotScale3, str, guiStyle2);
+            timeLeftStyle.normal.textColor = ColorHelper.GreyColor;
+        timeLeftStyle.alignment = TextAnchor.MiddleCenter;
+        Rect timeLeftRect = RectHelper.CreateScaledRect(ScaleType.ScalePosition, left + 455, top + 2, 115, iconHeight, 0, 0);
+        LabelHelper.GuiLabel(timeLeftRect, timeLeftText, timeLeftStyle);
     }
 
     private static void DrawAutoBuyCheckBox(int left, int top, UpgradeBonus upgradeBonus, string kindOfTime)
     {
         int autoBuyPeriod = UpgradeBonusHelper.GetAutoBuyPeriod(upgradeBonus);
-        int num = 0;
+        int offerDays = 0;
         switch (kindOfTime)
         {
             case "day":
-                num = 1;
+                offerDays = 1;
                 break;
             case "week":
-                num = 7;
+                offerDays = 7;
                 break;
             // Anything other than "day" or "week" counts as the 30-day offer, matching
             // GetDurationText.
             default:
-                num = 30;
+                offerDays = 30;
                 break;
         }
         // The auto-buy flag is drawn only on the offer whose length in days (1, 7 or 30) equals
         // the boost's auto-buy period; 0 means no auto-buy, so no row shows it.
-        if (autoBuyPeriod == 0 || autoBuyPeriod != num)
+        if (autoBuyPeriod == 0 || autoBuyPeriod != offerDays)
             return;
-        Texture image = (Texture) GuiMenuManager.Instance.MainMenuTextures["GUI/Textures/Menu3/MenuBoostAutoBuyFlag"];
+        Texture image = GuiMenuManager.Instance.MainMenuTextures["GUI/Textures/Menu3/MenuBoostAutoBuyFlag"];
         Rect location = RectHelper.CreateScaledRect(ScaleType.ScalePosition, left + 83, top - 4 + image.height / 2, image.width, image.height, 0, 0);
         GUI.DrawTexture(location, image);
         ButtonHelper.Button(location, new Delegates.DelegateWithManyParameters(GuiMenuPurchase.OnAutoBuyCheckBoxClick), new object[1]
@@ -887,10 +886,10 @@ public static class GuiMenuPurchase
         UpgradeBonusHelper.ShowTurnOffAutoBuyUpgradeBonusMessage((UpgradeBonus) objects[0]);
     }
 
-    private static string GetDurationText(string getKindOfTime)
+    private static string GetDurationText(string kindOfTime)
     {
         string formatedDurationToBuy = string.Empty;
-        switch (getKindOfTime)
+        switch (kindOfTime)
         {
             case "day":
                 formatedDurationToBuy = "1 " + LocalizationManager.ToLocalizedString(LocalizationKey.Day);
@@ -917,33 +916,33 @@ public static class GuiMenuPurchase
 
     private static void DrawProducts(bool extraTop)
     {
-        int num1 = 75;
-        int num2 = 6;
+        int rowHeight = 75;
+        int visibleRows = 6;
         int width = 715;
         int left = 110;
-        int top = 63 + (extraTop ? num1 : 0);
-        int num3 = num1 * num2;
+        int top = 63 + (extraTop ? rowHeight : 0);
+        int height = rowHeight * visibleRows;
         // Gold and silver products are each sorted by amount, cheapest first, and row i of one
         // list is drawn beside row i of the other.
-        List<StoreKitProduct> list1 = StoreKitManager.StoreKitProducts.Where<StoreKitProduct>((Func<StoreKitProduct, bool>) (p => p.IsGold)).OrderBy<StoreKitProduct, int>((Func<StoreKitProduct, int>) (p => p.MoneyToBuy)).ToList<StoreKitProduct>();
-        List<StoreKitProduct> list2 = StoreKitManager.StoreKitProducts.Where<StoreKitProduct>((Func<StoreKitProduct, bool>) (p => p.IsSilver)).OrderBy<StoreKitProduct, int>((Func<StoreKitProduct, int>) (p => p.MoneyToBuy)).ToList<StoreKitProduct>();
+        List<StoreKitProduct> goldProducts = StoreKitManager.StoreKitProducts.Where<StoreKitProduct>((Func<StoreKitProduct, bool>) (p => p.IsGold)).OrderBy<StoreKitProduct, int>((Func<StoreKitProduct, int>) (p => p.MoneyToBuy)).ToList<StoreKitProduct>();
+        List<StoreKitProduct> silverProducts = StoreKitManager.StoreKitProducts.Where<StoreKitProduct>((Func<StoreKitProduct, bool>) (p => p.IsSilver)).OrderBy<StoreKitProduct, int>((Func<StoreKitProduct, int>) (p => p.MoneyToBuy)).ToList<StoreKitProduct>();
         // If either list is empty, a price reload is queued; this repeats each frame until both
         // have products.
-        if (list1.Count == 0 || list2.Count == 0)
+        if (goldProducts.Count == 0 || silverProducts.Count == 0)
             PriceManager.QueuePricesReloading();
         // The scroll content height is taken from the number of gold products only.
-        GuiMenuPurchase.Slider.BeginSlider(left, top, width, num3, Consts.MainWindowLeftNotScaleFrom, Consts.MainWindowTopNotScaleFrom, 0, 0, width, list1.Count<StoreKitProduct>() * num1, GuiMenuSliderType.Vertical, ScaleType.ScalePosition, ScaleType.ScalePosition, 1, GuiMenuPurchase.ItemFullWidth);
-        int index1 = 0;
-        foreach (StoreKitProduct product in list1)
+        GuiMenuPurchase.Slider.BeginSlider(left, top, width, height, Consts.MainWindowLeftNotScaleFrom, Consts.MainWindowTopNotScaleFrom, 0, 0, width, goldProducts.Count<StoreKitProduct>() * rowHeight, GuiMenuSliderType.Vertical, ScaleType.ScalePosition, ScaleType.ScalePosition, 1, GuiMenuPurchase.ItemFullWidth);
+        int goldIndex = 0;
+        foreach (StoreKitProduct product in goldProducts)
         {
-            GuiMenuPurchase.DrawProduct(product, num1 * index1, index1, true);
-            ++index1;
+            GuiMenuPurchase.DrawProduct(product, rowHeight * goldIndex, goldIndex, true);
+            ++goldIndex;
         }
-        int index2 = 0;
-        foreach (StoreKitProduct product in list2)
+        int silverIndex = 0;
+        foreach (StoreKitProduct product in silverProducts)
         {
-            GuiMenuPurchase.DrawProduct(product, num1 * index2, index2, false);
-            ++index2;
+            GuiMenuPurchase.DrawProduct(product, rowHeight * silverIndex, silverIndex, false);
+            ++silverIndex;
         }
         GuiMenuPurchase.Slider.EndSlider();
     }
@@ -951,43 +950,43 @@ public static class GuiMenuPurchase
     private static void DrawProduct(StoreKitProduct product, int top, int index, bool isGoldColumn)
     {
         FontHelper.SetFontSize(FontSize.Pt30);
-        int left1 = 25;
-        Texture texture1 = (Texture) GuiMenuManager.Instance.MainMenuTextures["GUI/Textures/Menu3/MenuPurchaseButton"];
-        int num = 265;
-        int width = 110;
-        // Off iOS, the gold column has no price cell, so both columns widen by num2 = 110 / 2 - 8
+        int baseLeft = 25;
+        Texture buttonTexture = GuiMenuManager.Instance.MainMenuTextures["GUI/Textures/Menu3/MenuPurchaseButton"];
+        int backgroundWidth = 265;
+        int priceWidth = 110;
+        // Off iOS, the gold column has no price cell, so both columns widen by 110 / 2 - 8
         // = 47. Example: off iOS the gold background starts at 25 and is 312 wide; on iOS it
         // starts at 25 and is 265 wide, followed by the price cell at 290.
-        int num2 = Version.IsIOs ? 0 : width / 2 - 8;
-        int left2 = left1 + (isGoldColumn ? num2 : num + width - num2);
-        Rect altNotScale1 = RectHelper.CreateScaledRect(ScaleType.ScalePosition, left2 - (isGoldColumn ? num2 : 0), top, num + num2 + (isGoldColumn ? 0 : 41), 62, 0, 0);
-        GUI.DrawTexture(altNotScale1, texture1);
+        int widening = Version.IsIOs ? 0 : priceWidth / 2 - 8;
+        int columnLeft = baseLeft + (isGoldColumn ? widening : backgroundWidth + priceWidth - widening);
+        Rect rect = RectHelper.CreateScaledRect(ScaleType.ScalePosition, columnLeft - (isGoldColumn ? widening : 0), top, backgroundWidth + widening + (isGoldColumn ? 0 : 41), 62, 0, 0);
+        GUI.DrawTexture(rect, buttonTexture);
         // No click target is registered while a store purchase is in progress, so a second
         // purchase cannot start from this list.
         if (!StoreKitManager.IsPurchaseInProcess)
-            ButtonHelper.Button(altNotScale1, new Delegates.DelegateWithManyParameters(GuiMenuPurchase.OnBuyProductClick), new object[1]
+            ButtonHelper.Button(rect, new Delegates.DelegateWithManyParameters(GuiMenuPurchase.OnBuyProductClick), new object[1]
       {
         (object) product
       }, new Rect?(), new Vector2?(), true, false, (string) null);
-        altNotScale1 = RectHelper.CreateScaledRect(ScaleType.ScalePosition, left2 + (isGoldColumn ? -65 : 55), top - 5, isGoldColumn ? texture1.width - 5 : 230 + num2, 72, 0, 0);
+        rect = RectHelper.CreateScaledRect(ScaleType.ScalePosition, columnLeft + (isGoldColumn ? -65 : 55), top - 5, isGoldColumn ? buttonTexture.width - 5 : 230 + widening, 72, 0, 0);
         GUIStyle guiStyle = StyleHelper.LabelStyle;
         guiStyle.normal.textColor = isGoldColumn ? ColorHelper.OrangeColor : ColorHelper.LightGreyColor;
         guiStyle.alignment = isGoldColumn ? TextAnchor.MiddleRight : TextAnchor.MiddleLeft;
-        string str = LocalizationManager.ToLocalizedString(LocalizationKey.Buy) + " " + GuiMenuPurchase.GetDescriptionForProduct(product);
-        LabelHelper.GuiLabel(altNotScale1, str, guiStyle);
-        Texture texture2 = isGoldColumn ? (Texture) CommonGameObject.Instance.MenuAndGameTextures["GUI/Textures/Menu3/MenuGoldBig"] : (Texture) CommonGameObject.Instance.MenuAndGameTextures["GUI/Textures/Menu3/MenuSilverBig"];
-        altNotScale1 = RectHelper.CreateScaledRect(ScaleType.ScalePosition, left2 + (isGoldColumn ? 223 : 10), top + 14, texture2.width, texture2.height, 0, 0);
-        GUI.DrawTexture(altNotScale1, texture2);
+        string label = LocalizationManager.ToLocalizedString(LocalizationKey.Buy) + " " + GuiMenuPurchase.GetDescriptionForProduct(product);
+        LabelHelper.GuiLabel(rect, label, guiStyle);
+        Texture moneyIcon = isGoldColumn ? CommonGameObject.Instance.MenuAndGameTextures["GUI/Textures/Menu3/MenuGoldBig"] : CommonGameObject.Instance.MenuAndGameTextures["GUI/Textures/Menu3/MenuSilverBig"];
+        rect = RectHelper.CreateScaledRect(ScaleType.ScalePosition, columnLeft + (isGoldColumn ? 223 : 10), top + 14, moneyIcon.width, moneyIcon.height, 0, 0);
+        GUI.DrawTexture(rect, moneyIcon);
         bool isIos = Version.IsIOs;
         // The local store price is shown only on iOS and only for gold products.
         if (isGoldColumn && isIos)
-            GuiMenuPurchase.DrawPrice(left2 + num, top, width, product);
-        GuiMenuPurchase.DrawPercentageBonus(isGoldColumn ? 25 : left2 + 245 + (isIos ? 0 : 40), top, isGoldColumn, product, index);
+            GuiMenuPurchase.DrawPrice(columnLeft + backgroundWidth, top, priceWidth, product);
+        GuiMenuPurchase.DrawPercentageBonus(isGoldColumn ? 25 : columnLeft + 245 + (isIos ? 0 : 40), top, isGoldColumn, product, index);
     }
 
     private static void DrawPrice(int left, int top, int width, StoreKitProduct product)
     {
-        Texture texture = (Texture) CommonGameObject.Instance.MenuAndGameTextures["GUI/Textures/Menu3/MenuUpgradeLineBack"];
+        Texture texture = CommonGameObject.Instance.MenuAndGameTextures["GUI/Textures/Menu3/MenuUpgradeLineBack"];
         Rect altNotScale = RectHelper.CreateScaledRect(ScaleType.ScalePosition, left, top, width, 62, 0, 0);
         GUI.DrawTexture(altNotScale, texture);
         GUIStyle guiStyle = StyleHelper.LabelStyle;
@@ -998,16 +997,16 @@ public static class GuiMenuPurchase
 
     private static void DrawPercentageBonus(int left, int top, bool isGold, StoreKitProduct product, int index)
     {
-        Texture texture = isGold ? (Texture) GuiMenuManager.Instance.MainMenuTextures["GUI/Textures/Menu3/MenuBonusFrameGold"] : (Texture) GuiMenuManager.Instance.MainMenuTextures["GUI/Textures/Menu3/MenuBonusFrameSilver"];
+        Texture texture = isGold ? GuiMenuManager.Instance.MainMenuTextures["GUI/Textures/Menu3/MenuBonusFrameGold"] : GuiMenuManager.Instance.MainMenuTextures["GUI/Textures/Menu3/MenuBonusFrameSilver"];
         int width = texture.width;
         Rect altNotScale = RectHelper.CreateScaledRect(ScaleType.ScalePosition, left, top, width, texture.height - 5, 0, 0);
         GUI.DrawTexture(altNotScale, texture);
-        string str1 = "-";
+        string bonusText = "-";
         // A product's own BonusValue wins when positive; otherwise the row index picks a default.
         // Zero shows "-".
-        int num = product.BonusValue > 0 ? product.BonusValue : GuiMenuPurchase.GetBonusByIndex(index);
-        if (num > 0)
-            str1 = string.Format("{0}%\n{1}", (object) num, (object) LocalizationManager.ToLocalizedString(LocalizationKey.Bonus).ToLower());
+        int bonusPercent = product.BonusValue > 0 ? product.BonusValue : GuiMenuPurchase.GetBonusByIndex(index);
+        if (bonusPercent > 0)
+            bonusText = string.Format("{0}%\n{1}", (object) bonusPercent, (object) LocalizationManager.ToLocalizedString(LocalizationKey.Bonus).ToLower());
         // Japanese text gets the smaller font.
         if (Profile.ProfileData.Language == Language.Japanese)
             FontHelper.SetFontSize(FontSize.Pt18);
@@ -1016,7 +1015,7 @@ public static class GuiMenuPurchase
         GUIStyle guiStyle = StyleHelper.LabelStyle;
         guiStyle.alignment = TextAnchor.MiddleCenter;
         guiStyle.normal.textColor = isGold ? ColorHelper.OrangeColor : ColorHelper.LightGreyColor;
-        LabelHelper.GuiLabel(altNotScale, str1, guiStyle);
+        LabelHelper.GuiLabel(altNotScale, bonusText, guiStyle);
     }
 
     /// <summary>
@@ -1024,32 +1023,32 @@ public static class GuiMenuPurchase
     /// </summary>
     private static int GetBonusByIndex(int index)
     {
-        int num;
+        int bonus;
         switch (index)
         {
             case 0:
-                num = 0;
+                bonus = 0;
                 break;
             case 1:
-                num = 15;
+                bonus = 15;
                 break;
             case 2:
-                num = 20;
+                bonus = 20;
                 break;
             case 3:
-                num = 30;
+                bonus = 30;
                 break;
             case 4:
-                num = 40;
+                bonus = 40;
                 break;
             case 5:
-                num = GuiMenuPurchase.GoldStep;
+                bonus = GuiMenuPurchase.GoldStep;
                 break;
             default:
-                num = 0;
+                bonus = 0;
                 break;
         }
-        return num;
+        return bonus;
     }
 
     private static string GetDescriptionForProduct(StoreKitProduct product)
@@ -1101,16 +1100,16 @@ public static class GuiMenuPurchase
     /// </summary>
     private static void DrawBoxForSilverSlider()
     {
-        Texture texture1 = (Texture) CommonGameObject.Instance.MenuAndGameTextures["GUI/Textures/Menu3/MenuUpgradeLineBack"];
+        Texture backgroundTexture = CommonGameObject.Instance.MenuAndGameTextures["GUI/Textures/Menu3/MenuUpgradeLineBack"];
         Rect altNotScale = RectHelper.CreateScaledRect(ScaleType.ScalePositionAndSize, 0, 0, 960, 640, -1, -1);
         ColorHelper.SetOpacity(0.0f);
-        GUI.DrawTexture(altNotScale, texture1);
+        GUI.DrawTexture(altNotScale, backgroundTexture);
         ColorHelper.ResetOpacity();
         int left = 130;
         int top = 230;
-        Texture texture2 = (Texture) GuiMenuManager.Instance.MainMenuTextures["GUI/Textures/Menu3/MenuMessageBoxEmpty"];
-        Rect location = RectHelper.CreateScaledRect(ScaleType.ScalePosition, left, top, texture2.width, texture2.height, Consts.MainWindowLeftNotScaleFrom, Consts.MainWindowTopNotScaleFrom);
-        GUI.DrawTexture(location, texture2);
+        Texture messageBoxTexture = GuiMenuManager.Instance.MainMenuTextures["GUI/Textures/Menu3/MenuMessageBoxEmpty"];
+        Rect location = RectHelper.CreateScaledRect(ScaleType.ScalePosition, left, top, messageBoxTexture.width, messageBoxTexture.height, Consts.MainWindowLeftNotScaleFrom, Consts.MainWindowTopNotScaleFrom);
+        GUI.DrawTexture(location, messageBoxTexture);
         GuiMenuPurchase.DrawExchangeSliderSilver(left + 70, top + 20);
         GuiMenuPurchase.DrawExchangeButtonSilver(left + 560, top + 100);
     }
@@ -1120,13 +1119,7 @@ public static class GuiMenuPurchase
         string localizedString = LocalizationManager.ToLocalizedString(LocalizationKey.Confirm);
         // The confirm button is disabled while the chosen amount exceeds the player's silver.
         bool enabled = GuiMenuPurchase.silverToConvert <= Profile.Pilot.Money;
-        Delegates.DelegateWithManyParameters onClick = new Delegates.DelegateWithManyParameters(GuiMenuPurchase.OnExchangeSilverClick);
-        int left1 = left;
-        int top1 = top;
-        int left2 = Consts.MainWindowLeftNotScaleFrom;
-        int top2 = Consts.MainWindowTopNotScaleFrom;
-        TextAnchor anchor = TextAnchor.UpperCenter;
-        GuiMenuCommon.Draw.DrawRightButtonOnAnyWindow(onClick, (object[]) null, localizedString, left1, top1, left2, top2, 0, 0, anchor, enabled, false, false, false);
+        GuiMenuCommon.Draw.DrawRightButtonOnAnyWindow(new Delegates.DelegateWithManyParameters(GuiMenuPurchase.OnExchangeSilverClick), (object[]) null, localizedString, left, top, Consts.MainWindowLeftNotScaleFrom, Consts.MainWindowTopNotScaleFrom, 0, 0, TextAnchor.UpperCenter, enabled, false, false, false);
     }
 
     private static void DrawExchangeSliderSilver(int left, int top)
@@ -1178,12 +1171,12 @@ public static class GuiMenuPurchase
     /// </summary>
     private static void OnExchangeGoldClickConfirm(object[] objects)
     {
-        int num1 = GuiMenuPurchase.goldToConvert;
-        int num2 = MoneyHelper.GoldToSilverExchange(num1);
-        Profile.Pilot.Gold -= num1;
-        Profile.Pilot.Money += num2;
-        NetworkManager.LogMoney(Enums.MoneyHistoryType.GoldToSilver, "GoldToSilver", num2, false, false, string.Empty);
-        NetworkManager.LogMoney(Enums.MoneyHistoryType.GoldToSilver, "GoldToSilver", -num1, true, false, string.Empty);
+        int gold = GuiMenuPurchase.goldToConvert;
+        int silver = MoneyHelper.GoldToSilverExchange(gold);
+        Profile.Pilot.Gold -= gold;
+        Profile.Pilot.Money += silver;
+        NetworkManager.LogMoney(Enums.MoneyHistoryType.GoldToSilver, "GoldToSilver", silver, false, false, string.Empty);
+        NetworkManager.LogMoney(Enums.MoneyHistoryType.GoldToSilver, "GoldToSilver", -gold, true, false, string.Empty);
         GuiMenuPurchase.ResetExchangeTextBoxes();
         GuiMenuPurchase.goldToConvert = 1;
     }
@@ -1231,25 +1224,25 @@ public static class GuiMenuPurchase
     private static void DrawBuyUnlockAllButton(string label)
     {
         int left = 500;
-        int num1 = 520;
+        int top = 520;
         // Nothing is drawn while the unlock-content purchase is unavailable.
         if (!StoreKitManager.IsUnlockContentPurchaseAvailable)
             return;
-        Texture texture1 = (Texture) GuiMenuManager.Instance.MainMenuTextures["GUI/Textures/Menu3/MenuPurchaseButton"];
-        Rect altNotScale1 = RectHelper.CreateScaledRect(ScaleType.ScalePosition, left - 200, num1 + 1, texture1.width + 80, texture1.height, Consts.MainWindowLeftNotScaleFrom, Consts.MainWindowTopNotScaleFrom);
-        GUI.DrawTexture(altNotScale1, texture1);
-        ButtonHelper.Button(altNotScale1, new Delegates.DelegateWithoutParameters(GuiMenuPurchase.OnBuyUnlockAllClick), new Rect?(), new Vector2?(), true, false, (string) null);
-        Texture texture2 = (Texture) GuiMenuManager.Instance.MainMenuTextures["GUI/Textures/Menu3/MenuBuyAll"];
-        Rect altNotScale2 = RectHelper.CreateScaledRect(ScaleType.ScalePosition, left - texture2.width - GuiMenuPurchase.GoldStep, num1 + 6, texture2.width, texture2.height, Consts.MainWindowLeftNotScaleFrom, Consts.MainWindowTopNotScaleFrom);
-        GUI.DrawTexture(altNotScale2, texture2);
+        Texture buttonTexture = GuiMenuManager.Instance.MainMenuTextures["GUI/Textures/Menu3/MenuPurchaseButton"];
+        Rect buttonRect = RectHelper.CreateScaledRect(ScaleType.ScalePosition, left - 200, top + 1, buttonTexture.width + 80, buttonTexture.height, Consts.MainWindowLeftNotScaleFrom, Consts.MainWindowTopNotScaleFrom);
+        GUI.DrawTexture(buttonRect, buttonTexture);
+        ButtonHelper.Button(buttonRect, new Delegates.DelegateWithoutParameters(GuiMenuPurchase.OnBuyUnlockAllClick), new Rect?(), new Vector2?(), true, false, (string) null);
+        Texture unlockIcon = GuiMenuManager.Instance.MainMenuTextures["GUI/Textures/Menu3/MenuBuyAll"];
+        Rect rect = RectHelper.CreateScaledRect(ScaleType.ScalePosition, left - unlockIcon.width - GuiMenuPurchase.GoldStep, top + 6, unlockIcon.width, unlockIcon.height, Consts.MainWindowLeftNotScaleFrom, Consts.MainWindowTopNotScaleFrom);
+        GUI.DrawTexture(rect, unlockIcon);
         // Moves the caption 50 (GoldStep) left of the base position, to 450.
         left -= GuiMenuPurchase.GoldStep;
-        altNotScale2 = RectHelper.CreateScaledRect(ScaleType.ScalePosition, left, num1 + 15, 220, texture2.height, Consts.MainWindowLeftNotScaleFrom, Consts.MainWindowTopNotScaleFrom);
+        rect = RectHelper.CreateScaledRect(ScaleType.ScalePosition, left, top + 15, 220, unlockIcon.height, Consts.MainWindowLeftNotScaleFrom, Consts.MainWindowTopNotScaleFrom);
         FontHelper.SetFontSize(FontSize.Pt30);
         GUIStyle guiStyle = StyleHelper.LabelStyle;
         guiStyle.normal.textColor = ColorHelper.LightGreyColor;
         guiStyle.alignment = TextAnchor.UpperCenter;
-        LabelHelper.GuiLabel(altNotScale2, label, guiStyle);
+        LabelHelper.GuiLabel(rect, label, guiStyle);
     }
 
     private static void OnBuyUnlockAllClick()
@@ -1260,10 +1253,10 @@ public static class GuiMenuPurchase
     private static void DrawUnlockAllWindow()
     {
         GuiMenuCommon.Draw.DrawLoadingScreen(0.5f, 0.0f, (object[]) null);
-        Texture texture1 = (Texture) CommonGameObject.Instance.MenuAndGameTextures["GUI/Textures/Menu3/MenuMainWindowSmall"];
+        Texture windowTexture = CommonGameObject.Instance.MenuAndGameTextures["GUI/Textures/Menu3/MenuMainWindowSmall"];
         // Centred on 480,320, the middle of the 960 x 640 reference screen.
-        Rect location = RectHelper.CreateScaledRect(ScaleType.ScalePosition, 480 - texture1.width / 2, 320 - texture1.height / 2, texture1.width, texture1.height, 480, 320);
-        GUI.DrawTexture(location, texture1);
+        Rect location = RectHelper.CreateScaledRect(ScaleType.ScalePosition, 480 - windowTexture.width / 2, 320 - windowTexture.height / 2, windowTexture.width, windowTexture.height, 480, 320);
+        GUI.DrawTexture(location, windowTexture);
         GuiMenuCommon.Draw.DrawWindowCaption(LocalizationManager.ToLocalizedString(LocalizationKey.UnlockAll).ToUpper(), true, false, 55, false, false, true, 70);
         GuiMenuPurchase.DrawUnlockLabel();
         GuiMenuCommon.Draw.DrawBottomCentralButton(LocalizationManager.ToLocalizedString(LocalizationKey.Cancel), new Delegates.DelegateWithManyParameters(GuiMenuPurchase.OnBuyUnlockAllCancel), 200, 460, 480, 320, true);
