@@ -893,31 +893,31 @@ public static class GuiMenuHangar
         int upgradeCellIsUsed = needUpgradeCell ? 1 : 0;
 
         int maxObjectOnDialog = 6 + upgradeCellIsUsed;
-        const int width130 = 130;
+        const int cellWidth = 130;
 
         Texture cellImage = GuiMenuManager.Instance.MainMenuTextures["GUI/Textures/Menu3/MenuUpgradeLabelBox"];
 
         int count = ArmoryManager.GetItemsForType(currentArmoryItemType, true).Count + upgradeCellIsUsed;
         // Cells are 130 wide with an 18 gap before, between and after them. For example, 4 cells
         // give 520 + 90 = 610, capped at the screen width minus 36.
-        int width = width130 * count + 18 * (count + 1);
+        int width = cellWidth * count + 18 * (count + 1);
 
         width = width > (Screen.width - 36) ? (Screen.width - 36) : width;
 
         // Short rows are shifted right toward the selected icon. For example, 4 cells under icon 4
         // with 7 slots give 4 + 4 − 7 = 1, so left = 20 + 148 = 168.
         int fromObject = count >= maxObjectOnDialog ? 0 : (int)currentHelicopterUpgradeType + count - maxObjectOnDialog;
-        int left = 20 + (fromObject > 0 ? fromObject : 0) * (18 + width130);
+        int left = 20 + (fromObject > 0 ? fromObject : 0) * (18 + cellWidth);
 
         var screenshotIndent = ScreenshotsManager.IsTakingScreenshot ? 15 : 0;
         Rect rectBase = RectHelper.CreateScaledRect(ScaleType.ScalePosition, left, 378 - screenshotIndent, width, cellImage.height + 82 + screenshotIndent * 2);
         Texture cellPointerLeftTop = GuiMenuManager.Instance.MainMenuTextures["GUI/Textures/Menu3/MenuUpgradeLabelPointer"];
-        Rect rectPointer = RectHelper.CreateScaledRect(ScaleType.ScalePosition, width130 * (int)currentHelicopterUpgradeType + 50, 454 + cellImage.height - 2, cellPointerLeftTop.width, cellPointerLeftTop.height, width130 * (int)currentHelicopterUpgradeType);
+        Rect rectPointer = RectHelper.CreateScaledRect(ScaleType.ScalePosition, cellWidth * (int)currentHelicopterUpgradeType + 50, 454 + cellImage.height - 2, cellPointerLeftTop.width, cellPointerLeftTop.height, cellWidth * (int)currentHelicopterUpgradeType);
         // Moves the panel right one cell at a time until it reaches past the pointer under the
         // selected icon.
         while (left + rectBase.width < rectPointer.x + rectPointer.width)
         {
-            left += width130 + 18;
+            left += cellWidth + 18;
         }
         rectBase.x = left;
 
@@ -935,7 +935,7 @@ public static class GuiMenuHangar
             bool canPressButton = true;
 
             Texture upgradeCellImage = upgradeSelected ? CommonGameObject.Instance.MenuAndGameTextures["GUI/Textures/Menu3/MenuCornersBold"] : CommonGameObject.Instance.MenuAndGameTextures["GUI/Textures/Menu3/MenuCorners"];
-            Rect rect = RectHelper.CreateScaledRect(ScaleType.ScalePosition, i - 2, 388, width130 + 4, 76);
+            Rect rect = RectHelper.CreateScaledRect(ScaleType.ScalePosition, i - 2, 388, cellWidth + 4, 76);
             // Spreads the width left over after the cells evenly across the gaps between them.
             dIndent = Mathf.RoundToInt((rectBase.width - 18 - count * rect.width) / (count - 1));
             rect.x = left - 2 + 9;
@@ -1010,7 +1010,7 @@ public static class GuiMenuHangar
             ColorHelper.SetOpacity(itemImageOpacity);
             GUIStyle style = StyleHelper.LabelStyle;
 
-            Rect rectIcon = RectHelper.CreateScaledRect(ScaleType.ScalePosition, i - 2, 388, width130 + 4, 76);
+            Rect rectIcon = RectHelper.CreateScaledRect(ScaleType.ScalePosition, i - 2, 388, cellWidth + 4, 76);
             // Item j starts at 9 + j × (gap + cell width) from the panel's left edge. The upgrade
             // cell, when present, counts as j = 0.
             float cellXOffsetTemp = 9 + (dIndent + rectIcon.width) * j;
@@ -1022,7 +1022,7 @@ public static class GuiMenuHangar
             {
                 bool canPressButton = true;
 
-                rectPointer = RectHelper.CreateScaledRect(ScaleType.ScalePosition, i, 390, width130, 29);
+                rectPointer = RectHelper.CreateScaledRect(ScaleType.ScalePosition, i, 390, cellWidth, 29);
                 rectPointer.x = left + cellXOffsetTemp;
                 FontHelper.SetFontSize(FontSize.Pt24);
                 style.alignment = TextAnchor.MiddleCenter;
@@ -1127,12 +1127,12 @@ public static class GuiMenuHangar
         }
         int upgradeCellIsUsed = needUpgradeCell ? 1 : 0;
         
-        const int width130 = 130;
+        const int cellWidth = 130;
 
         Texture cellImage = GuiMenuManager.Instance.MainMenuTextures["GUI/Textures/Menu3/MenuUpgradeLabelBox"];
 
         int count = ArmoryManager.GetItemsForType(currentArmoryItemType, true).Count + upgradeCellIsUsed;
-        int width = width130 * count + 18 * (count + 1);
+        int width = cellWidth * count + 18 * (count + 1);
 
         width = width > (Screen.width - 36) ? (Screen.width - 36) : width;
 
@@ -1140,15 +1140,15 @@ public static class GuiMenuHangar
         int maxObjectOnDialog = Assets.Scripts.Utils.Common.IsPanoramicScreenSupported() ? 7 : 6; 
         
         int fromObject = count >= maxObjectOnDialog ? 0 : (int)currentHelicopterUpgradeType + count - maxObjectOnDialog;
-        int left = 10 + (fromObject > 0 ? fromObject : 0) * (18 + width130);
+        int left = 10 + (fromObject > 0 ? fromObject : 0) * (18 + cellWidth);
 
 
         Rect rectBase = RectHelper.CreateScaledRect(ScaleType.ScalePosition, left, 378, width, cellImage.height + 82);
         Texture cellPointerLeftTop = GuiMenuManager.Instance.MainMenuTextures["GUI/Textures/Menu3/MenuUpgradeLabelPointer"];
-        Rect rectPointer = RectHelper.CreateScaledRect(ScaleType.ScalePosition, width130 * (int)currentHelicopterUpgradeType + 50, 454 + cellImage.height - 2, cellPointerLeftTop.width, cellPointerLeftTop.height, width130 * (int)currentHelicopterUpgradeType);
+        Rect rectPointer = RectHelper.CreateScaledRect(ScaleType.ScalePosition, cellWidth * (int)currentHelicopterUpgradeType + 50, 454 + cellImage.height - 2, cellPointerLeftTop.width, cellPointerLeftTop.height, cellWidth * (int)currentHelicopterUpgradeType);
         while (left + rectBase.width < rectPointer.x + rectPointer.width)
         {
-            left += (width130 + 18);
+            left += (cellWidth + 18);
         }
         rectBase.x = left;
         
