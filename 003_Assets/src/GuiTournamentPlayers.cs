@@ -87,8 +87,8 @@ public class GuiTournamentPlayers : UnityBehaviour
 			// callback fetches again by the returned UserId and applies it later.
 			Texture userPicture = GameCenterUserFacebookPictureHelper.GetFacebookPictureOfUser(player.UserId, (facebookAvatar) =>
 			{
-				Texture userPicture2 = GameCenterUserFacebookPictureHelper.GetFacebookPictureOfUser(facebookAvatar.UserId);
-				SetPlayerAvatar(userPicture2, instance, player);
+				Texture refetchedPicture = GameCenterUserFacebookPictureHelper.GetFacebookPictureOfUser(facebookAvatar.UserId);
+				SetPlayerAvatar(refetchedPicture, instance, player);
 			});
 
 			SetPlayerAvatar(userPicture, instance, player);
@@ -109,8 +109,8 @@ public class GuiTournamentPlayers : UnityBehaviour
 			Vector3 localScale = instance.avatarsDictionary[player].FacebookAvatar.cachedTransform.localScale;
 			// Scales the pixel-perfect size so the larger side becomes 20 units. For example,
 			// 50x40 gives min(0.4, 0.5) = 0.4, so the result is 20x16.
-			float num = Mathf.Min(20 / localScale.x, 20 / localScale.y);
-			instance.avatarsDictionary[player].FacebookAvatar.cachedTransform.localScale = localScale * num;
+			float scale = Mathf.Min(20 / localScale.x, 20 / localScale.y);
+			instance.avatarsDictionary[player].FacebookAvatar.cachedTransform.localScale = localScale * scale;
 
             instance.avatarsDictionary[player].FacebookUrl = GameCenterUserFacebookPictureHelper.GetFacebookUrl(player.UserId);
 		}
@@ -134,14 +134,14 @@ public class GuiTournamentPlayers : UnityBehaviour
 			anchor = this.Transform.FindChild("Items");
 		}
 
-		foreach (Transform transform in items)
+		foreach (Transform item in items)
 		{
-			Destroy(transform.gameObject);
+			Destroy(item.gameObject);
 		}
 		items.Clear();
-		foreach (Transform transform2 in background)
+		foreach (Transform pageBackground in background)
 		{
-			Destroy(transform2.gameObject);
+			Destroy(pageBackground.gameObject);
 		}
 		background.Clear();
 
@@ -152,43 +152,43 @@ public class GuiTournamentPlayers : UnityBehaviour
 		countPages = ((tournament.Players.Count - 1) / CountInPage) + 1;
 		for (int i = 0; i < countPages; i++)
 		{
-			Transform transform3 = ((GameObject)Instantiate(Resources.Load("GUI/Prefabs/Tournament Players Backround"))).transform;
-			transform3.parent = anchor;
-			transform3.localScale = Vector3.one;
-			transform3.localPosition = new Vector3((i * PageWidth) + 170f, -135f, 0f);
-			background.Add(transform3);
+			Transform pageBackground = ((GameObject)Instantiate(Resources.Load("GUI/Prefabs/Tournament Players Backround"))).transform;
+			pageBackground.parent = anchor;
+			pageBackground.localScale = Vector3.one;
+			pageBackground.localPosition = new Vector3((i * PageWidth) + 170f, -135f, 0f);
+			background.Add(pageBackground);
 		}
 		for (int j = 0; j < countPages * CountRows * CountColumns; j++)
 		{
 			// Cells fill down a column first. For j = 45: page 1, column 1, row 5, so x = 700 +
 			// 170 = 870 and y = -140.
-			int num3 = j / CountInPage;
-			int num4 = (j % CountInPage) / CountRows;
-			int num5 = (j % CountInPage) % CountRows;
-			float x = (num3 * PageWidth) + (num4 * 170f);
-			float y = -num5 * 28f;
-			Transform transform4 = ((GameObject)Instantiate(Resources.Load("GUI/Prefabs/Tournament Player Item"))).transform;
-			transform4.parent = anchor;
-			transform4.localScale = Vector3.one;
-			transform4.localPosition = new Vector3(x, y, 0f);
-			Transform transform5 = transform4.FindChild("Background");
-			transform5.GetComponent<UIDragObject>().target = anchor;
+			int page = j / CountInPage;
+			int column = (j % CountInPage) / CountRows;
+			int row = (j % CountInPage) % CountRows;
+			float x = (page * PageWidth) + (column * 170f);
+			float y = -row * 28f;
+			Transform item = ((GameObject)Instantiate(Resources.Load("GUI/Prefabs/Tournament Player Item"))).transform;
+			item.parent = anchor;
+			item.localScale = Vector3.one;
+			item.localPosition = new Vector3(x, y, 0f);
+			Transform itemBackground = item.FindChild("Background");
+			itemBackground.GetComponent<UIDragObject>().target = anchor;
 			// A checkerboard: cells whose column and row have the same parity get
 			// colorBackgroundOdd.
-			if (((((num4 % 2) == 0) && ((num5 % 2) == 0)) || ((num4 % 2) == 1 && ((num5 % 2) == 1))))
+			if (((((column % 2) == 0) && ((row % 2) == 0)) || ((column % 2) == 1 && ((row % 2) == 1))))
 			{
-				transform5.GetComponent<UISprite>().color = colorBackgroundOdd;
+				itemBackground.GetComponent<UISprite>().color = colorBackgroundOdd;
 			}
 			else
 			{
-				transform5.GetComponent<UISprite>().color = colorBackgroundEven;
+				itemBackground.GetComponent<UISprite>().color = colorBackgroundEven;
 			}
 			// Cells past the last player stay in the grid with a blank name and no avatar entry.
 			if (j < tournament.Players.Count)
 			{
-				GuiTournamentLocalizer.LocalizeLabel(transform4.FindChild("Label Name").GetComponent<UILabel>(), string.Format("{0,3}. {1}", j + 1, tournament.Players[j].PilotName));
+				GuiTournamentLocalizer.LocalizeLabel(item.FindChild("Label Name").GetComponent<UILabel>(), string.Format("{0,3}. {1}", j + 1, tournament.Players[j].PilotName));
 
-				GuiToutnamentFacebookLink guiToutnamentFacebookLink = transform4.GetComponent<GuiToutnamentFacebookLink>();
+				GuiToutnamentFacebookLink guiToutnamentFacebookLink = item.GetComponent<GuiToutnamentFacebookLink>();
 				UITexture facebookAvatar = guiToutnamentFacebookLink.FacebookAvatar;
 				facebookAvatar.mainTexture = textureNoImage;
 				facebookAvatar.enabled = false;
@@ -196,9 +196,9 @@ public class GuiTournamentPlayers : UnityBehaviour
 			}
 			else
 			{
-				transform4.FindChild("Label Name").GetComponent<UILabel>().text = string.Empty;
+				item.FindChild("Label Name").GetComponent<UILabel>().text = string.Empty;
 			}
-			items.Add(transform4);
+			items.Add(item);
 		}
 		PagingPlayers.Init(countPages);
 		PagingPlayers.SetPage(currentPage);
@@ -231,11 +231,11 @@ public class GuiTournamentPlayers : UnityBehaviour
 			{
 				// The rest position of a page is x = -700 * page - 170. A drag more than 50 units
 				// away from it moves one page in the drag's direction.
-				float num = -700 * currentPage + -170;
+				float pageRestX = -PageWidth * currentPage + -170;
 				int oldPage = currentPage;
-				if (Mathf.Abs(num - localPosition.x) > PagingDelta)
+				if (Mathf.Abs(pageRestX - localPosition.x) > PagingDelta)
 				{
-					if (localPosition.x < num)
+					if (localPosition.x < pageRestX)
 					{
 						currentPage++;
 						if (currentPage >= countPages)
@@ -261,17 +261,17 @@ public class GuiTournamentPlayers : UnityBehaviour
 					isPagingAnimation = true;
 				}
 			}
-			float num2 = -700 * currentPage + -170;
-			if (Mathf.Abs(localPosition.x - num2) > 0.1f)
+			float targetX = -PageWidth * currentPage + -170;
+			if (Mathf.Abs(localPosition.x - targetX) > 0.1f)
 			{
 				// Moves 3x the remaining distance per second, but at least 1 unit per frame.
 				// Rounding lands on whole units, so the 0.1 check ends the motion.
-				float num3 = ((num2 - localPosition.x) * 3) * Time.unscaledDeltaTime;
-				if (Mathf.Abs(num3) < 1f)
+				float step = ((targetX - localPosition.x) * 3) * Time.unscaledDeltaTime;
+				if (Mathf.Abs(step) < 1f)
 				{
-					num3 = Mathf.Sign(num3);
+					step = Mathf.Sign(step);
 				}
-				localPosition.x += num3;
+				localPosition.x += step;
 				localPosition.x = Mathf.Round(localPosition.x);
 				anchor.localPosition = localPosition;
 			}
@@ -282,8 +282,8 @@ public class GuiTournamentPlayers : UnityBehaviour
 		}
 		// Turns the menu camera by 0.1 per unit the anchor moved this frame, whether from dragging
 		// or snapping.
-		float num4 = anchor.localPosition.x - anchorPosition.x;
-		GuiMenuCameraHelper.RotateCamera(num4 * 0.1f);
+		float anchorShift = anchor.localPosition.x - anchorPosition.x;
+		GuiMenuCameraHelper.RotateCamera(anchorShift * 0.1f);
 		anchorPosition = anchor.localPosition;
 	}
 }
