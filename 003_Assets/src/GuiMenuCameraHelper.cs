@@ -129,18 +129,18 @@ public static class GuiMenuCameraHelper
 
 	public static void MoveCameraCloser(float delta)
 	{
-		float num = 0.02f;
+		float stepFraction = 0.02f;
 		// Points from the main camera toward CameraObject, so a positive delta moves closer. Each
 		// step is 2% of the current offset, so the approach slows as the distance shrinks. For
 		// example, at distance 50 with delta 1 the camera moves 1 unit.
-		Vector3 vector = GuiMenuManager.Instance.CameraObject.transform.position - Camera.main.gameObject.transform.position;
-		float num2 = 1f;
-		float num3 = ((Profile.ProfileData.EffectiveVersionType != VersionType.Hd) ? 30f : 20f);
-		float num4 = 60f;
-		// Moves only inside [num3, 60], or back toward that range from outside it.
-		if ((Vector3.Distance(GuiMenuManager.Instance.CameraObject.transform.position, Camera.main.gameObject.transform.position) <= num4 && Vector3.Distance(GuiMenuManager.Instance.CameraObject.transform.position, Camera.main.gameObject.transform.position) >= num3) || (Vector3.Distance(GuiMenuManager.Instance.CameraObject.transform.position, Camera.main.gameObject.transform.position) > num4 && delta > 0f) || (Vector3.Distance(GuiMenuManager.Instance.CameraObject.transform.position, Camera.main.gameObject.transform.position) < num3 && delta < 0f))
+		Vector3 toCameraObject = GuiMenuManager.Instance.CameraObject.transform.position - Camera.main.gameObject.transform.position;
+		float speed = 1f;
+		float minDistance = ((Profile.ProfileData.EffectiveVersionType != VersionType.Hd) ? 30f : 20f);
+		float maxDistance = 60f;
+		// Moves only inside [minDistance, maxDistance], or back toward that range from outside it.
+		if ((Vector3.Distance(GuiMenuManager.Instance.CameraObject.transform.position, Camera.main.gameObject.transform.position) <= maxDistance && Vector3.Distance(GuiMenuManager.Instance.CameraObject.transform.position, Camera.main.gameObject.transform.position) >= minDistance) || (Vector3.Distance(GuiMenuManager.Instance.CameraObject.transform.position, Camera.main.gameObject.transform.position) > maxDistance && delta > 0f) || (Vector3.Distance(GuiMenuManager.Instance.CameraObject.transform.position, Camera.main.gameObject.transform.position) < minDistance && delta < 0f))
 		{
-			Camera.main.gameObject.transform.position += vector * delta * num2 * num;
+			Camera.main.gameObject.transform.position += toCameraObject * delta * speed * stepFraction;
 		}
 	}
 
