@@ -18,14 +18,14 @@ public class GuiTarget
 
 	private bool up;
 
-	public GuiTarget(Transform tranform, bool initWSArrow = false)
+	public GuiTarget(Transform target, bool initWSArrow = false)
 	{
-		targetTransform=tranform;
+		targetTransform=target;
 		if (initWSArrow)
 		{
 			// World arrow spawns 75 units above the target, rotated 270 degrees about X.
-			GameObject obj=((GameObject)UnityEngine.Object.Instantiate(Resources.Load(wsArrowPath), new Vector3(tranform.position.x, tranform.position.y+75f, tranform.position.z), Quaternion.Euler(new Vector3(270f, 0f, 0f))));
-			wsArrowTrans=obj.transform;
+			GameObject arrow=((GameObject)UnityEngine.Object.Instantiate(Resources.Load(wsArrowPath), new Vector3(target.position.x, target.position.y+75f, target.position.z), Quaternion.Euler(new Vector3(270f, 0f, 0f))));
+			wsArrowTrans=arrow.transform;
 			updatePosition=wsArrowTrans.position;
 		}
 	}
