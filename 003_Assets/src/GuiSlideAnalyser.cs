@@ -159,20 +159,20 @@ internal class GuiSlideAnalyser
                     if (!CheckZone(touch.position))
                         continue;
 
-                    var fingetId = touch.fingerId;
+                    var fingerId = touch.fingerId;
                     // Entries are never removed; each finger id keeps one entry whose start is
                     // overwritten.
-                    var tev = touches.Find(t => t.FingetId == fingetId);
-                    if (tev != null)
+                    var recordedTouch = touches.Find(t => t.FingerId == fingerId);
+                    if (recordedTouch != null)
                     {
-                        tev.StartTime = Time.time;
-                        tev.Position = touch.position;
+                        recordedTouch.StartTime = Time.time;
+                        recordedTouch.Position = touch.position;
                     }
                     else
                     {
                         var newTouch = new TouchEvent
                         {
-                            FingetId = touch.fingerId,
+                            FingerId = touch.fingerId,
                             StartTime = Time.time,
                             Position = touch.position,
                         };
@@ -181,15 +181,15 @@ internal class GuiSlideAnalyser
                     break;
                 case TouchPhase.Ended:
                 case TouchPhase.Canceled:
-                    fingetId = touch.fingerId;
-                    var touchEvent = touches.Find(t => t.FingetId == fingetId);
+                    fingerId = touch.fingerId;
+                    var touchEvent = touches.Find(t => t.FingerId == fingerId);
                     if (touchEvent != null)
                         if (Time.time - touchEvent.StartTime <= SlideTime)
                             if (Vector2.Distance(touchEvent.Position, touch.position) > minSlideDistance)
                             {
-                                var vector = (touch.position - touchEvent.Position).normalized;
+                                var direction = (touch.position - touchEvent.Position).normalized;
                                 foreach (var slideEvent in slides)
-                                    if (CompareVectors(vector, slideEvent.Vector))
+                                    if (CompareVectors(direction, slideEvent.Vector))
                                     {
                                         var heli = PlayerFactory.GetMineHelicopter();
                                         if (heli != null)
@@ -242,7 +242,7 @@ internal class GuiSlideAnalyser
     {
         public float StartTime;
         public Vector2 Position;
-        public int FingetId;
+        public int FingerId;
     }
 
     private class SlideEvent
