@@ -1003,7 +1003,7 @@ public static class GuiMenuHangar
             bool isSelected = !upgradeSelected && armoryItem.ArmoryItem == currentArmoryItem;
             Texture itemImage = armoryItem.ItemIcon;
 
-            Texture cellImage2 = isSelected ? CommonGameObject.Instance.MenuAndGameTextures["GUI/Textures/Menu3/MenuCornersBold"] : CommonGameObject.Instance.MenuAndGameTextures["GUI/Textures/Menu3/MenuCorners"];
+            Texture itemCellImage = isSelected ? CommonGameObject.Instance.MenuAndGameTextures["GUI/Textures/Menu3/MenuCornersBold"] : CommonGameObject.Instance.MenuAndGameTextures["GUI/Textures/Menu3/MenuCorners"];
 
             float itemImageOpacity = 1;
 
@@ -1049,14 +1049,14 @@ public static class GuiMenuHangar
 
                 int blockWidth = costStringWidth + goldOrSilverTexture.width + margin;
 
-                int offsetToCenterHelicopter1 = canPressButton ? 24 : 12;
+                int offsetToCenterHelicopter = canPressButton ? 24 : 12;
 
-                Rect rect = RectHelper.CreateScaledRect(ScaleType.ScalePosition, i, 390 + offsetToCenterHelicopter1 + 10, 130 - 20, 100 - 10);
+                Rect rect = RectHelper.CreateScaledRect(ScaleType.ScalePosition, i, 390 + offsetToCenterHelicopter + 10, 130 - 20, 100 - 10);
                 rect.x = left + cellXOffsetTemp;
                 rect.x += (130 - blockWidth) / 2 + goldOrSilverTexture.width + margin;
                 LabelHelper.GuiLabel(rect, costString, style);
 
-                rect = RectHelper.CreateScaledRect(ScaleType.ScalePosition, i, 390 + offsetToCenterHelicopter1, goldOrSilverTexture.width, goldOrSilverTexture.height);
+                rect = RectHelper.CreateScaledRect(ScaleType.ScalePosition, i, 390 + offsetToCenterHelicopter, goldOrSilverTexture.width, goldOrSilverTexture.height);
                 rect.x = left + cellXOffsetTemp;
                 rect.x += (130 - blockWidth) / 2;
                 GUI.DrawTexture(rect, goldOrSilverTexture);
@@ -1084,7 +1084,7 @@ public static class GuiMenuHangar
                 GUI.DrawTexture(itemIconRect, itemImage, ScaleMode.ScaleToFit);
             }
 
-            GUI.DrawTexture(rectIcon, cellImage2);
+            GUI.DrawTexture(rectIcon, itemCellImage);
 
             object[] armoryItemObjects = { armoryItem.ArmoryItem, armoryItem.ArmoryItemType };
 
@@ -1198,15 +1198,15 @@ public static class GuiMenuHangar
             rect.y += 3;
             FontHelper.SetFontSize(FontSize.Pt18);
             string upgradeButtonText = LocalizationManager.ToLocalizedString(LocalizationKey.UpgradeHelicopter).ToUpper();
-            GUIStyle style1 = StyleHelper.LabelStyle;
-            style1.normal.textColor = Color.black;
-            style1.alignment = TextAnchor.MiddleCenter;
-            LabelHelper.GuiLabel(rect, upgradeButtonText, style1);
+            GUIStyle style = StyleHelper.LabelStyle;
+            style.normal.textColor = Color.black;
+            style.alignment = TextAnchor.MiddleCenter;
+            LabelHelper.GuiLabel(rect, upgradeButtonText, style);
 
             FontHelper.SetFontSize(FontSize.Pt24);
             string cashText = MoneyHelper.GetFormattedMoneyString(MoneyHelper.GetCostOfUpgrade(Profile.Pilot.Helicopter.HelicopterModelType, currentHelicopterUpgradeType, helicopterUpgradeLevelToBuy, true));
-            style1.alignment = TextAnchor.MiddleLeft;
-            int cashStringWidth = StyleHelper.GetStringWidth(cashText, style1);
+            style.alignment = TextAnchor.MiddleLeft;
+            int cashStringWidth = StyleHelper.GetStringWidth(cashText, style);
             Texture goldOrSilverImage = isTypeGold ? CommonGameObject.Instance.MenuAndGameTextures["GUI/Textures/Menu3/MenuGoldSmall"] : CommonGameObject.Instance.MenuAndGameTextures["GUI/Textures/Menu3/MenuSilverSmall"];
             int horizontalMargin = DeviceMultipliers.ConvertToHorizontalMultiplier(5);
 
@@ -1220,14 +1220,14 @@ public static class GuiMenuHangar
 
             if (canPressButton)
             {
-                style1.normal.textColor = isTypeGold ? ColorHelper.OrangeColor : ColorHelper.LightGreyColor;
+                style.normal.textColor = isTypeGold ? ColorHelper.OrangeColor : ColorHelper.LightGreyColor;
             }
             else
             {
-                style1.normal.textColor = ColorHelper.DarkGreyColor;
+                style.normal.textColor = ColorHelper.DarkGreyColor;
             }
 
-            LabelHelper.GuiLabel(rect, cashText, style1);
+            LabelHelper.GuiLabel(rect, cashText, style);
             rect = RectHelper.CreateScaledRect(ScaleType.ScalePosition, DeviceMultipliers.ConvertToHorizontalMultiplier(goldOrSilverImage.width), 390 + offsetToCenterHelicopter, goldOrSilverImage.width, goldOrSilverImage.height, DeviceMultipliers.ConvertToHorizontalMultiplier(480), 408);
             rect.x = left + (dIndent == 10 ? DeviceMultipliers.ConvertToHorizontalMultiplier(2) : 0) + 9;
             rect.x += (int)((130 - blockWidth) / 2);
@@ -1238,10 +1238,10 @@ public static class GuiMenuHangar
                 rect = RectHelper.CreateScaledRect(ScaleType.ScalePosition, DeviceMultipliers.ConvertToHorizontalMultiplier(130), 402, 130, 24);
                 rect.x = left + (dIndent == 10 ? DeviceMultipliers.ConvertToHorizontalMultiplier(2) : 0) + 9;
                 FontHelper.SetFontSize(FontSize.Pt24);
-                style1.alignment = TextAnchor.MiddleCenter;
-                style1.normal.textColor = isTypeGold ? ColorHelper.OrangeColor : ColorHelper.LightGreyColor;
+                style.alignment = TextAnchor.MiddleCenter;
+                style.normal.textColor = isTypeGold ? ColorHelper.OrangeColor : ColorHelper.LightGreyColor;
                 upgradeButtonText = LocalizationManager.ToLocalizedString(LocalizationKey.Buy).ToUpper();
-                LabelHelper.GuiLabel(rect, upgradeButtonText, style1);
+                LabelHelper.GuiLabel(rect, upgradeButtonText, style);
             }
 
             i += Mathf.RoundToInt(dIndent + rect.width);
@@ -1254,15 +1254,15 @@ public static class GuiMenuHangar
             bool isSelected = !upgradeSelected && armoryItem.ArmoryItem == currentArmoryItem;
             Texture itemImage = armoryItem.ItemIcon;
 
-            Texture cellImage2 = isSelected ? GuiMenuManager.Instance.MainMenuTextures["GUI/Textures/Menu3/MenuDropUpButtonNoOn"] : GuiMenuManager.Instance.MainMenuTextures["GUI/Textures/Menu3/MenuDropUpButtonNo"];
+            Texture itemCellImage = isSelected ? GuiMenuManager.Instance.MainMenuTextures["GUI/Textures/Menu3/MenuDropUpButtonNoOn"] : GuiMenuManager.Instance.MainMenuTextures["GUI/Textures/Menu3/MenuDropUpButtonNo"];
 
-            GUIStyle style1 = StyleHelper.LabelStyle;
+            GUIStyle style = StyleHelper.LabelStyle;
 
-            Rect rectIcon = RectHelper.CreateScaledRect(ScaleType.ScalePosition, i - 2, moveTopAndBottom, cellImage2.width, cellImage2.height, moveToRightAndLeft);
+            Rect rectIcon = RectHelper.CreateScaledRect(ScaleType.ScalePosition, i - 2, moveTopAndBottom, itemCellImage.width, itemCellImage.height, moveToRightAndLeft);
             float cellXOffsetTemp = (9 + (dIndent == 10 ? DeviceMultipliers.ConvertToHorizontalMultiplier(2) : 0)) + (dIndent + rectIcon.width) * j;
             rectIcon.x = left - 2 + cellXOffsetTemp;
 
-            GUI.DrawTexture(rectIcon, cellImage2);
+            GUI.DrawTexture(rectIcon, itemCellImage);
 
             if (isSelected && !ArmoryManager.IsDefaultItem(armoryItem.ArmoryItem))
             {
@@ -1271,37 +1271,37 @@ public static class GuiMenuHangar
                 rectPointer = RectHelper.CreateScaledRect(ScaleType.ScalePosition, i, 390, 130, 24);
                 rectPointer.x = left + cellXOffsetTemp;
                 FontHelper.SetFontSize(FontSize.Pt24);
-                style1.alignment = TextAnchor.MiddleCenter;
+                style.alignment = TextAnchor.MiddleCenter;
                 if (canPressButton)
                 {
-                    style1.normal.textColor = armoryItem.IsGold ? ColorHelper.OrangeColor : ColorHelper.LightGreyColor;
+                    style.normal.textColor = armoryItem.IsGold ? ColorHelper.OrangeColor : ColorHelper.LightGreyColor;
                 }
                 else
                 {
-                    style1.normal.textColor = ColorHelper.DarkGreyColor;
+                    style.normal.textColor = ColorHelper.DarkGreyColor;
                 }
 
                 if (canPressButton)
                 {
-                    LabelHelper.GuiLabel(rectPointer, LocalizationManager.ToLocalizedString(LocalizationKey.Buy).ToUpper(), style1);
+                    LabelHelper.GuiLabel(rectPointer, LocalizationManager.ToLocalizedString(LocalizationKey.Buy).ToUpper(), style);
                 }
                 FontHelper.SetFontSize(FontSize.Pt18);
                 string costString = MoneyHelper.GetFormattedMoneyString(armoryItem.Price);
-                style1.alignment = TextAnchor.MiddleLeft;
-                int costStringWidth = StyleHelper.GetStringWidth(costString, style1);
+                style.alignment = TextAnchor.MiddleLeft;
+                int costStringWidth = StyleHelper.GetStringWidth(costString, style);
                 Texture goldOrSilverTexture = armoryItem.IsGold ? CommonGameObject.Instance.MenuAndGameTextures["GUI/Textures/Menu3/MenuGoldSmall"] : CommonGameObject.Instance.MenuAndGameTextures["GUI/Textures/Menu3/MenuSilverSmall"];
                 int margin = 5;
 
                 int blockWidth = costStringWidth + goldOrSilverTexture.width + margin;
 
-                int offsetToCenterHelicopter1 = canPressButton ? 24 : 12;
+                int offsetToCenterHelicopter = canPressButton ? 24 : 12;
 
-                Rect rect = RectHelper.CreateScaledRect(ScaleType.ScalePosition, i, 390 + offsetToCenterHelicopter1 + 10, 130 - 20, 100 - 10);
+                Rect rect = RectHelper.CreateScaledRect(ScaleType.ScalePosition, i, 390 + offsetToCenterHelicopter + 10, 130 - 20, 100 - 10);
                 rect.x = left + cellXOffsetTemp;
                 rect.x += (130 - blockWidth) / 2 + goldOrSilverTexture.width + margin;
-                LabelHelper.GuiLabel(rect, costString, style1);
+                LabelHelper.GuiLabel(rect, costString, style);
 
-                rect = RectHelper.CreateScaledRect(ScaleType.ScalePosition, i, 390 + offsetToCenterHelicopter1, goldOrSilverTexture.width, goldOrSilverTexture.height);
+                rect = RectHelper.CreateScaledRect(ScaleType.ScalePosition, i, 390 + offsetToCenterHelicopter, goldOrSilverTexture.width, goldOrSilverTexture.height);
                 rect.x = left + cellXOffsetTemp;
                 rect.x += (int)((130 - blockWidth) / 2);
                 GUI.DrawTexture(rect, goldOrSilverTexture);
@@ -1309,17 +1309,17 @@ public static class GuiMenuHangar
                 rectPointer = RectHelper.CreateScaledRect(ScaleType.ScalePosition, i, 438, 130, 24);
                 rectPointer.x = left + cellXOffsetTemp;
                 FontHelper.SetFontSize(FontSize.Pt24);
-                style1.alignment = TextAnchor.MiddleCenter;
+                style.alignment = TextAnchor.MiddleCenter;
                 if (canPressButton)
                 {
-                    style1.normal.textColor = ColorHelper.AlmostWhiteColor;
+                    style.normal.textColor = ColorHelper.AlmostWhiteColor;
                 }
                 else
                 {
-                    style1.normal.textColor = ColorHelper.DarkGreyColor;
+                    style.normal.textColor = ColorHelper.DarkGreyColor;
                 }
                 string text = "x" + ArmoryManager.GetPackSize(currentArmoryItem);
-                LabelHelper.GuiLabel(rectPointer, text, style1);
+                LabelHelper.GuiLabel(rectPointer, text, style);
             }
             else
             {
@@ -1337,10 +1337,10 @@ public static class GuiMenuHangar
             rectPointer = RectHelper.CreateScaledRect(ScaleType.ScalePosition, i, 482, Mathf.RoundToInt(rectIcon.width + dIndent), 24);
             rectPointer.x = left - (rectPointer.width - rectIcon.width) / 2 + cellXOffsetTemp;
             FontHelper.SetFontSize(FontSize.Pt18);
-            style1 = StyleHelper.LabelStyle;
-            style1.normal.textColor = (!upgradeSelected && armoryItem.ArmoryItem == currentArmoryItem) ? ColorHelper.AlmostWhiteColor : ColorHelper.GreyColor;
-            style1.alignment = TextAnchor.MiddleCenter;
-            LabelHelper.GuiLabel(rectPointer, armoryItem.NameShort.ToUpper(), style1);
+            style = StyleHelper.LabelStyle;
+            style.normal.textColor = (!upgradeSelected && armoryItem.ArmoryItem == currentArmoryItem) ? ColorHelper.AlmostWhiteColor : ColorHelper.GreyColor;
+            style.alignment = TextAnchor.MiddleCenter;
+            LabelHelper.GuiLabel(rectPointer, armoryItem.NameShort.ToUpper(), style);
 
             if (!ArmoryManager.IsDefaultItem(armoryItem.ArmoryItem) && !isSelected && ArmoryManager.GetCount(armoryItem.ArmoryItem) > 0)
             {
@@ -1348,10 +1348,10 @@ public static class GuiMenuHangar
                 rectPointer.x = left + cellXOffsetTemp;
 
                 FontHelper.SetFontSize(FontSize.Pt24);
-                style1 = StyleHelper.LabelStyle;
-                style1.normal.textColor = ColorHelper.AlmostWhiteColor;
-                style1.alignment = TextAnchor.MiddleCenter;
-                LabelHelper.GuiLabel(rectPointer, armoryItem.CountPurchased.ToString(), style1);
+                style = StyleHelper.LabelStyle;
+                style.normal.textColor = ColorHelper.AlmostWhiteColor;
+                style.alignment = TextAnchor.MiddleCenter;
+                LabelHelper.GuiLabel(rectPointer, armoryItem.CountPurchased.ToString(), style);
             }
 
             i += Mathf.RoundToInt(dIndent + rectIcon.width);
