@@ -586,17 +586,17 @@ public static class GuiMenuProfile
 
         // Statistics
         var label = LocalizationManager.ToLocalizedString(LocalizationKey.Statistics);
-        // The active tab's button gets isEnabled false and isEnabled2 true; the other tab gets the
-        // reverse.
-        var isEnabled = dialog != GuiMenuProfile.Dialog.ViewPilotStatistic;
-        var isEnabled2 = dialog == GuiMenuProfile.Dialog.ViewPilotStatistic;
-        GuiMenuCommon.Draw.DrawRightButtonsOnAnyWindow(new Delegates.DelegateWithManyParameters(GuiMenuProfile.OnStatisticCilck), null, label, offsetLeft, offsetTop, LeftNotScaleFrom, TopNotScaleFrom, 0, 0, false, TextAnchor.UpperCenter, false, false, true, false, isEnabled, isEnabled2);
+        // The active tab's button gets isMarked false and invertEnabledColor true; the other tab
+        // gets the reverse.
+        var isMarked = dialog != GuiMenuProfile.Dialog.ViewPilotStatistic;
+        var invertEnabledColor = dialog == GuiMenuProfile.Dialog.ViewPilotStatistic;
+        GuiMenuCommon.Draw.DrawRightButtonsOnAnyWindow(new Delegates.DelegateWithManyParameters(GuiMenuProfile.OnStatisticCilck), null, label, offsetLeft, offsetTop, LeftNotScaleFrom, TopNotScaleFrom, 0, 0, false, TextAnchor.UpperCenter, false, false, true, false, isMarked, invertEnabledColor);
 
         // Awards
         label = LocalizationManager.ToLocalizedString(LocalizationKey.Rewards); 
-        isEnabled = dialog != GuiMenuProfile.Dialog.ViewRewards;
-        isEnabled2 = dialog == GuiMenuProfile.Dialog.ViewRewards;
-        GuiMenuCommon.Draw.DrawRightButtonsOnAnyWindow(new Delegates.DelegateWithManyParameters(GuiMenuProfile.OnRewardCilck), null, label, offsetLeft, offsetTop, LeftNotScaleFrom, TopNotScaleFrom, offsetBetweenButtons, 0, true, TextAnchor.UpperCenter, false, false, true, false, isEnabled, isEnabled2);
+        isMarked = dialog != GuiMenuProfile.Dialog.ViewRewards;
+        invertEnabledColor = dialog == GuiMenuProfile.Dialog.ViewRewards;
+        GuiMenuCommon.Draw.DrawRightButtonsOnAnyWindow(new Delegates.DelegateWithManyParameters(GuiMenuProfile.OnRewardCilck), null, label, offsetLeft, offsetTop, LeftNotScaleFrom, TopNotScaleFrom, offsetBetweenButtons, 0, true, TextAnchor.UpperCenter, false, false, true, false, isMarked, invertEnabledColor);
     }
 
     private static void DrawStatisticFirstColumn()
