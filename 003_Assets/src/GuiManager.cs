@@ -1696,10 +1696,10 @@ public class GuiManager : UnityBehaviour
         {
             // The height needle turns from 40 degrees at height 0 to -40 degrees at height 1. The
             // speed needle turns from 140 degrees at speed 0 to 220 degrees at speed 1.
-            var euler1 = 40 - 80 * height;
-            crossHairHeightTransform.localRotation = Quaternion.Euler(0, 0, euler1);
-            var euler2 = 140 + 80 * speed;
-            crossHairSpeedTransform.localRotation = Quaternion.Euler(0, 0, euler2);
+            var heightNeedleAngle = 40 - 80 * height;
+            crossHairHeightTransform.localRotation = Quaternion.Euler(0, 0, heightNeedleAngle);
+            var speedNeedleAngle = 140 + 80 * speed;
+            crossHairSpeedTransform.localRotation = Quaternion.Euler(0, 0, speedNeedleAngle);
 
             if (crosshairAltTrans != null)
             {

@@ -128,9 +128,9 @@ public static partial class GuiMenuChooseMission
 
     private static void DrawCentralButton()
     {
-        string buttonLabel1 = LocalizationManager.ToLocalizedString(LocalizationKey.Play).ToUpper();
+        string buttonLabel = LocalizationManager.ToLocalizedString(LocalizationKey.Play).ToUpper();
 
-        GuiMenuCommon.Draw.DrawBottomCentralButton(buttonLabel1,
+        GuiMenuCommon.Draw.DrawBottomCentralButton(buttonLabel,
                                                    OnPlayClick ,
                                                    Consts.MainWindowSmallLeft + 426,
                                                    414,

@@ -85,9 +85,9 @@ public class GuiTournamentGameResultItem : MonoBehaviour
         Texture userPicture = GameCenterUserFacebookPictureHelper.GetFacebookPictureOfUser(userId,
             (facebookAvatar) =>
             {
-                var userPictutre2 =
+                var refetchedPicture =
                     GameCenterUserFacebookPictureHelper.GetFacebookPictureOfUser(facebookAvatar.UserId, null);
-                SetPlayerAvatar(avatarTexture, userPictutre2);
+                SetPlayerAvatar(avatarTexture, refetchedPicture);
             }
         );
         
@@ -106,8 +106,8 @@ public class GuiTournamentGameResultItem : MonoBehaviour
             var scale = avatarTexture.cachedTransform.localScale;
             // Fits the pixel-perfect size into an 18 by 18 box keeping aspect; a 36 by 72 picture
             // scales by 0.25 to 9 by 18.
-            float scaleAccordToSocialV2 = Mathf.Min(18.0f / scale.x, 18.0f / scale.y);
-            avatarTexture.cachedTransform.localScale = scale * scaleAccordToSocialV2;
+            float fitScale = Mathf.Min(18.0f / scale.x, 18.0f / scale.y);
+            avatarTexture.cachedTransform.localScale = scale * fitScale;
         }      
     }
 
