@@ -592,7 +592,7 @@ public class GuiMenuManager : UnityBehaviour, IGui
 
     public bool Back()
     {
-        var b = true;
+        var handled = true;
 
         switch (DialogsHelper.CurrentDialog)
         {
@@ -659,11 +659,11 @@ public class GuiMenuManager : UnityBehaviour, IGui
             // MainMenu and every dialog not listed land here. The false result tells the caller
             // that no dialog handled Back.
             default:
-                b = false;
+                handled = false;
                 break;
         }
 
-        return b;
+        return handled;
     }
 
     public void LoadHangarObject(GameObject hangarObject)

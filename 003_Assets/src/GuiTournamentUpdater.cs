@@ -395,29 +395,29 @@ public class GuiTournamentUpdater : MonoBehaviour
 	/// </summary>
 	public static void AddToCache(Tournament tournamentDetailed)
 	{
-		var tmp = TournamentsCache.Find(t => t.Id == tournamentDetailed.Id);
-		if (tmp != null)
+		var cached = TournamentsCache.Find(t => t.Id == tournamentDetailed.Id);
+		if (cached != null)
 		{
-			TournamentsCache.Remove(tmp);
+			TournamentsCache.Remove(cached);
 		}
 		TournamentsCache.Add(tournamentDetailed);
 	}
 
 	public static void RemoveFromCache(Tournament tournamentDetailed)
 	{
-		var tmp = TournamentsCache.Find(t => t.Id == tournamentDetailed.Id);
-		if (tmp != null)
+		var cached = TournamentsCache.Find(t => t.Id == tournamentDetailed.Id);
+		if (cached != null)
 		{
-			TournamentsCache.Remove(tmp);
+			TournamentsCache.Remove(cached);
 		}
 	}
 
 	public static void RemoveFromCacheById(int tournamentId)
 	{
-		var tmp = TournamentsCache.Find(t => t.Id == tournamentId);
-		if (tmp != null)
+		var cached = TournamentsCache.Find(t => t.Id == tournamentId);
+		if (cached != null)
 		{
-			TournamentsCache.Remove(tmp);
+			TournamentsCache.Remove(cached);
 		}
 	}
 
@@ -428,30 +428,30 @@ public class GuiTournamentUpdater : MonoBehaviour
 
 	private static bool CheckTournamensCache(Tournament selectedTournament)
 	{
-		bool finded = false;
-		var tmp = TournamentsCache.Find(t => t.Id == selectedTournament.Id);
-		if (tmp != null)
+		bool found = false;
+		var cached = TournamentsCache.Find(t => t.Id == selectedTournament.Id);
+		if (cached != null)
 		{
-			Instance.SelectedTournament = tmp;
+			Instance.SelectedTournament = cached;
 			Instance.timerSelectedTournament = GetRefreshTime(Instance.SelectedTournament);
 			Instance.InvokeSelectedTournamentLoaded();
-			finded = true;
+			found = true;
 		}
-		return finded;
+		return found;
 	}
 
 	private static bool CheckTournamensCacheCurrent(Tournament currentTournament)
 	{
-		bool finded = false;
-		var tmp = TournamentsCache.Find(t => t.Id == currentTournament.Id);
-		if (tmp != null)
+		bool found = false;
+		var cached = TournamentsCache.Find(t => t.Id == currentTournament.Id);
+		if (cached != null)
 		{
-			CurrentTournament = tmp;
+			CurrentTournament = cached;
 			Instance.timerCurrentTournament = GetRefreshTime(CurrentTournament);
 			Instance.InvokeCurrentTournamentLoaded();
-			finded = true;
+			found = true;
 		}
-		return finded;
+		return found;
 	}
 
 	#endregion

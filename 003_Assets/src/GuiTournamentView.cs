@@ -51,19 +51,19 @@ public class GuiTournamentView : MonoBehaviour
 
     GameObject LoadViewFromPrefabToTransform(string prefab, Transform parentTransform)
     {
-        var res = (GameObject)Instantiate(Resources.Load(prefab));
-        res.transform.parent = parentTransform;
-        res.transform.localScale = Vector3.one;
-        res.transform.localPosition = Vector3.zero;
-        return res;
+        var view = (GameObject)Instantiate(Resources.Load(prefab));
+        view.transform.parent = parentTransform;
+        view.transform.localScale = Vector3.one;
+        view.transform.localPosition = Vector3.zero;
+        return view;
     }
 
     GameObject LoadChildViewFromPrefab(string prefab)
     {
-        var res = LoadViewFromPrefabToTransform(prefab, transform.FindChild("Anchor Popup"));
+        var view = LoadViewFromPrefabToTransform(prefab, transform.FindChild("Anchor Popup"));
         // z = -8 places the popup in front of the main view.
-        res.transform.localPosition = Vector3.zero - 8 * Vector3.forward;
-        return res;
+        view.transform.localPosition = Vector3.zero - 8 * Vector3.forward;
+        return view;
     }
 
     void LoadTournamentTreeView()
