@@ -1707,37 +1707,37 @@ public class GuiManager : UnityBehaviour
                 // so its roll is reset each frame rather than following the camera.
                 crosshairAltTrans.Rotate(Vector3.forward, -crosshairAltTrans.rotation.eulerAngles.z);
                 crossHairAltMaterial.SetTextureOffset("_MainTex", new Vector2(1, height * 10));
-                var nums = new int[4];
-                var h = (int)absHeight;
-                var i = 0;
+                var digits = new int[4];
+                var altitude = (int)absHeight;
+                var digitIndex = 0;
                 if (crossHairAltMaterialHeight != null)
                 {
                     // Splits the integer height into decimal digits, lowest first. For absHeight
-                    // 305.7, h is 305 and nums becomes {5, 0, 3, 0}, so _1st holds the units
-                    // digit. The array holds four digits, so this covers heights from 0 to 9999. A
-                    // height of 0 skips the loop and sends four zeros.
-                    for (; h != 0; h /= 10) nums[i++] = h % 10;
+                    // 305.7, altitude is 305 and digits becomes {5, 0, 3, 0}, so _1st holds the
+                    // units digit. The array holds four digits, so this covers heights from 0 to
+                    // 9999. A height of 0 skips the loop and sends four zeros.
+                    for (; altitude != 0; altitude /= 10) digits[digitIndex++] = altitude % 10;
 
-                    crossHairAltMaterialHeight.SetFloat("_1st", nums[0]);
-                    crossHairAltMaterialHeight.SetFloat("_2nd", nums[1]);
-                    crossHairAltMaterialHeight.SetFloat("_3rd", nums[2]);
-                    crossHairAltMaterialHeight.SetFloat("_4th", nums[3]);
+                    crossHairAltMaterialHeight.SetFloat("_1st", digits[0]);
+                    crossHairAltMaterialHeight.SetFloat("_2nd", digits[1]);
+                    crossHairAltMaterialHeight.SetFloat("_3rd", digits[2]);
+                    crossHairAltMaterialHeight.SetFloat("_4th", digits[3]);
                 }
 
                 if (crossHairAltMaterialSpeed != null)
                 {
-                    var s = (int)absSpeed;
-                    i = 0;
+                    var speedValue = (int)absSpeed;
+                    digitIndex = 0;
                     // The first three slots still hold height digits from the loop above. They are
                     // cleared so that a speed with fewer digits shows zeros rather than leftover
                     // height digits. For absSpeed 42 the shader gets 2, 4, 0. Only three digits
-                    // are sent, so nums[3] is never read for speed and is left as it was.
-                    nums[0] = nums[1] = nums[2] = 0;
-                    for (; s != 0; s /= 10) nums[i++] = s % 10;
+                    // are sent, so digits[3] is never read for speed and is left as it was.
+                    digits[0] = digits[1] = digits[2] = 0;
+                    for (; speedValue != 0; speedValue /= 10) digits[digitIndex++] = speedValue % 10;
 
-                    crossHairAltMaterialSpeed.SetFloat("_1st", nums[0]);
-                    crossHairAltMaterialSpeed.SetFloat("_2nd", nums[1]);
-                    crossHairAltMaterialSpeed.SetFloat("_3rd", nums[2]);
+                    crossHairAltMaterialSpeed.SetFloat("_1st", digits[0]);
+                    crossHairAltMaterialSpeed.SetFloat("_2nd", digits[1]);
+                    crossHairAltMaterialSpeed.SetFloat("_3rd", digits[2]);
                 }
             }
         }

@@ -385,18 +385,18 @@ public static class GuiMenuPromotion
 
     private static string GetTimeLostString(TimeSpan timeLeft)
     {
-        string s;
+        string timeText;
         // Under 100 hours the time shows as unpadded hours:minutes:seconds. For example, 2 h 5 m 7
         // s gives "2:5:7". From 100 hours up it shows days and hours with localized units.
         if (timeLeft.TotalHours < 100)
         {
-            s = string.Format("{0}:{1}:{2}", (int)timeLeft.TotalHours, timeLeft.Minutes, timeLeft.Seconds);
+            timeText = string.Format("{0}:{1}:{2}", (int)timeLeft.TotalHours, timeLeft.Minutes, timeLeft.Seconds);
         }
         else
         {
-            s = string.Format("{0}{1} {2}{3}", timeLeft.Days, LocalizationManager.ToLocalizedString(LocalizationKey.Days),timeLeft.Hours, LocalizationManager.ToLocalizedString(LocalizationKey.Hours));
+            timeText = string.Format("{0}{1} {2}{3}", timeLeft.Days, LocalizationManager.ToLocalizedString(LocalizationKey.Days),timeLeft.Hours, LocalizationManager.ToLocalizedString(LocalizationKey.Hours));
         }
-        return s;
+        return timeText;
     }
 
     private static void OnBuyItemClick(object[] absoluteIndex)
