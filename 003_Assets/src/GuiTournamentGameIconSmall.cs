@@ -56,19 +56,19 @@ public class GuiTournamentGameIconSmall : MonoBehaviour
             spriteBorder.color = Color.gray;
         }
 
-        var tw = this.transform.FindChild("Sprite Border").GetComponent<TweenColor>();
+        var borderTween = this.transform.FindChild("Sprite Border").GetComponent<TweenColor>();
         if (this.currentGame.Status == TournamentGameStatus.Running)
         {
-            tw.enabled = true;
+            borderTween.enabled = true;
             // The tween reads the border colour chosen above, so that colour must be set first.
             // The frame pulses between it and the same colour at 0.25 alpha.
-            tw.from = spriteBorder.color;
-            tw.to = new Color(spriteBorder.color.r, spriteBorder.color.g, spriteBorder.color.b, 0.25f);
+            borderTween.from = spriteBorder.color;
+            borderTween.to = new Color(spriteBorder.color.r, spriteBorder.color.g, spriteBorder.color.b, 0.25f);
         }
         else
         {
             // Disabled so the tween cannot overwrite the colour just set.
-            tw.enabled = false;
+            borderTween.enabled = false;
         }
     }
 
@@ -78,9 +78,9 @@ public class GuiTournamentGameIconSmall : MonoBehaviour
         this.currentGame = null;
 
         var spriteBorder = this.transform.FindChild("Sprite Border").GetComponent<UISlicedSprite>();
-        var tw = this.transform.FindChild("Sprite Border").GetComponent<TweenColor>();
+        var borderTween = this.transform.FindChild("Sprite Border").GetComponent<TweenColor>();
         spriteBorder.color = Color.black;
-        tw.enabled = false;
+        borderTween.enabled = false;
         var nameLabel1 = this.transform.FindChild("Label Name 1").GetComponent<UILabel>();
         var nameLabel2 = this.transform.FindChild("Label Name 2").GetComponent<UILabel>();
         nameLabel1.text = string.Empty;

@@ -50,9 +50,9 @@ public class GuiTournamentLoading : MonoBehaviour
     {
         //A safe guard. We cannot allow the loading bar to stay forever.
         //If a timer goes off in the Update(), force a cleanup and close all plugins.
-        UILabel lb = transform.FindChild("Anchor").FindChild("Label Loading").GetComponent<UILabel>();
+        UILabel loadingLabel = transform.FindChild("Anchor").FindChild("Label Loading").GetComponent<UILabel>();
         // Localized on every Show, so the text follows the current language.
-        GuiTournamentLocalizer.LocalizeLabel(lb, LocalizationKey.Loading);
+        GuiTournamentLocalizer.LocalizeLabel(loadingLabel, LocalizationKey.Loading);
 
         // Z of -50 brings the panel in front, and Hide pushes it back to 50.
         Instance.panel.transform.localPosition = new Vector3(0,0,-50);

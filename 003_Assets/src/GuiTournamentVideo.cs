@@ -118,9 +118,9 @@ public class GuiTournamentVideo : MonoBehaviour
     {
     }
 
-    private void OnSliderTimeChange(float val)
+    private void OnSliderTimeChange(float playTime)
     {
-        VideoPlayer.ChangePlayTime(val);
+        VideoPlayer.ChangePlayTime(playTime);
     }
 
     /// <summary>
@@ -156,16 +156,16 @@ public class GuiTournamentVideo : MonoBehaviour
         {
             var userId = Parser.To<int>(kvp.Key);
             var nick = kvp.Value;
-            var mod = ((GameObject)Instantiate(PlayerRatingObject)).transform;
-            mod.parent = RatingPanel;
-            mod.localScale = Vector3.one;
-            mod.localPosition = new Vector3(RatingOffsetX, RatingOffsetY - (i * RatingDY));
-            mod.FindChild("Rating").GetComponent<UIFilledSprite>().color = colorNotArrive;
-            mod.FindChild("Label Name").GetComponent<UILabel>().text = nick;
-            var ui = mod.GetComponent<GuiTournamentVideoRating>();
-            ui.HelicoperId = userId;
-            ui.VideoGui = this;
-            ratingList.Add(mod);
+            var ratingRow = ((GameObject)Instantiate(PlayerRatingObject)).transform;
+            ratingRow.parent = RatingPanel;
+            ratingRow.localScale = Vector3.one;
+            ratingRow.localPosition = new Vector3(RatingOffsetX, RatingOffsetY - (i * RatingDY));
+            ratingRow.FindChild("Rating").GetComponent<UIFilledSprite>().color = colorNotArrive;
+            ratingRow.FindChild("Label Name").GetComponent<UILabel>().text = nick;
+            var rating = ratingRow.GetComponent<GuiTournamentVideoRating>();
+            rating.HelicoperId = userId;
+            rating.VideoGui = this;
+            ratingList.Add(ratingRow);
             // Maps each user id to its row in ratingList; UpdateRatingTable reorders the rows
             // through this map.
             helicopterIndexes.Add(userId, i);
