@@ -94,28 +94,28 @@ public class HelicopterControl : PlayerGameObject
 		if (EnableUserInput)
 		{
 			ShowFps();
-			float num = joy.position.x;
-			float num2 = joy.position.y;
+			float axisHorizontal = joy.position.x;
+			float axisVertical = joy.position.y;
 			// Tilt is read relative to the calibration sample taken in Start, so the starting pose
 			// counts as neutral.
-			float num3 = (Input.acceleration - calibration).x * 2f;
-			float num4 = -(Input.acceleration - calibration).y * 2.5f;
+			float axisForward = (Input.acceleration - calibration).x * 2f;
+			float axisRotation = -(Input.acceleration - calibration).y * 2.5f;
 			// Below magnitude 1 the value is squared with its sign kept, giving a dead-zone feel:
 			// 0.5 becomes 0.25, while 1.2 stays 1.2.
-			if (Mathf.Abs(num3) < 1f)
+			if (Mathf.Abs(axisForward) < 1f)
 			{
-				num3 = num3 * num3 * Mathf.Sign(num3);
+				axisForward = axisForward * axisForward * Mathf.Sign(axisForward);
 			}
-			if (Mathf.Abs(num4) < 1f)
+			if (Mathf.Abs(axisRotation) < 1f)
 			{
-				num4 = num4 * num4 * Mathf.Sign(num4);
+				axisRotation = axisRotation * axisRotation * Mathf.Sign(axisRotation);
 			}
 			// Strafe is assigned fresh each frame, so it stops as soon as the joystick is
 			// released; climb and forward speed accumulate.
-			force.x = 0.5f * num * Time.unscaledDeltaTime;
-			force.y += 0.75f * num2 * Time.unscaledDeltaTime;
-			force.z += 1.5f * num3 * Time.unscaledDeltaTime;
-			rotation = 30f * num4 * Time.unscaledDeltaTime;
+			force.x = 0.5f * axisHorizontal * Time.unscaledDeltaTime;
+			force.y += 0.75f * axisVertical * Time.unscaledDeltaTime;
+			force.z += 1.5f * axisForward * Time.unscaledDeltaTime;
+			rotation = 30f * axisRotation * Time.unscaledDeltaTime;
 			// Damping per frame: at 60 fps force.y keeps about 96.7% and force.z about 99.2% of
 			// its value each frame.
 			force.y = force.y * (1f - 2f * Time.unscaledDeltaTime);
@@ -141,11 +141,11 @@ public class HelicopterControl : PlayerGameObject
 			// Smoothed tilt targets: the camera follows at rates 2 and 4 and the body at slower
 			// rates, so the body lags behind the view.
 			modelRotationCurrent.z += (15f * (force.z / forceLimits.z) - modelRotationCurrent.z) * 2f * Time.unscaledDeltaTime;
-			modelRotationCurrent.x += (25f * num - modelRotationCurrent.x) * 4f * Time.unscaledDeltaTime;
-			modelRotationCurrent.y += (num4 - modelRotationCurrent.y) * 4f * Time.unscaledDeltaTime;
+			modelRotationCurrent.x += (25f * axisHorizontal - modelRotationCurrent.x) * 4f * Time.unscaledDeltaTime;
+			modelRotationCurrent.y += (axisRotation - modelRotationCurrent.y) * 4f * Time.unscaledDeltaTime;
 			bodyRotationCurrent.z += (15f * (force.z / forceLimits.z) - bodyRotationCurrent.z) * 0.75f * Time.unscaledDeltaTime;
-			bodyRotationCurrent.x += (25f * num - bodyRotationCurrent.x) * 1.5f * Time.unscaledDeltaTime;
-			bodyRotationCurrent.y += (num4 - bodyRotationCurrent.y) * 1.5f * Time.unscaledDeltaTime;
+			bodyRotationCurrent.x += (25f * axisHorizontal - bodyRotationCurrent.x) * 1.5f * Time.unscaledDeltaTime;
+			bodyRotationCurrent.y += (axisRotation - bodyRotationCurrent.y) * 1.5f * Time.unscaledDeltaTime;
 			body.Rotate(Vector3.right, bodyRotationCurrent.z);
 			body.Rotate(Vector3.forward, -bodyRotationCurrent.x);
 			body.Rotate(Vector3.up, 10f * bodyRotationCurrent.y);
@@ -174,23 +174,22 @@ public class HelicopterControl : PlayerGameObject
 					fireTimeout = 0f;
 					effFireLeft.Shoot();
 					effFireRight.Shoot();
-					GameObject gameObject = (GameObject)Instantiate(Resources.Load("Prefabs/eff bullet"));
+					GameObject bullet = (GameObject)Instantiate(Resources.Load("Prefabs/eff bullet"));
 					if (fireLeft)
 					{
-						gameObject.transform.position = effFireLeft.transform.position;
-						gameObject.transform.forward = effFireLeft.transform.forward;
-						// The random unit-sphere offset scaled by 0.005 adds a slight spread; the
-						// same value is declared as fireSpray, which is not used here.
-						gameObject.rigidbody.velocity = (effFireLeft.transform.forward + UnityEngine.Random.onUnitSphere * 0.005f) * 10f;
+						bullet.transform.position = effFireLeft.transform.position;
+						bullet.transform.forward = effFireLeft.transform.forward;
+						// The random unit-sphere offset scaled by fireSpray adds a slight spread.
+						bullet.rigidbody.velocity = (effFireLeft.transform.forward + UnityEngine.Random.onUnitSphere * fireSpray) * 10f;
 					}
 					else
 					{
-						gameObject.transform.position = effFireRight.transform.position;
-						gameObject.transform.forward = effFireRight.transform.forward;
-						gameObject.rigidbody.velocity = (effFireRight.transform.forward + UnityEngine.Random.onUnitSphere * 0.005f) * 10f;
+						bullet.transform.position = effFireRight.transform.position;
+						bullet.transform.forward = effFireRight.transform.forward;
+						bullet.rigidbody.velocity = (effFireRight.transform.forward + UnityEngine.Random.onUnitSphere * fireSpray) * 10f;
 					}
-					gameObject.GetComponent<BulletWeapon>().init(this, damageBullet);
-					gameObject.constantForce.force = Vector3.down * 0.4f;
+					bullet.GetComponent<BulletWeapon>().init(this, damageBullet);
+					bullet.constantForce.force = Vector3.down * 0.4f;
 					// Alternates between the left and right gun muzzles; both muzzle effects flash
 					// on every shot.
 					fireLeft = !fireLeft;
@@ -204,21 +203,21 @@ public class HelicopterControl : PlayerGameObject
 				if (rocketLeft)
 				{
 					effRocketLeft.Shoot();
-					GameObject gameObject2 = (GameObject)Instantiate(Resources.Load("Prefabs/eff rocket"));
-					gameObject2.transform.position = effRocketLeft.transform.position;
+					GameObject rocket = (GameObject)Instantiate(Resources.Load("Prefabs/eff rocket"));
+					rocket.transform.position = effRocketLeft.transform.position;
 					// Rockets launch along the launcher's right axis, not its forward axis.
-					gameObject2.transform.forward = effRocketLeft.transform.right;
-					gameObject2.rigidbody.velocity = effRocketLeft.transform.right * 6f;
-					gameObject2.GetComponent<RocketWeapon>().init(this, damageRocket);
+					rocket.transform.forward = effRocketLeft.transform.right;
+					rocket.rigidbody.velocity = effRocketLeft.transform.right * 6f;
+					rocket.GetComponent<RocketWeapon>().init(this, damageRocket);
 				}
 				else
 				{
 					effRocketRight.Shoot();
-					GameObject gameObject3 = (GameObject)Instantiate(Resources.Load("Prefabs/eff rocket"));
-					gameObject3.transform.position = effRocketRight.transform.position;
-					gameObject3.transform.forward = effRocketRight.transform.right;
-					gameObject3.rigidbody.velocity = effRocketRight.transform.right * 6f;
-					gameObject3.GetComponent<RocketWeapon>().init(this, damageRocket);
+					GameObject rocket = (GameObject)Instantiate(Resources.Load("Prefabs/eff rocket"));
+					rocket.transform.position = effRocketRight.transform.position;
+					rocket.transform.forward = effRocketRight.transform.right;
+					rocket.rigidbody.velocity = effRocketRight.transform.right * 6f;
+					rocket.GetComponent<RocketWeapon>().init(this, damageRocket);
 				}
 				rocketLeft = !rocketLeft;
 			}

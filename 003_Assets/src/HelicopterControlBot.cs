@@ -66,8 +66,8 @@ public class HelicopterControlBot : PlayerGameObject
 		{
 			if (botState == HelicopterBotState.Death)
 			{
-				GameObject gameObject = (GameObject)Instantiate(Resources.Load("Prefabs/rocket_kill"));
-				gameObject.transform.position = body.position;
+				GameObject explosion = (GameObject)Instantiate(Resources.Load("Prefabs/rocket_kill"));
+				explosion.transform.position = body.position;
 				// The smoke is detached and stops emitting, so its remaining particles outlive the
 				// destroyed helicopter.
 				smokeDeath.transform.parent = null;
@@ -198,23 +198,23 @@ public class HelicopterControlBot : PlayerGameObject
 				effFireRight.Shoot();
 				if (fireLeft)
 				{
-					GameObject gameObject = (GameObject)Instantiate(Resources.Load("Prefabs/bullet"));
-					gameObject.transform.position = effFireLeft.transform.position;
+					GameObject bullet = (GameObject)Instantiate(Resources.Load("Prefabs/bullet"));
+					bullet.transform.position = effFireLeft.transform.position;
 					// Shots aim 0.1 below the enemy's position, rather than along the muzzle
 					// direction as the player's do.
-					gameObject.transform.forward = Vector3.Normalize(enemy.position - Vector3.up * 0.1f - effFireLeft.transform.position);
-					gameObject.rigidbody.velocity = (Vector3.Normalize(enemy.position - Vector3.up * 0.1f - effFireLeft.transform.position) + UnityEngine.Random.onUnitSphere * 0.005f) * 10f;
-					gameObject.GetComponent<BulletWeapon>().init(this, damageBullet);
-					gameObject.constantForce.force = Vector3.down * 0.4f;
+					bullet.transform.forward = Vector3.Normalize(enemy.position - Vector3.up * 0.1f - effFireLeft.transform.position);
+					bullet.rigidbody.velocity = (Vector3.Normalize(enemy.position - Vector3.up * 0.1f - effFireLeft.transform.position) + UnityEngine.Random.onUnitSphere * fireSpray) * 10f;
+					bullet.GetComponent<BulletWeapon>().init(this, damageBullet);
+					bullet.constantForce.force = Vector3.down * 0.4f;
 				}
 				else
 				{
-					GameObject gameObject2 = (GameObject)Instantiate(Resources.Load("Prefabs/bullet"));
-					gameObject2.transform.position = effFireRight.transform.position;
-					gameObject2.transform.forward = Vector3.Normalize(enemy.position - Vector3.up * 0.1f - effFireRight.transform.position);
-					gameObject2.rigidbody.velocity = (Vector3.Normalize(enemy.position - Vector3.up * 0.1f - effFireRight.transform.position) + UnityEngine.Random.onUnitSphere * 0.005f) * 10f;
-					gameObject2.GetComponent<BulletWeapon>().init(this, damageBullet);
-					gameObject2.constantForce.force = Vector3.down * 0.4f;
+					GameObject bullet = (GameObject)Instantiate(Resources.Load("Prefabs/bullet"));
+					bullet.transform.position = effFireRight.transform.position;
+					bullet.transform.forward = Vector3.Normalize(enemy.position - Vector3.up * 0.1f - effFireRight.transform.position);
+					bullet.rigidbody.velocity = (Vector3.Normalize(enemy.position - Vector3.up * 0.1f - effFireRight.transform.position) + UnityEngine.Random.onUnitSphere * fireSpray) * 10f;
+					bullet.GetComponent<BulletWeapon>().init(this, damageBullet);
+					bullet.constantForce.force = Vector3.down * 0.4f;
 				}
 				fireLeft = !fireLeft;
 			}
@@ -229,20 +229,20 @@ public class HelicopterControlBot : PlayerGameObject
 		if (rocketLeft)
 		{
 			effRocketLeft.Shoot();
-			GameObject gameObject3 = (GameObject)Instantiate(Resources.Load("Prefabs/rocket_smoke"));
-			gameObject3.transform.position = effRocketLeft.transform.position;
-			gameObject3.transform.forward = Vector3.Normalize(enemy.position - Vector3.up * 0.1f - effRocketLeft.transform.position);
-			gameObject3.rigidbody.velocity = Vector3.Normalize(enemy.position - Vector3.up * 0.1f - effRocketLeft.transform.position) * 6f;
-			gameObject3.GetComponent<RocketWeapon>().init(this, damageRocket);
+			GameObject rocket = (GameObject)Instantiate(Resources.Load("Prefabs/rocket_smoke"));
+			rocket.transform.position = effRocketLeft.transform.position;
+			rocket.transform.forward = Vector3.Normalize(enemy.position - Vector3.up * 0.1f - effRocketLeft.transform.position);
+			rocket.rigidbody.velocity = Vector3.Normalize(enemy.position - Vector3.up * 0.1f - effRocketLeft.transform.position) * 6f;
+			rocket.GetComponent<RocketWeapon>().init(this, damageRocket);
 		}
 		else
 		{
 			effRocketRight.Shoot();
-			GameObject gameObject4 = (GameObject)Instantiate(Resources.Load("Prefabs/rocket_smoke"));
-			gameObject4.transform.position = effRocketRight.transform.position;
-			gameObject4.transform.forward = Vector3.Normalize(enemy.position - Vector3.up * 0.1f - effRocketRight.transform.position);
-			gameObject4.rigidbody.velocity = Vector3.Normalize(enemy.position - Vector3.up * 0.1f - effRocketRight.transform.position) * 6f;
-			gameObject4.GetComponent<RocketWeapon>().init(this, damageRocket);
+			GameObject rocket = (GameObject)Instantiate(Resources.Load("Prefabs/rocket_smoke"));
+			rocket.transform.position = effRocketRight.transform.position;
+			rocket.transform.forward = Vector3.Normalize(enemy.position - Vector3.up * 0.1f - effRocketRight.transform.position);
+			rocket.rigidbody.velocity = Vector3.Normalize(enemy.position - Vector3.up * 0.1f - effRocketRight.transform.position) * 6f;
+			rocket.GetComponent<RocketWeapon>().init(this, damageRocket);
 		}
 		rocketLeft = !rocketLeft;
 	}
@@ -260,9 +260,9 @@ public class HelicopterControlBot : PlayerGameObject
 		}
 		pointTarget = enemy.position;
 		Vector3 position = transform.position;
-		Vector3 normalized = transform.forward.normalized;
-		Vector3 normalized2 = transform.right.normalized;
-		Vector3 vector = pointTarget - position;
+		Vector3 forward = transform.forward.normalized;
+		Vector3 right = transform.right.normalized;
+		Vector3 flatToTarget = pointTarget - position;
 		if (pointTarget.y > position.y)
 		{
 			axisVertical = 0.3f;
@@ -271,45 +271,45 @@ public class HelicopterControlBot : PlayerGameObject
 		{
 			axisVertical = -0.3f;
 		}
-		normalized.y = 0f;
-		normalized2.y = 0f;
-		vector.y = 0f;
-		float num = Vector3.Angle(normalized, vector);
-		float num2 = Vector3.Angle(normalized2, vector);
+		forward.y = 0f;
+		right.y = 0f;
+		flatToTarget.y = 0f;
+		float angle = Vector3.Angle(forward, flatToTarget);
+		float rightAngle = Vector3.Angle(right, flatToTarget);
 		// Closer than 3, the forward axis reverses so the bot backs off. Example: angle 45 gives
 		// 0.25 when far and -0.25 when near.
 		if ((pointTarget - position).magnitude > 3f)
 		{
-			axisForward = (1f - num / 90f) * 0.5f;
+			axisForward = (1f - angle / 90f) * 0.5f;
 		}
 		else
 		{
-			axisForward = -(1f - num / 90f) * 0.5f;
+			axisForward = -(1f - angle / 90f) * 0.5f;
 		}
 		// The angle to the right vector chooses the turn side: rate is 4 times angle over 180, so
 		// 90 degrees gives 2.
-		if (num2 > 90f)
+		if (rightAngle > 90f)
 		{
-			axisRotation = -4f * num / 180f;
+			axisRotation = -4f * angle / 180f;
 		}
 		else
 		{
-			axisRotation = 4f * num / 180f;
+			axisRotation = 4f * angle / 180f;
 		}
 		// The strafe side depends on the enemy's own right vector relative to the bot.
-		float num3 = Vector3.Angle(enemy.right, -vector);
-		if (num3 > 90f)
+		float enemyRightAngle = Vector3.Angle(enemy.right, -flatToTarget);
+		if (enemyRightAngle > 90f)
 		{
-			axisHorizontal = (1f - num / 90f) * 0.3f;
+			axisHorizontal = (1f - angle / 90f) * 0.3f;
 		}
 		else
 		{
-			axisHorizontal = -(1f - num / 90f) * 0.3f;
+			axisHorizontal = -(1f - angle / 90f) * 0.3f;
 		}
-		float num4 = 170f;
-		float num5 = 10f;
-		Vector3 vector2 = pointTarget - transform.position;
-		if (vector2.magnitude > num5 || Vector3.Angle(vector2, transform.forward) > num4)
+		float maxAngle = 170f;
+		float maxDistance = 10f;
+		Vector3 toTarget = pointTarget - transform.position;
+		if (toTarget.magnitude > maxDistance || Vector3.Angle(toTarget, transform.forward) > maxAngle)
 		{
 			if (lastEnemyPosSetted)
 			{
@@ -320,11 +320,11 @@ public class HelicopterControlBot : PlayerGameObject
 			isFire = false;
 			isRocket = false;
 		}
-		vector2 = pointTarget - body.position;
-		Ray ray = new Ray(body.position, vector2);
+		toTarget = pointTarget - body.position;
+		Ray ray = new Ray(body.position, toTarget);
 		// The ray stops 0.5 short of the target, so the enemy's own collider is not counted; the
 		// minimum length is 0.5.
-		if (Physics.Raycast(ray, Mathf.Max(0.5f, vector2.magnitude - 0.5f)))
+		if (Physics.Raycast(ray, Mathf.Max(0.5f, toTarget.magnitude - 0.5f)))
 		{
 			if (lastEnemyPosSetted)
 			{
@@ -339,9 +339,9 @@ public class HelicopterControlBot : PlayerGameObject
 		// where the enemy was seen.
 		lastEnemyPos = pointTarget;
 		lastEnemyPosSetted = true;
-		num = Vector3.Angle(transform.forward.normalized, pointTarget - position);
+		angle = Vector3.Angle(transform.forward.normalized, pointTarget - position);
 		// Fires guns and rockets only within 15 degrees of straight ahead.
-		if (num < 15f)
+		if (angle < 15f)
 		{
 			isFire = true;
 			isRocket = true;
@@ -364,9 +364,9 @@ public class HelicopterControlBot : PlayerGameObject
 			updateTarget();
 		}
 		Vector3 position = transform.position;
-		Vector3 normalized = transform.forward.normalized;
-		Vector3 normalized2 = transform.right.normalized;
-		Vector3 vector = pointTarget - position;
+		Vector3 forward = transform.forward.normalized;
+		Vector3 right = transform.right.normalized;
+		Vector3 flatToTarget = pointTarget - position;
 		if (pointTarget.y > position.y)
 		{
 			axisVertical = 0.3f;
@@ -375,35 +375,35 @@ public class HelicopterControlBot : PlayerGameObject
 		{
 			axisVertical = -0.3f;
 		}
-		normalized.y = 0f;
-		normalized2.y = 0f;
-		vector.y = 0f;
-		float num = Vector3.Angle(normalized, vector);
-		float num2 = Vector3.Angle(normalized2, vector);
-		axisForward = (1f - num / 90f) * 0.5f;
-		if (num2 > 90f)
+		forward.y = 0f;
+		right.y = 0f;
+		flatToTarget.y = 0f;
+		float angle = Vector3.Angle(forward, flatToTarget);
+		float rightAngle = Vector3.Angle(right, flatToTarget);
+		axisForward = (1f - angle / 90f) * 0.5f;
+		if (rightAngle > 90f)
 		{
-			axisRotation = -5f * num / 180f;
+			axisRotation = -5f * angle / 180f;
 		}
 		else
 		{
-			axisRotation = 5f * num / 180f;
+			axisRotation = 5f * angle / 180f;
 		}
-		Vector3 vector2 = pointTarget - body.position;
-		Ray ray = new Ray(body.position, vector2);
+		Vector3 toTarget = pointTarget - body.position;
+		Ray ray = new Ray(body.position, toTarget);
 		if (Physics.Raycast(ray, out var _, 0.5f, 16))
 		{
 			updateTarget();
 		}
-		float num3 = 90f;
-		float num4 = 5f;
+		float maxAngle = 90f;
+		float maxDistance = 5f;
 		if (enemy == null)
 		{
 			return;
 		}
-		vector2 = enemy.position - transform.position;
+		toTarget = enemy.position - transform.position;
 		// Engages an enemy closer than 5 and within 90 degrees of the nose.
-		if (vector2.magnitude < num4 && Vector3.Angle(vector2, transform.forward) < num3)
+		if (toTarget.magnitude < maxDistance && Vector3.Angle(toTarget, transform.forward) < maxAngle)
 		{
 			botState = HelicopterBotState.Attack;
 		}
@@ -427,8 +427,8 @@ public class HelicopterControlBot : PlayerGameObject
 	/// </summary>
 	private void updateTarget()
 	{
-		int num = 0;
-		bool flag = false;
+		int tries = 0;
+		bool isClear = false;
 		Vector3 direction;
 		Ray ray;
 		do
@@ -436,18 +436,18 @@ public class HelicopterControlBot : PlayerGameObject
 			direction = body.right * UnityEngine.Random.Range(-2f, 10f) + body.forward * UnityEngine.Random.Range(-12f, 8f) + body.up * UnityEngine.Random.Range(0.5f, 2f);
 			pointTarget = direction + body.position;
 			ray = new Ray(body.position, direction);
-			num++;
+			tries++;
 			// After 50 tries the last candidate is kept, even if it is blocked.
-			if (num > 50)
+			if (tries > 50)
 			{
 				break;
 			}
-			flag = true;
+			isClear = true;
 			if (Physics.SphereCast(ray, 1f, Mathf.Min(direction.magnitude, 3f), 16))
 			{
-				flag = false;
+				isClear = false;
 			}
 		}
-		while (!flag);
+		while (!isClear);
 	}
 }
