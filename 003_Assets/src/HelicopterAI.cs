@@ -362,13 +362,13 @@ public class HelicopterAI : Helicopter
     }
 
     /// <summary>
-    /// Returns f scaled by the difficulty percentage, for example 300 at degree 150 gives 450. The
+    /// Returns value scaled by the difficulty percentage, for example 300 at degree 150 gives 450. The
     /// enum must not be zero, because callers divide by ApplyComplexityDegree(1).
     /// </summary>
-    private float ApplyComplexityDegree(float f)
+    private float ApplyComplexityDegree(float value)
     {
 #pragma warning disable 675
-        return f * (int) ComplexityDegree / 100;
+        return value * (int) ComplexityDegree / 100;
 #pragma warning restore 675
     }
 
@@ -1004,15 +1004,15 @@ public class HelicopterAI : Helicopter
     /// <summary>
     /// Looks for the first corner-diagonal direction, all three components non-zero, with no
     /// layer-4 collider within 100 units. The z loop's break only leaves that loop, and the outer
-    /// loops stop through the flag.
+    /// loops stop through found.
     /// </summary>
     private void UpdateTarget2()
     {
         Vector3 dir = Vector3.zero;
-        bool flag = false;
-        for (int x = -1; x <= 1 && !flag; x++)
+        bool found = false;
+        for (int x = -1; x <= 1 && !found; x++)
         {
-            for (int y = -1; y <= 1 && !flag; y++)
+            for (int y = -1; y <= 1 && !found; y++)
             {
                 for (int z = -1; z <= 1; z++)
                 {
@@ -1034,7 +1034,7 @@ public class HelicopterAI : Helicopter
 
                         if (!hit)
                         {
-                            flag = true;
+                            found = true;
                             break;
                         }
                     }
