@@ -71,20 +71,17 @@ public class HelicopterAnimation : MonoBehaviour
                 vints[i].Rotate(Vector3.forward, -1000f * Time.unscaledDeltaTime);
             }
         }
-        Transform[] array = vintsBack;
-        foreach (Transform vintBack in array)
+        foreach (Transform vintBack in vintsBack)
         {
             // Tail parts spin about the up axis rather than forward because they are mounted at a
             // different orientation.
             vintBack.Rotate(Vector3.up, 1000f * Time.unscaledDeltaTime);
         }
-        array = rotors;
-        foreach (Transform rotor in array)
+        foreach (Transform rotor in rotors)
         {
             rotor.Rotate(Vector3.forward, 1000f * Time.unscaledDeltaTime);
         }
-        array = rotorsBack;
-        foreach (Transform rotorBack in array)
+        foreach (Transform rotorBack in rotorsBack)
         {
             rotorBack.Rotate(Vector3.up, 1000f * Time.unscaledDeltaTime);
         }
