@@ -34,15 +34,15 @@ public class JoystickGameController : MonoBehaviour{
     /// </summary>
     public static bool KnownPad(int id)
 	{
-		bool b=false;
+		bool known=false;
 		foreach (var item in mPADS)
 		{
 			if(mPadName[id].Contains(item))
 			{
-				b = true;
+				known = true;
 			}
 		}
-		return b;
+		return known;
 	}
 	
 	/// <summary>
