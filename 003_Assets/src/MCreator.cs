@@ -147,12 +147,12 @@ public class MCreator
     /// </summary>
     public void CreateTriggerObject(MTrigger trigger)
     {
-        GameObject temp = new GameObject(trigger._name);
-        MTriggerInstance com = temp.AddComponent<MTriggerInstance>();
-        com._link = trigger;
-        trigger._link = com;
-        temp.layer = LayerMask.NameToLayer("Helicopter");
-        temp.transform.position = trigger._position;
+        GameObject triggerObject = new GameObject(trigger._name);
+        MTriggerInstance instance = triggerObject.AddComponent<MTriggerInstance>();
+        instance._link = trigger;
+        trigger._link = instance;
+        triggerObject.layer = LayerMask.NameToLayer("Helicopter");
+        triggerObject.transform.position = trigger._position;
     }
 
     /// <summary>
@@ -236,9 +236,9 @@ public class MCreator
             if (exceed > collider[i].transform.localPosition.y) exceed = collider[i].transform.localPosition.y;
         }
 
-        Vector3 t = gameobject.transform.position;
-        t.y = t.y + max_size / 2 - exceed  + 2.0f;
-        gameobject.transform.position = t;
+        Vector3 position = gameobject.transform.position;
+        position.y = position.y + max_size / 2 - exceed  + 2.0f;
+        gameobject.transform.position = position;
     }
 
     /// <summary>
@@ -395,8 +395,8 @@ public class MCreator
                 }
                 break;
             case MReference.ActorType.Special:
-                Quaternion rotatio = new Quaternion(1.0f,1.0f,1.0f,1.0f);
-                actor._gameobject = (GameObject)Object.Instantiate(actor._prefab, pos, rotatio);
+                Quaternion rotation = new Quaternion(1.0f,1.0f,1.0f,1.0f);
+                actor._gameobject = (GameObject)Object.Instantiate(actor._prefab, pos, rotation);
                 break;
             case MReference.ActorType.Aircraft:
                 actor._gameobject = (GameObject)Object.Instantiate(actor._prefab, pos, actor._rotation);
@@ -458,11 +458,11 @@ public class MCreator
         switch (actor._type)
         {
             case MReference.ActorType.Tank:
-                MArtillery t = (actor._gameobject.GetComponentsInChildren<MArtillery>().Length > 0) ? actor._gameobject.GetComponentsInChildren<MArtillery>()[0] : null;
-                if (t)
+                MArtillery artillery = (actor._gameobject.GetComponentsInChildren<MArtillery>().Length > 0) ? actor._gameobject.GetComponentsInChildren<MArtillery>()[0] : null;
+                if (artillery)
                 {
-                    t._link = actor;
-                    t._target = actor._position;
+                    artillery._link = actor;
+                    artillery._target = actor._position;
                 }
                 break;
             case MReference.ActorType.Vehicle:
@@ -489,19 +489,19 @@ public class MCreator
                 
                 break;
             case MReference.ActorType.Seacraft:
-                SimpleShipObject k = (actor._gameobject.GetComponentsInChildren<SimpleShipObject>().Length > 0) ? actor._gameobject.GetComponentsInChildren<SimpleShipObject>()[0] : null;
-                if (k)
+                SimpleShipObject ship = (actor._gameobject.GetComponentsInChildren<SimpleShipObject>().Length > 0) ? actor._gameobject.GetComponentsInChildren<SimpleShipObject>()[0] : null;
+                if (ship)
                 {
-                    if (actor._cinema) k.NeedShowHealth = false;
-                    k.Init(_chaosmanager.NextMissionObjectIndex, (Team)actor._fraction, actor._health > 0 ? actor._health : health, _chaosmanager, false);
-                    k.PlayerTeam = (Team)actor._fraction;
-                    _chaosmanager.AddMissionObject(k.UserId, k);
-                    if (k.rigidbody != null)
+                    if (actor._cinema) ship.NeedShowHealth = false;
+                    ship.Init(_chaosmanager.NextMissionObjectIndex, (Team)actor._fraction, actor._health > 0 ? actor._health : health, _chaosmanager, false);
+                    ship.PlayerTeam = (Team)actor._fraction;
+                    _chaosmanager.AddMissionObject(ship.UserId, ship);
+                    if (ship.rigidbody != null)
                     {
-                        k.rigidbody.mass = 10000f;
+                        ship.rigidbody.mass = 10000f;
                     }
 
-                    k.MissionObjectDestroyed += OnSeacraftDestroyed;
+                    ship.MissionObjectDestroyed += OnSeacraftDestroyed;
                 }
                 break;
             case MReference.ActorType.Base:
@@ -517,14 +517,14 @@ public class MCreator
                 }
                 break;
             case MReference.ActorType.Submarine:
-                k = (actor._gameobject.GetComponentsInChildren<SimpleShipObject>().Length > 0) ? actor._gameobject.GetComponentsInChildren<SimpleShipObject>()[0] : null;
-                if (k)
+                ship = (actor._gameobject.GetComponentsInChildren<SimpleShipObject>().Length > 0) ? actor._gameobject.GetComponentsInChildren<SimpleShipObject>()[0] : null;
+                if (ship)
                 {
-                    if (actor._cinema) k.NeedShowHealth = false;
-                    k.Init(_chaosmanager.NextMissionObjectIndex, (Team)actor._fraction, actor._health > 0 ? actor._health : health, _chaosmanager, false);
-                    k.PlayerTeam = (Team)actor._fraction;
-                    _chaosmanager.AddMissionObject(k.UserId, k);
-                    k.MissionObjectDestroyed += OnSeacraftDestroyed;
+                    if (actor._cinema) ship.NeedShowHealth = false;
+                    ship.Init(_chaosmanager.NextMissionObjectIndex, (Team)actor._fraction, actor._health > 0 ? actor._health : health, _chaosmanager, false);
+                    ship.PlayerTeam = (Team)actor._fraction;
+                    _chaosmanager.AddMissionObject(ship.UserId, ship);
+                    ship.MissionObjectDestroyed += OnSeacraftDestroyed;
                 }
                 break;
         }
@@ -620,14 +620,14 @@ public class MCreator
     /// </summary>
     private void OnPvoDestroyed(object sender, System.EventArgs e)
     {
-        MissionObject rock = (MissionObject)sender;
-        Object.Instantiate(GameContent.Instance.HelicopterExplosion, rock.Transform.position, Quaternion.identity);
+        MissionObject destroyedObject = (MissionObject)sender;
+        Object.Instantiate(GameContent.Instance.HelicopterExplosion, destroyedObject.Transform.position, Quaternion.identity);
 
-        GameObject destroyed = (GameObject)Object.Instantiate(GameContent.Instance.VehicleDestroyed, rock.Transform.position, rock.Transform.rotation);
+        GameObject destroyed = (GameObject)Object.Instantiate(GameContent.Instance.VehicleDestroyed, destroyedObject.Transform.position, destroyedObject.Transform.rotation);
         MCalculator.AlignWithTheGround(destroyed);
-        MCalculator.ResizeByBounds(rock.gameObject, destroyed);
+        MCalculator.ResizeByBounds(destroyedObject.gameObject, destroyed);
 
-        AudioManager.Play(AudioEvent.ExplosionHelicopter, rock.Transform.position);
+        AudioManager.Play(AudioEvent.ExplosionHelicopter, destroyedObject.Transform.position);
     }
 
     public void CreateExplosion(Vector3 position)
@@ -638,16 +638,16 @@ public class MCreator
 
     public void CreateArtilleryExplosion(Vector3 position, Transform parent)
     {
-        GameObject temp = (GameObject)Object.Instantiate(GameContent.Instance.RocketGG, position, Quaternion.identity);
-        temp.transform.parent = parent;
+        GameObject explosion = (GameObject)Object.Instantiate(GameContent.Instance.RocketGG, position, Quaternion.identity);
+        explosion.transform.parent = parent;
         AudioManager.Play(AudioEvent.ExplosionHelicopter, position);
     }
 
     private void OnSeacraftDestroyed(object sender, System.EventArgs e)
     {
-        MissionObject rock = (MissionObject)sender;
-        Object.Instantiate(GameContent.Instance.SeacraftExplosion, rock.Transform.position, Quaternion.identity);
-        AudioManager.Play(AudioEvent.ExplosionHelicopter, rock.Transform.position);
+        MissionObject destroyedObject = (MissionObject)sender;
+        Object.Instantiate(GameContent.Instance.SeacraftExplosion, destroyedObject.Transform.position, Quaternion.identity);
+        AudioManager.Play(AudioEvent.ExplosionHelicopter, destroyedObject.Transform.position);
     }
 
     
@@ -660,30 +660,30 @@ public class MCreator
     {
         actor._gameobject = (GameObject)Object.Instantiate(actor._prefab, actor._position, Quaternion.identity);
 
-        GameObject CINEMA_CAMERA = (GameObject)Object.Instantiate(Camera.mainCamera.gameObject, actor._position, Quaternion.identity);
+        GameObject cinemaCamera = (GameObject)Object.Instantiate(Camera.mainCamera.gameObject, actor._position, Quaternion.identity);
 
         MMissionManager.Intro = true;
 
-        CINEMA_CAMERA.transform.parent = actor._gameobject.transform.Find("camera").transform;
-        CINEMA_CAMERA.name = "CINEMA";
+        cinemaCamera.transform.parent = actor._gameobject.transform.Find("camera").transform;
+        cinemaCamera.name = "CINEMA";
         MMissionManager._camera = Camera.main;
         MMissionManager._camera.active = false;
 
-        Camera cinema = CINEMA_CAMERA.GetComponent<Camera>();
+        Camera cinema = cinemaCamera.GetComponent<Camera>();
         GameContent.Cinema = true;
 
         // Children are collected first so the transform is not changed while it is being
         // enumerated.
-        System.Collections.Generic.List<GameObject> lose = new System.Collections.Generic.List<GameObject>();
+        System.Collections.Generic.List<GameObject> children = new System.Collections.Generic.List<GameObject>();
 
         foreach (Transform trans in actor._gameobject.transform.Find("camera").Find("CINEMA"))
         {
-            lose.Add(trans.gameObject);
+            children.Add(trans.gameObject);
         }
 
-        foreach (GameObject lu in lose)
+        foreach (GameObject child in children)
         {
-            Object.DestroyImmediate((Object)lu.gameObject);
+            Object.DestroyImmediate(child.gameObject);
         }
 
         cinema.active = true;
