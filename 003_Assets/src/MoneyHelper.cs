@@ -118,8 +118,8 @@ public static class MoneyHelper
         int vehicleCost = HelicopterModelTypeDataFactory.GetHelicopterModelTypeData(
                 Profile.Pilot.HelicopterModelType
             ).CostInSilver;
-        int val = (int) (vehicleCost*(1f - Profile.Pilot.Helicopter.Wear));
-        return (val + 99)/100*100;
+        int cost = (int) (vehicleCost*(1f - Profile.Pilot.Helicopter.Wear));
+        return (cost + 99)/100*100;
     }
 
     /// <summary>
@@ -264,8 +264,8 @@ public static class MoneyHelper
 
     public static string GetFormattedMoneyString(int money, bool isSilver)
     {
-        string val = GetFormattedMoneyString(money);
-        return isSilver ? val + " " + LocalizationManager.ToLocalizedString(LocalizationKey.Silver).ToLower() : val + " " + LocalizationManager.ToLocalizedString(LocalizationKey.Gold).ToLower();
+        string formatted = GetFormattedMoneyString(money);
+        return isSilver ? formatted + " " + LocalizationManager.ToLocalizedString(LocalizationKey.Silver).ToLower() : formatted + " " + LocalizationManager.ToLocalizedString(LocalizationKey.Gold).ToLower();
     }
 
     /// <summary>
