@@ -183,13 +183,13 @@ public abstract class ProjectileBase : UnityBehaviour
 	{
 		if (this.AutoAimingRocketIRCMTarget != null)
 		{
-			Vector3 position = this.AutoAimingRocketIRCMTarget.Position;
-			Vector3 normalized = (position - this.Transform.position).normalized;
-			Vector3 normalized2 = (this.Transform.forward * this.Speed).normalized;
+			Vector3 decoyPosition = this.AutoAimingRocketIRCMTarget.Position;
+			Vector3 toDecoy = (decoyPosition - this.Transform.position).normalized;
+			Vector3 direction = (this.Transform.forward * this.Speed).normalized;
 			// Turns a fixed step towards the decoy each frame, 1.5 per second of unscaled time,
 			// instead of snapping onto it.
-			normalized2 += (normalized - normalized2).normalized * Time.unscaledDeltaTime * 1.5f;
-			this.Transform.forward = normalized2.normalized;
+			direction += (toDecoy - direction).normalized * Time.unscaledDeltaTime * 1.5f;
+			this.Transform.forward = direction.normalized;
 			return;
 		}
 		if (this.TargetUserId > 0)
@@ -208,12 +208,12 @@ public abstract class ProjectileBase : UnityBehaviour
 					ProjectileFactory.Instance.RemoveFromMeProjectile(this.Id);
 					return;
 				}
-				Vector3 position2 = helicopter.Model.Body.position;
-				Vector3 normalized3 = (position2 - this.Transform.position).normalized;
-				Vector3 normalized4 = (this.Transform.forward * this.Speed).normalized;
+				Vector3 targetPosition = helicopter.Model.Body.position;
+				Vector3 toTarget = (targetPosition - this.Transform.position).normalized;
+				Vector3 direction = (this.Transform.forward * this.Speed).normalized;
 				// Same limited turn rate as for decoys, aimed at the target helicopter body.
-				normalized4 += (normalized3 - normalized4).normalized * Time.unscaledDeltaTime * 1.5f;
-				this.Transform.forward = normalized4.normalized;
+				direction += (toTarget - direction).normalized * Time.unscaledDeltaTime * 1.5f;
+				this.Transform.forward = direction.normalized;
 			}
 		}
 	}
@@ -253,11 +253,11 @@ public abstract class ProjectileBase : UnityBehaviour
 		this.lifeTime -= Time.unscaledDeltaTime;
 		// Casts along the segment travelled this frame so fast projectiles cannot pass through
 		// thin colliders.
-		Vector3 vector = this.Transform.position - this.PrevPosition;
-		Ray ray = new Ray(this.PrevPosition, vector);
+		Vector3 travelled = this.Transform.position - this.PrevPosition;
+		Ray ray = new Ray(this.PrevPosition, travelled);
 		RaycastHit hitInfo;
 
-        if (Physics.Raycast(ray, out hitInfo, vector.magnitude))
+        if (Physics.Raycast(ray, out hitInfo, travelled.magnitude))
         {
             // Trigger colliders do not cause an explosion, but still go to the hit check.
             if (!hitInfo.collider.isTrigger)

@@ -39,13 +39,13 @@ public class Rocket : ClientProjectileBase
 
     protected override void Update()
     {
-        Vector3 normalized = (CameraTransform.position - transform.position).normalized;
-        Vector3 upwards = Vector3.RotateTowards(transform.forward, normalized, 1.57079637f, 0f);
+        Vector3 toCamera = (CameraTransform.position - transform.position).normalized;
+        Vector3 upwards = Vector3.RotateTowards(transform.forward, toCamera, 1.57079637f, 0f);
         BodyTransform.localRotation = Quaternion.LookRotation(Vector3.forward, upwards);
-        float sqrMagnitude = (CameraTransform.position - transform.position).sqrMagnitude;
+        float sqrDistance = (CameraTransform.position - transform.position).sqrMagnitude;
         // 62500 is the squared form of a 250-unit distance: at 125 units t is 0.25 and the width
         // factor is 0.275.
-        float t = Mathf.Clamp01(sqrMagnitude / 62500f);
+        float t = Mathf.Clamp01(sqrDistance / 62500f);
         float width = Mathf.Lerp(0.2f, 0.5f, t);
         BodyTransform.localScale = tailScale * width;
         base.Update();

@@ -49,13 +49,13 @@ public class RocketWithAutoAimingVideo : UnityBehaviour
         {
             if (targetTransform != null)
             {
-                Vector3 normalized = (targetTransform.position - Transform.position).normalized;
+                Vector3 toTarget = (targetTransform.position - Transform.position).normalized;
                 // Only the direction of forward is used; the 300 factor disappears on normalizing.
-                Vector3 vector = (Transform.forward * 300f).normalized;
+                Vector3 direction = (Transform.forward * 300f).normalized;
                 // Turns at most about 1.5 units of direction per second toward the target, so the
                 // rocket curves instead of snapping.
-                vector += (normalized - vector).normalized * Time.unscaledDeltaTime * 1.5f;
-                Transform.forward = vector.normalized;
+                direction += (toTarget - direction).normalized * Time.unscaledDeltaTime * 1.5f;
+                Transform.forward = direction.normalized;
                 Transform.Translate(300f * Vector3.forward * Time.unscaledDeltaTime, Space.Self);
             }
             // Lifetime still runs when the target is destroyed, so a rocket without a target flies

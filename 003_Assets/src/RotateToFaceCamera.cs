@@ -56,12 +56,12 @@ public class RotateToFaceCamera : MonoBehaviour
 			
 			private void OffsetRadius(Transform target, Transform faceTo, Transform radiusTarget, float radius)
 			{
-				Vector3 vector = faceTo.position - radiusTarget.position;
-				distance = vector.magnitude;
+				Vector3 toFace = faceTo.position - radiusTarget.position;
+				distance = toFace.magnitude;
 				// The overlay sits on the line from radiusTarget towards faceTo, measured from
 				// BodyCenter, at the shorter of Radius and distance, less RadiusOffset. For
 				// example, Radius 20 and distance 12 give 12 - 5.05 = 6.95 units.
-				target.position = BodyCenter + vector.normalized * ((Radius < distance) ? (Radius - RadiusOffset) : (distance - RadiusOffset));
+				target.position = BodyCenter + toFace.normalized * ((Radius < distance) ? (Radius - RadiusOffset) : (distance - RadiusOffset));
 			}
 
 			private void ScaleTargetByRadiusProtective(Transform target)
