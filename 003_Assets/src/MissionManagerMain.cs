@@ -275,16 +275,16 @@ using Irrelevant.Assets.Scripts.Menu;
 		{
 			// вызывается когда база уничтожена
 			// для добавления эффектов взрыва
-			MissionObject obj = (MissionObject)sender;
+			MissionObject destroyedBase = (MissionObject)sender;
 	        if (Options.IsHdCapable)
             {
                 MonoBehaviour.Instantiate(GameContent.Instance.BaseExplosion, 
-					obj.transform.position, Quaternion.identity);
+					destroyedBase.transform.position, Quaternion.identity);
             }
             else
             {
                 MonoBehaviour.Instantiate(GameContent.Instance.HelicopterExplosion, 
-					obj.transform.position, Quaternion.identity);
+					destroyedBase.transform.position, Quaternion.identity);
             }
 		}
 

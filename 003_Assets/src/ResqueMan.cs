@@ -39,11 +39,11 @@ public class ResqueMan
     /// <summary>
     /// Create resque man
     /// </summary>
-    /// <param name="obj">Resqueman object</param>
-    public ResqueMan(GameObject obj)
+    /// <param name="man">Resqueman object</param>
+    public ResqueMan(GameObject man)
     {
-        manObject = obj;
-        initialPosition = obj.transform.position;
+        manObject = man;
+        initialPosition = man.transform.position;
         manObjectTransform = manObject.transform;
         // Sampling once puts the model in its current animation pose before anything plays.
         manObject.animation.Sample();
