@@ -62,11 +62,11 @@ public class ShuttleStart : UnityBehaviour
 
         // The loop stops at the first null entry, so any entries after a gap are never activated.
         if( Profile.ProfileData.HdEffects)
-        foreach (var o in StationarParticleSystemObjects)
+        foreach (var effect in StationarParticleSystemObjects)
         {
-            if(o == null)
+            if(effect == null)
                 break;
-            o.active = true;
+            effect.active = true;
             StationarEffectRun = true;
         }
         
@@ -123,13 +123,13 @@ public class ShuttleStart : UnityBehaviour
         {
             if (Transform.position.y > 1000f)
             {
-                foreach (GameObject o in StationarParticleSystemObjects)
+                foreach (GameObject effect in StationarParticleSystemObjects)
                 {
-                    var b = o.GetComponent<ParticleSystem>();
-                    if (b != null)
+                    var particles = effect.GetComponent<ParticleSystem>();
+                    if (particles != null)
                     {
-                        b.Stop();
-                        Destroy(o, b.startLifetime);
+                        particles.Stop();
+                        Destroy(effect, particles.startLifetime);
                         StationarEffectRun = false;
                     }
 

@@ -6,26 +6,26 @@ public class ShuttleStartCollider : UnityBehaviour
 {
     void OnCollisionEnter(Collision collisionInfo)
     {
-        var l = collisionInfo.collider.gameObject.layer;
+        var layer = collisionInfo.collider.gameObject.layer;
         // Only layer 8 colliders are considered.
-        if (l == 8)
+        if (layer == 8)
         {
-            var hitCheck = collisionInfo.collider.gameObject.transform.parent;
-            if (hitCheck != null)
+            var parent = collisionInfo.collider.gameObject.transform.parent;
+            if (parent != null)
             {
                 // The Helicopter component is expected three parents above the collider's object.
-                var tr = hitCheck.parent;
-                if (tr != null)
+                var grandparent = parent.parent;
+                if (grandparent != null)
                 {
-                    var trans = tr.parent;
-                    if (trans != null)
+                    var greatGrandparent = grandparent.parent;
+                    if (greatGrandparent != null)
                     {
-                        var h = trans.gameObject.GetComponent<Helicopter>();
-                        if (h != null)
+                        var helicopter = greatGrandparent.gameObject.GetComponent<Helicopter>();
+                        if (helicopter != null)
                         {
                             // A damage value of 1000 with an explosion wave is used to destroy the
                             // helicopter outright.
-                            h.Hit(0, 1000, 0, Irrelevant.Assets.Scripts.World.Projectile.ProjectileType.ExplosionWave);
+                            helicopter.Hit(0, 1000, 0, Irrelevant.Assets.Scripts.World.Projectile.ProjectileType.ExplosionWave);
                         }
                     }
                 }
