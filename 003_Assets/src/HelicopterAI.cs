@@ -829,9 +829,9 @@ public class HelicopterAI : Helicopter
         float maxAttackDist = (int) radius*ApplyComplexityDegree(0.5f);
 
 
-        var direction2 = pointTarget - transform.position;
+        var toTarget = pointTarget - transform.position;
 
-        if (direction2.magnitude > maxAttackDist || Vector3.Angle(direction2, transform.forward) > maxAttackAngle)
+        if (toTarget.magnitude > maxAttackDist || Vector3.Angle(toTarget, transform.forward) > maxAttackAngle)
         {
             if (lastEnemyPosSetted)
                 pointTarget = lastEnemyPos;
@@ -841,11 +841,11 @@ public class HelicopterAI : Helicopter
         }
         else
         {
-            direction2 = pointTarget - Model.Body.position;
-            Ray ray = new Ray(Model.Body.position, direction2);
+            toTarget = pointTarget - Model.Body.position;
+            Ray ray = new Ray(Model.Body.position, toTarget);
             // A 2.5-unit sphere cast on layer 16 between the bot and the target. Any hit means
             // line of fire is blocked, and the bot gives up.
-            if (Physics.SphereCast(ray, 2.5f, direction2.magnitude, 16))
+            if (Physics.SphereCast(ray, 2.5f, toTarget.magnitude, 16))
             {
                 if (lastEnemyPosSetted)
                     pointTarget = lastEnemyPos;
@@ -909,8 +909,8 @@ public class HelicopterAI : Helicopter
             ControlAxis.Rotation = ((0.5f + ApplyComplexityDegree(0.25f)) * angle1 / 180);
         }
 
-        Vector3 pos2 = (pointTarget - Model.Body.position).normalized;
-        Ray ray = new Ray(Model.Body.position, pos2);
+        Vector3 toTarget = (pointTarget - Model.Body.position).normalized;
+        Ray ray = new Ray(Model.Body.position, toTarget);
 
 
         RaycastHit hit;
