@@ -50,17 +50,17 @@ public class ResqueMan
     }
 
     /// <summary>
-    /// Advances one frame of the state machine toward tartget. Stop and any other state do nothing
+    /// Advances one frame of the state machine toward target. Stop and any other state do nothing
     /// here.
     /// </summary>
-    public void Update(Vector3 tartget)
+    public void Update(Vector3 target)
     {
         Vector3 direction = Vector3.zero;
 
         switch (curAnimation)
         {
             case AnimationType.StartRun:
-                manObjectTransform.LookAt(new Vector3(tartget.x, manObjectTransform.position.y, tartget.z));
+                manObjectTransform.LookAt(new Vector3(target.x, manObjectTransform.position.y, target.z));
                 manObject.animation.CrossFade("run_start");
                 runStartTime = Time.time;
                 curAnimation = AnimationType.Run;
@@ -72,22 +72,22 @@ public class ResqueMan
                 {
                     break;
                 }
-                manObjectTransform.LookAt(new Vector3(tartget.x, manObjectTransform.position.y, tartget.z));
-                direction = (tartget - manObjectTransform.position);
+                manObjectTransform.LookAt(new Vector3(target.x, manObjectTransform.position.y, target.z));
+                direction = (target - manObjectTransform.position);
                 direction.y = 0;
                 // Moves in the horizontal plane at speed units per unscaled second. Time scale
                 // does not slow this move, but the timers use Time.time.
                 manObjectTransform.position += direction.normalized * speed * Time.unscaledDeltaTime;
                 manObject.animation.CrossFade("run");
-                Vector3 d = manObjectTransform.position - tartget;
-                d.y = 0;
+                Vector3 offset = manObjectTransform.position - target;
+                offset.y = 0;
                 // 256 is 16 squared, so he arrives within 16 units of the target horizontally.
                 // ReachedTarget is raised once, and the boxed target is the sender.
-                if (d.sqrMagnitude < 256)
+                if (offset.sqrMagnitude < 256)
                 {
                     if (ReachedTarget != null)
                     {
-                        ReachedTarget(tartget, null);
+                        ReachedTarget(target, null);
                     }
                     curAnimation = AnimationType.StopRun;
                     runStopTime = Time.time;
@@ -95,7 +95,7 @@ public class ResqueMan
                 break;
       
             case AnimationType.StopRun:
-                direction = (tartget - manObjectTransform.position);
+                direction = (target - manObjectTransform.position);
                 direction.y = 0;
                 // Drifts at half speed while run_stop plays. After 1 s Reset puts him back at
                 // initialPosition.

@@ -37,19 +37,19 @@ public class ShipObject : MissionObject
 
 		// The PVO child is looked for under the Warship_01 model first and directly under the ship
 		// otherwise; if neither exists the ship gets no air defence.
-		Transform temp1 = gameObject.transform.FindChild("Warship_01");
-		Transform temp = null;
-		if(temp1 != null )
+		Transform warship = gameObject.transform.FindChild("Warship_01");
+		Transform pvo = null;
+		if(warship != null )
 		{
-			temp = temp1.FindChild("PVO");
+			pvo = warship.FindChild("PVO");
 		}
 		else
 		{
-			temp = gameObject.transform.FindChild("PVO");
+			pvo = gameObject.transform.FindChild("PVO");
 		}
-		if(temp != null)
+		if(pvo != null)
 		{
-			onBoardPVO = temp.gameObject.GetComponent<PvoRocketObject>();
+			onBoardPVO = pvo.gameObject.GetComponent<PvoRocketObject>();
 			if(onBoardPVO != null)
 			{
 				// The onboard air defence is a separate mission object with its own index and 300
