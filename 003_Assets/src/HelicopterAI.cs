@@ -653,7 +653,7 @@ public class HelicopterAI : Helicopter
                 {
                     // Cinema actors, actors of the bot's own fraction, and actors without a game
                     // object are skipped. Fraction and team are compared by their integer values.
-                    if (actor._type == MReference.ActorType.Cinema || (int)actor._fraction == (int)PlayerTeam || actor._gameobject == null)
+                    if (actor._type == MReference.ActorType.Cinema || actor._fraction == (int)PlayerTeam || actor._gameobject == null)
                         continue;
 
                     dir = actor._gameobject.transform.position - this.transform.position;

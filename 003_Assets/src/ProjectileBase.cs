@@ -173,7 +173,7 @@ public abstract class ProjectileBase : UnityBehaviour
 		}
 		// Hard limit of 22.5 s on every peer, separate from the 15 s host lifetime that ends in an
 		// explosion.
-		if ((double)(Time.time - this.startTime) > 22.5)
+		if (Time.time - this.startTime > 22.5)
 		{
 			ProjectileFactory.Instance.RemoveProjectile(this.Id);
 		}
