@@ -6,7 +6,7 @@ using UnityEngine;
 /// </summary>
 public class IRCM : UnityBehaviour
 {
-	public delegate void DestroyDelegate(IRCM id);
+	public delegate void DestroyDelegate(IRCM ircm);
 
 	private const float MaxLifeTime = 10f;
 
@@ -103,7 +103,7 @@ public class IRCM : UnityBehaviour
 		}
 		Move();
 		lifeTime += Time.unscaledDeltaTime;
-		if (lifeTime > 10f)
+		if (lifeTime > MaxLifeTime)
 		{
 			DestroyThis();
 		}
@@ -115,7 +115,7 @@ public class IRCM : UnityBehaviour
 		{
 			// Sideways speed drops linearly to zero at 10 s, while the fall grows linearly. At 5 s
 			// both terms are half of their base weights.
-			goTransform.position += (direction * (10f - lifeTime) * dirSpeed + Vector3.down * lifeTime * downSpeed) * power;
+			goTransform.position += (direction * (MaxLifeTime - lifeTime) * dirSpeed + Vector3.down * lifeTime * downSpeed) * power;
 			randTrail.x = UnityEngine.Random.value;
 			randTrail.z = UnityEngine.Random.value;
 			trailTransform.position = goTransform.position + randTrail * lifeTime;
