@@ -180,7 +180,7 @@ public partial class MissionDescriptionVideo : MissionDescriptionBase
         if (VideoHeader != null && !isFrameLoading)
         {
             isFrameLoading = true;
-            VideoFileReader.GoToVideoFrameAtPosition(frameIndex, (frame1) =>
+            VideoFileReader.GoToVideoFrameAtPosition(frameIndex, (frame) =>
             {
                 // The first action is empty. All frame handling happens in the second one.
                 Plugins.LorroBexCenter.Web.WebRequestManager.InvokeInBackgroundThread(
@@ -189,7 +189,7 @@ public partial class MissionDescriptionVideo : MissionDescriptionBase
                  },
                  () =>
                  {
-                     if (frame1 != null)
+                     if (frame != null)
                      {
                          // The index is recomputed because a seek may have moved the timer while
                          // the frame loaded. The loading indicator stays on until a frame that
@@ -201,17 +201,17 @@ public partial class MissionDescriptionVideo : MissionDescriptionBase
                          }
                          // The same frame is passed as current and next with offset 0, so
                          // helicopters take the recorded state exactly, with no blending.
-                         UpdateHelicopters(frame1, frame1, 0);
+                         UpdateHelicopters(frame, frame, 0);
                          UpdateCamera();
                          // Explosions, messages, rockets and the rating table fire once per frame
                          // index, so they are not duplicated when the same frame is applied again.
                          if (frameIndex != lastFrame)
                          {
                              lastFrame = frameIndex;
-                             UpdateExplosions(frame1);
-                             UpdateMessages(frame1);
-                             UpdateAutoAimingRockets(frame1);
-                             UpdateRatingTable(frame1);
+                             UpdateExplosions(frame);
+                             UpdateMessages(frame);
+                             UpdateAutoAimingRockets(frame);
+                             UpdateRatingTable(frame);
                          }
                          // Time advances only after a frame arrives, so playback waits during
                          // loading. Unscaled time makes Time.timeScale have no effect on speed.
@@ -247,11 +247,11 @@ public partial class MissionDescriptionVideo : MissionDescriptionBase
     /// Frames without a table reuse the last one, so the highlighted row still follows the current
     /// camera helicopter.
     /// </summary>
-    private void UpdateRatingTable(VideoFrame frame1)
+    private void UpdateRatingTable(VideoFrame frame)
     {
-        if (frame1.GetRatingTable() != null)
+        if (frame.GetRatingTable() != null)
         {
-            ratingTable = frame1.GetRatingTable();
+            ratingTable = frame.GetRatingTable();
             videoPlayerGui.UpdateRatingTable(ratingTable, cameraHelicopter);
         }
         else if (ratingTable != null)
@@ -343,9 +343,9 @@ public partial class MissionDescriptionVideo : MissionDescriptionBase
     /// A rocket whose sender or target is not in the current list is skipped. It spawns 10 units
     /// ahead of the sender's body.
     /// </summary>
-    private void UpdateAutoAimingRockets(VideoFrame frame1)
+    private void UpdateAutoAimingRockets(VideoFrame frame)
     {
-        foreach (AutoAimingRocketFrameData rocket in frame1.StartedAutoAimingRockets)
+        foreach (AutoAimingRocketFrameData rocket in frame.StartedAutoAimingRockets)
         {
             HelicopterVideo sender = helicopters.Find(h => h.UserId == rocket.SentUserId);
             HelicopterVideo target = helicopters.Find(h => h.UserId == rocket.TargetUserId);
@@ -365,9 +365,9 @@ public partial class MissionDescriptionVideo : MissionDescriptionBase
     /// UserCrashed reads one parameter and UserHit reads two. Other types are ignored. Each message
     /// shows for 5 s.
     /// </summary>
-    private void UpdateMessages(VideoFrame frame1)
+    private void UpdateMessages(VideoFrame frame)
     {
-        foreach (MessageFrameData message in frame1.FrameMessages)
+        foreach (MessageFrameData message in frame.FrameMessages)
         {
             switch (message.MessageType)
             {
@@ -383,9 +383,9 @@ public partial class MissionDescriptionVideo : MissionDescriptionBase
         }
     }
 
-    private void UpdateExplosions(VideoFrame frame1)
+    private void UpdateExplosions(VideoFrame frame)
     {
-        foreach (ExplosionFrameData explosion in frame1.FrameExplosions)
+        foreach (ExplosionFrameData explosion in frame.FrameExplosions)
         {
             switch (explosion.ExplosionType)
             {
@@ -428,13 +428,13 @@ public partial class MissionDescriptionVideo : MissionDescriptionBase
 
     /// <summary>
     /// Keeps the list in step with the frame. Helicopters missing from the frame are destroyed
-    /// first, then new ones are spawned. A helicopter moves only if frame2 also contains it. A
+    /// first, then new ones are spawned. A helicopter moves only if nextFrame also contains it. A
     /// destroyed camera target compares equal to null once Unity finishes the destroy, and
     /// UpdateCamera then falls back to the first helicopter.
     /// </summary>
-    private void UpdateHelicopters(VideoFrame frame1, VideoFrame frame2, float offset)
+    private void UpdateHelicopters(VideoFrame frame, VideoFrame nextFrame, float offset)
     {
-        var framesData = frame1.HelicopterFrameDatas;
+        var framesData = frame.HelicopterFrameDatas;
         var destroyHelicopters = helicopters.FindAll(helicopter => framesData.Find(frameData => frameData.UserId == helicopter.UserId) == null);
         foreach (HelicopterVideo helicopterVideo in destroyHelicopters)
         {
@@ -453,7 +453,7 @@ public partial class MissionDescriptionVideo : MissionDescriptionBase
                 heli.LoadHelicopterModel(helicopterFrameData.UserId, helicopterFrameData.HelicopterModel, helicopterFrameData.HelicopterSkin);
                 helicopters.Add(heli);
             }
-            var nextFrameData = frame2.HelicopterFrameDatas.Find(fd => fd.UserId == data.UserId);
+            var nextFrameData = nextFrame.HelicopterFrameDatas.Find(fd => fd.UserId == data.UserId);
             if (nextFrameData != null)
             {
                 heli.UpdateVideoData(helicopterFrameData, nextFrameData, offset);
