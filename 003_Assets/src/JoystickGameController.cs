@@ -230,9 +230,9 @@ public class JoystickGameController : MonoBehaviour{
 	/// <summary>
 	/// id must lie below 4; buttons not handled here report false.
 	/// </summary>
-	public static bool isDown(int id, ControllerButtons b)
+	public static bool isDown(int id, ControllerButtons button)
 	{
-		switch(b)
+		switch(button)
 		{
 		case ControllerButtons.LAS_BUTTON:
 			return mPadData[id].leftAsDown;
@@ -267,9 +267,9 @@ public class JoystickGameController : MonoBehaviour{
 	/// <summary>
 	/// True only on the frame the button goes from up to down.
 	/// </summary>
-	public static bool isPressed(int id, ControllerButtons b)
+	public static bool isPressed(int id, ControllerButtons button)
 	{
-		switch(b)
+		switch(button)
 		{
 		case ControllerButtons.LAS_BUTTON:
 			bool down = mPadData[id].leftAsDown;
@@ -336,9 +336,9 @@ public class JoystickGameController : MonoBehaviour{
 		return false;
 	}
 	
-	public static float getAnalog(int id, ControllerAnalogs c)
+	public static float getAnalog(int id, ControllerAnalogs analog)
 	{
-		switch(c)
+		switch(analog)
 		{
 		case ControllerAnalogs.LEFTX:
 			return mPadData[id].leftStickX;
@@ -359,21 +359,21 @@ public class JoystickGameController : MonoBehaviour{
 	/// <summary>
 	/// True if any connected pad holds the button.
 	/// </summary>
-	public static bool isDown(ControllerButtons b)
+	public static bool isDown(ControllerButtons button)
 	{
 		for(int i = 0; i < mActivePadCount; i++)
 		{
-			if(isDown(i, b))
+			if(isDown(i, button))
 				return true;
 		}
 		return false;
 	}
 	
-	public static bool isPressed(ControllerButtons b)
+	public static bool isPressed(ControllerButtons button)
 	{
 		for(int i = 0; i < mActivePadCount; i++)
 		{
-			if(isPressed(i, b))
+			if(isPressed(i, button))
 				return true;
 		}
 		return false;
@@ -382,16 +382,16 @@ public class JoystickGameController : MonoBehaviour{
 	/// <summary>
 	/// Sums all pads and clamps the total to [-1, 1]; for example, 0.7 + 0.6 becomes 1.
 	/// </summary>
-	public static float getAnalog(ControllerAnalogs c)
+	public static float getAnalog(ControllerAnalogs analog)
 	{
-		float ax = 0f;
+		float total = 0f;
 		for(int i = 0; i < mActivePadCount; i++)
 		{
-			ax += getAnalog(i, c);
+			total += getAnalog(i, analog);
 		}
-		if(ax<-1) ax = -1;
-		if(ax>1) ax = 1;
-		return ax;
+		if(total<-1) total = -1;
+		if(total>1) total = 1;
+		return total;
 	}
 	
 	public static float AxisX { get { return getAnalog(ControllerAnalogs.RIGHTX); } }
