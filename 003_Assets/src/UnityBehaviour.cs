@@ -180,9 +180,9 @@ public abstract class UnityBehaviour : MonoBehaviour
         {
             // Descends depth-first. A child that has children of its own is switched by the
             // recursive call, and the parent is always switched last.
-            for (var _i = 0; _i < parent.childCount; _i++)
+            for (var i = 0; i < parent.childCount; i++)
             {
-                var child = parent.GetChild(_i);
+                var child = parent.GetChild(i);
                 if (child.childCount > 0)
                 {
                     SetActiveWithAllChild(child, active);
@@ -217,17 +217,14 @@ public abstract class UnityBehaviour : MonoBehaviour
     {
         // Both paths load the prefab by name, so it must sit under a Resources folder. The group
         // id only matters online.
-        var go = PlayerFactory.IsConnected
-                     ? (GameObject)PhotonNetwork.Instantiate(prefabName, position, rotation, groupId)
+        return PlayerFactory.IsConnected
+                     ? PhotonNetwork.Instantiate(prefabName, position, rotation, groupId)
                      : (GameObject)UnityEngine.Object.Instantiate(Resources.Load(prefabName), position, rotation);
-        return go;
     }
 
     public static GameObject InstantiateObjectLocal(UnityEngine.Object original, Vector3 position, Quaternion rotation, int groupId = 0)
     {
-        var go = Instantiate(original, position, rotation);
-
-        return (GameObject)go;
+        return (GameObject)Instantiate(original, position, rotation);
     }
 
     // Write to log file
