@@ -295,9 +295,9 @@ public static partial class Profile
         root.AppendChild(ProfileData.Serialize(document, TagSettings));
 
         var pilotsElement = document.CreateElement(TagPilots);
-        foreach (var p in pilots)
+        foreach (var pilot in pilots)
         {
-            pilotsElement.AppendChild(p.Serialize(document));
+            pilotsElement.AppendChild(pilot.Serialize(document));
         }
 
         root.AppendChild(pilotsElement);
