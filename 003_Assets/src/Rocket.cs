@@ -34,7 +34,7 @@ public class Rocket : ClientProjectileBase
         BodyTransform = transform.FindChild("tail");
         tailObject = BodyTransform.gameObject;
         tailScale = BodyTransform.localScale;
-        BodyTransform.localScale = tailScale * 0.2f;
+        BodyTransform.localScale = tailScale * MinWidth;
     }
 
     protected override void Update()
@@ -43,10 +43,10 @@ public class Rocket : ClientProjectileBase
         Vector3 upwards = Vector3.RotateTowards(transform.forward, toCamera, 1.57079637f, 0f);
         BodyTransform.localRotation = Quaternion.LookRotation(Vector3.forward, upwards);
         float sqrDistance = (CameraTransform.position - transform.position).sqrMagnitude;
-        // 62500 is the squared form of a 250-unit distance: at 125 units t is 0.25 and the width
+        // MaxDistance is the square of a 250-unit distance: at 125 units t is 0.25 and the width
         // factor is 0.275.
-        float t = Mathf.Clamp01(sqrDistance / 62500f);
-        float width = Mathf.Lerp(0.2f, 0.5f, t);
+        float t = Mathf.Clamp01(sqrDistance / MaxDistance);
+        float width = Mathf.Lerp(MinWidth, MaxWidth, t);
         BodyTransform.localScale = tailScale * width;
         base.Update();
     }
@@ -55,6 +55,6 @@ public class Rocket : ClientProjectileBase
     {
         base.PrepareDeath();
         // Resets the tail to its minimum width so a reused rocket starts thin.
-        BodyTransform.localScale = tailScale * 0.2f;
+        BodyTransform.localScale = tailScale * MinWidth;
     }
 }
