@@ -113,7 +113,7 @@ public class ResqueMan
                 // Setting Stop here means fall plays only once, and isStarted then returns false.
                 // The object is destroyed 6 s later.
                 curAnimation = AnimationType.Stop;
-                UnityEngine.Object.Destroy((UnityEngine.Object)manObject, 6);
+                UnityEngine.Object.Destroy(manObject, 6);
                 break;
 
             default:
