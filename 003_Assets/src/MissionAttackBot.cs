@@ -27,7 +27,7 @@ public class MissionAttackBot : MissionStateBase
                 rez = countBotDied * 500;
                 break;
             case Irrelevant.Assets.Scripts.Menu.ComplexityDegree.Normal:
-                rez = countBotDied * 100;
+                rez = countBotDied * 1000;
                 break;
             case Irrelevant.Assets.Scripts.Menu.ComplexityDegree.Hard:
                 rez = countBotDied * 1500;

@@ -137,6 +137,17 @@ namespace Game.Tests
                 Restart(game);
                 Die(game, 3);
                 Lost(game);
+                // On Normal a bot downed pays 1,000, between Easy's 500 and Hard's 1,500.
+                game.Run("click MISSIONS");
+                Play.ToMissionList(game);
+                Play.Choose(game, "Attack");
+                Play.Start(game, null, "click 251 416");
+                Assert.Equal("Normal", game.Get("MissionManager", "Instance.MissionDescription.ComplexityDegree").ToString());
+                Play.KillBy(game, Opponents(game).First(), Play.Member(Play.Helicopter(game), "UserId"));
+                target = Play.MissionObjects(game).Single(o => o.GetType().Name == "MainTargetObject");
+                Play.Member(target, "Hit", Play.Member(Play.Helicopter(game), "UserId"), 100000);
+                Won(game, "Attack");
+                Assert.Contains("\"1,000 silver\"", game.Run("frames 300", "screen"));
             }
         }
 
