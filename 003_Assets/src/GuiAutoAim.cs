@@ -110,14 +110,14 @@ public class GuiAutoAim
 
     public void UpdateAutoAimPosition(MissionObject target, float timer, bool isTaken)
     {
-        if (target != helicopter)
+        if (target != missionObject)
         {
             missionObject = target;
         }
 
-        if (helicopter != null)
+        if (missionObject != null)
         {
-            var pos = Camera.main.WorldToScreenPoint(helicopter.Model.Body.position);
+            var pos = Camera.main.WorldToScreenPoint(missionObject.Transform.position);
             var delta = (Vector3.left + Vector3.up * .6f) * (20f + 30f * timer) * scale;
             pos.y -= 6 * scale;
             aimImages[0].SetAbsolutePosition(pos + delta, scale);
