@@ -53,26 +53,25 @@ public class GuiTournamentMessage : MonoBehaviour
     }
 
 	/// <summary>
-	/// The callback runs before Hide, so a prompt opened from inside a callback is closed
-	/// immediately.
+	/// Hide runs before the callback, so a prompt opened from inside a callback stays shown.
 	/// </summary>
 	private static void OnNoButtonClick(object sender, System.EventArgs eventargs)
     {
+        Instance.Hide();
 		if(Instance.functionButtonNo != null)
 		{
 			Instance.functionButtonNo();
 		}
-        Instance.Hide();
         
     }
 	
 	private static void OnYesButtonClick(object sender, System.EventArgs eventargs)
     {
+        Instance.Hide();
 		if(Instance.functionButtonYes != null)
 		{
 			Instance.functionButtonYes();
 		}
-        Instance.Hide();
         
     }
 
