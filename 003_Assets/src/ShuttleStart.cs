@@ -52,10 +52,10 @@ public class ShuttleStart : UnityBehaviour
         if (!ParticleSystemObject.active)
         {
             ParticleSystemObject.active = true;
-
-            ps = ParticleSystemObject.GetComponent<ParticleSystem>();
-            pr = ParticleSystemObject.GetComponent<ParticleSystemRenderer>();
         }
+
+        ps = ParticleSystemObject.GetComponent<ParticleSystem>();
+        pr = ParticleSystemObject.GetComponent<ParticleSystemRenderer>();
             
 
         ShuttleLaunched = true;
